@@ -1,0 +1,300 @@
+using System;
+using System.Net.Sockets;
+using System.Net;
+using System.Collections.Generic;
+using System.Threading;
+using System.Linq;
+
+
+namespace rod4plus
+{
+    public class rsl430front
+    {
+        public int datacount = 0;
+
+        /// <summary>
+        /// 保存所有读取的二进制内容
+        /// </summary>
+        public List<byte> All_Content_byte = new List<byte>();
+        public List<int> receiveBeamLength = new List<int>();
+        /// <summary>
+        /// 特征参数变量
+        /// </summary>
+        public tagBeamDescription deamdescription=new tagBeamDescription();
+        /// <summary>
+        /// 线程
+        /// </summary>
+        private Thread thread = null;
+        /// <summary>
+        /// UDP客户端
+        /// </summary>
+        private UdpClient udpcRecv;
+        /// <summary>
+        /// UDP对象
+        /// </summary>
+        static Socket client;
+        /// <summary>
+        /// 初始化设备(方法重载)
+        /// </summary>
+        /// <param name="ip">IP</param>
+        /// <param name="port">端口</param>
+        /// <returns></returns>
+        public bool init_equipment(string ip, string port)
+        {
+            try
+            {
+                client = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                client.Bind(new IPEndPoint(IPAddress.Parse(ip), int.Parse(port)));
+ 
+                thread = new Thread(Proccess);
+                thread.Start();
+
+                return true;
+            }
+            catch (Exception )
+            {
+                 
+                return false;
+            }
+        }
+
+        public bool init_equipment(string ip, string port,out string msg)
+        {
+            msg = "";
+            try
+            {
+                client = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                client.Bind(new IPEndPoint(IPAddress.Parse(ip), int.Parse(port)));
+
+                thread = new Thread(Proccess);
+                thread.Start();
+
+                return true; 
+            }
+            catch (Exception ex)
+            {
+                msg = ex.Message;
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 关闭雷达(方法重载)
+        /// </summary> 
+        public void close_equipment()
+        {
+            
+            try
+            {
+                try
+                {
+                    thread.Abort();
+                    client.Close();
+                }
+                catch { }
+            }
+            catch { }
+        }
+        /// <summary>
+        /// 网络传输进程函数
+        /// </summary>
+        private void Proccess()
+        {
+            while (true)
+            {
+                try
+                {
+                    IPEndPoint senderr = new IPEndPoint(IPAddress.Any, 0);
+                    EndPoint Remote = (EndPoint)senderr;
+                    byte[] recData = new byte[1024 * 10]; // 10KB
+                    int recLen1 = client.ReceiveFrom(recData, ref Remote);
+                    if (recLen1 > 800)//若端口接收到的字节个数 大于800 执行 
+                    {
+                        //第一组数据
+                        if (recData[0] == 0xe8 && recData[1] == 0x03)
+                        {
+                            All_Content_byte.Add((byte)0x5a);
+                            byte[] data__ = new byte[recLen1];
+
+
+                            System.Array.Copy(
+                                              recData,
+                                              0,
+                                              data__,
+                                              0,
+                                              1000);
+                            All_Content_byte.AddRange(data__);
+                            All_Content_byte.Add((byte)0xa5);
+                        }
+                        //第二组数据
+                        else if (recData[0] == 0x4a && recData[1] == 0x03)
+                        {
+                            All_Content_byte.Add((byte)0x5a);
+                            byte[] data__ = new byte[recLen1];
+
+
+                            System.Array.Copy(
+                                              recData,
+                                              0,
+                                              data__,
+                                              0,
+                                              1000 - 158);
+                            All_Content_byte.AddRange(data__);
+                            All_Content_byte.Add((byte)0xa5);
+                        }
+                        else if (recData[0] == 0x30 && recData[1] == 0x00)
+                        {
+                            if(recData[48] == 0xe8 && recData[49] == 0x03)
+                            {
+                                All_Content_byte.Add((byte)0x5a);
+                                byte[] data__ = new byte[recLen1];
+
+
+                                System.Array.Copy(
+                                                  recData, 48,
+                                                  data__,
+                                                  0,
+                                                  1000);
+                                All_Content_byte.AddRange(data__);
+                                All_Content_byte.Add((byte)0xa5);
+                            }
+                            else if (recData[48] == 0x4a && recData[49] == 0x03)
+                            {
+                                All_Content_byte.Add((byte)0x5a);
+                                byte[] data__ = new byte[recLen1];
+
+
+                                System.Array.Copy(
+                                                  recData, 48,
+                                                  data__,
+                                                  0,
+                                                  1000 - 158);
+                                All_Content_byte.AddRange(data__);
+                                All_Content_byte.Add((byte)0xa5);
+                            }
+                        }
+                    }
+                }
+                catch
+                {
+                }
+
+            }
+        }
+        /// <summary>
+        /// 解析数据
+        /// </summary>
+        /// <returns></returns>
+        public bool resolve()
+        {
+          
+        try
+            {
+                if (All_Content_byte == null)
+                {
+                    datacount = -1;
+                    return false;
+                }
+                if (All_Content_byte.Count >= 1846)
+                {
+                    int indeximportant = 0;
+                    int i = 0;
+                    //找出位置
+                    indeximportant = All_Content_byte.IndexOf(0x5a);
+                    if (indeximportant == -1)
+                    {
+                        datacount = 1;
+                        return false;
+                    }
+                    if (All_Content_byte.Count < (indeximportant + 2 + 20))
+                    {
+                        datacount = 2;
+                        return false;
+                    }
+                    //帧长度
+                    uint lenght = (uint) ((uint)(All_Content_byte[indeximportant + 4] << 24) | ((uint)(All_Content_byte[indeximportant + 3] << 16)) | ((uint)(All_Content_byte[indeximportant + 2] << 8)) | All_Content_byte[indeximportant + 1]);
+                    i =(int)( indeximportant + 1 + lenght);
+                    if (All_Content_byte.Count < (indeximportant + 2 + lenght))
+                    {
+                        datacount = 4;
+                        return false;
+                    }
+
+                    if (All_Content_byte[indeximportant + 2 + 8 + 4] != 0)
+                    {
+                        datacount = 5;
+                        All_Content_byte.RemoveRange(0, i + 1);
+                        return false;
+                    }
+                    
+
+                    if (!(All_Content_byte[i] == 0XA5))
+                    {
+                        datacount = 6;
+                        All_Content_byte.RemoveRange(0, i + 1);
+                        return false;
+                    }
+
+                    for (int i1 = indeximportant + 1 + 20; i1 < indeximportant + 1 + lenght; i1 += 2)
+                    {
+                        receiveBeamLength.Add((int)(UInt16)(All_Content_byte[i1] | All_Content_byte[i1 + 1] << 8));
+                    }
+
+                    //删除已经放进数据集合中的数据
+                    All_Content_byte.RemoveRange(0, i+1);
+                    if (All_Content_byte.Count > 0)
+                    {
+                        indeximportant = 0;
+                        i = 0;
+                        //找出位置
+                        indeximportant = All_Content_byte.IndexOf(0x5a);
+                        if (indeximportant == -1)
+                        {
+                            datacount = 7;
+                            return false;
+                        }
+                        if (All_Content_byte.Count < (indeximportant + 2 + 20))
+                        {
+                            datacount = 8;
+                            return false;
+                        }
+                        //帧长度
+                        lenght = (uint)((((uint)(All_Content_byte[indeximportant + 4])) << 24) |
+                                     (All_Content_byte[indeximportant + 3] << 16) |
+                                      (All_Content_byte[indeximportant + 2] << 8) |
+                                      All_Content_byte[indeximportant + 1]);
+
+
+                        i = (int)(indeximportant + 1 + lenght);
+                        if (All_Content_byte.Count < (indeximportant + 2 + lenght))
+                        {
+                            datacount = 10;
+                            return false;
+                        }
+
+                        for (int i1 = indeximportant + 1 + 20; i1 < indeximportant + 1 + lenght; i1 += 2)
+                        {
+                            receiveBeamLength.Add((int)(UInt16)(All_Content_byte[i1] | All_Content_byte[i1 + 1] << 8));
+                        }
+
+                        All_Content_byte.RemoveRange(0, i+1);
+                        
+                        datacount = 13;
+                        return true;
+                    }
+                    datacount = -2;
+                    return false;
+                }
+                datacount = -3;
+                return false;
+            }
+            catch (Exception)
+            {
+                datacount = -4;
+                return false;
+            }
+        }
+    
+
+    }
+}
