@@ -16,7 +16,6 @@ using daLeiInter;
 using anhuiInter;
 using System.Net.Sockets;
 using shangRaoInter;
-using hnwgInter;
 using ksbInter;
 
 namespace vehicleContour

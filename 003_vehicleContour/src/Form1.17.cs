@@ -6,24 +6,17 @@ using System.Linq;
 using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using System.Threading;
 using System.Runtime.InteropServices; //DllImport
 
-using SYS_DAL;
 using SYS_MODEL;
 using Microsoft.VisualBasic.PowerPacks;
 
 using LedControl;
 using VCM100login;
 
-using ShangRaoInter;
 using configIni;
-using haiChengNetBrake;
-using hnwgInter;
 using weikeInter;
-using ancheInter;
-using ancheNewInter;
 using xinDunInter;
 using gxlzInter;
 using anhuiInter;

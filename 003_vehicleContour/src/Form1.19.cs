@@ -4,14 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.IO;
-using ConfigINIOP;
 using rod4plus;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Threading;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using configIni; 
 using LedControl;
 namespace vehicleContour

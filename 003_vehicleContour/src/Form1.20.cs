@@ -10,7 +10,6 @@ using Emgu.CV.UI;
 using SYS_MODEL;
 using rod4plus;
 using LedControl;
-using Emgu.CV.CvEnum;
 using System.Linq;
 using VCM100login;
 using System.Management;

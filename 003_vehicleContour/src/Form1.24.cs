@@ -1,12 +1,10 @@
 using Emgu.CV;
-using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 using Emgu.CV.UI;
 using LedControl;
 using MatrixEquation;
 using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic.PowerPacks;
-using OperatorControl;
 using SYS_MODEL;
 using System;
 using System.Collections.Generic;
@@ -17,8 +15,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using vehicleTestResult;
-using 端口冲突检测;
 
 namespace vehicleContour
 {

@@ -8,7 +8,6 @@ using Emgu.CV.Structure;
 using Emgu.CV;
 using System.Threading;
 using SYS_MODEL;
-using VCM100HelpName;
 
 namespace vehicleContour
 {

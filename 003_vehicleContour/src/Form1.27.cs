@@ -10,14 +10,13 @@ using SYS_MODEL;
 using System.Security.Cryptography;
 using System.IO; 
 
-using fatchContain;
 using configIni;
 using Emgu.CV.Structure;
 using Emgu.CV;
 using System.Drawing;
 
 using LedControl;
-using INIIO;
+using ini;
 using Microsoft.Win32;
 
 using System.ServiceProcess;
@@ -25,17 +24,12 @@ using System.ServiceProcess;
 using MatrixEquation;
 
 using Dynamometer;
-using MyReport;
-using SC;
 using Microsoft.Reporting.WinForms;
 using zalviTo;
 using zhInter;
 using daLeiInter;
-using ancheInter;
-using ancheNewInter;
 using xinDunInter;
 using shangRaoInter;
-using hnwgInter;
 using weikeInter;
 using gxlzInter;
 using anhuiInter;

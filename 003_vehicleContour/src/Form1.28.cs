@@ -25,8 +25,6 @@ using ksbInter;
 using System.IO.Ports;
 using yzxInter;
 using bhInter;
-using ledDLL;
-using dsc;
 using Dynamometer;
 using VCM100login;
 using xlyInter;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text.RegularExpressions;
 using Emgu.CV;
-using Emgu.CV.Util;
 using Emgu.CV.Structure;
 using System.Drawing.Imaging;
 using System.Windows.Forms;

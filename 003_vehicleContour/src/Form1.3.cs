@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using configIni;
 using rod4plus;
 using LedControl;
 using System.Xml.Serialization;
-using INIIO;
-using SYS_DAL;
 using VCM100login;
 
 namespace vehicleContour

@@ -2,37 +2,17 @@ using System;
 using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using System.Drawing;
 using System.Timers;
 using System.Security.Cryptography;
-using Emgu.CV.CvEnum;
 using Microsoft.DirectX;
 using Microsoft.DirectX.DirectInput;
 using Microsoft.DirectX.Direct3D;
-using Microsoft.DirectX.Direct3DX;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.Management;
-using VCM100Login;
-using INIIO;
-using vehicleContour.ancheInter;
-using vehicleContour.ancheNewInter;
 
-using vehicleContour.bhInter;
-using vehicleContour.daLeiInter;
-using vehicleContour.xlyInter;
-using vehicleContour.zalviTo;
-using vehicleContour.hnwgInter;
-using vehicleContour.shangRaoInter;
-using vehicleContour.anhuiInter;
-using vehicleContour.gxlzInter;
-using vehicleContour.ksbInter;
-using vehicleContour.yzxInter;
-using vehicleContour.xinDunInter;
-using vehicleContour.weikeInter;
-using vehicleContour.zhInter;
 
 namespace vehicleContour
 {

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Emgu.CV;
-using WindowsFormsApplication2;
 using System.Timers;//引用定时器命名空间
-using Emgu.CV.Util;
 using Emgu.CV.Structure;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;

@@ -9,7 +9,6 @@ using Emgu.CV.UI;
 using Emgu.CV.Structure;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Emgu.CV.CvEnum;
 using System.Runtime.InteropServices;
 using MatrixEquation;
 

@@ -15,12 +15,9 @@ using configIni;
 using Dynamometer;
 using ini;
 using Microsoft.Win32;
-using SafeConfigure;
 using LedControl;
-using INIIO;
 
 
-using ClassLibrary;
 using SYS_MODEL;
 
 

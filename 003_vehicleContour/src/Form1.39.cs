@@ -7,10 +7,7 @@ using System.Drawing;
 using rod4plus;
 using System.Management;
 using Emgu.CV;
-using Emgu.CV.CvEnum;
-using Emgu.CV.Features2D;
 using Emgu.CV.Structure;
-using Emgu.CV.Util;
 using Microsoft.VisualBasic;
 namespace vehicleContour
 { 

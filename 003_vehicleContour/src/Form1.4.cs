@@ -1,5 +1,4 @@
 using ini;
-using BasicService;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,9 +10,6 @@ using System.Security;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using SYS_MODEL;
-using SYS_DAL;
-using vehicleContour.ServiceReference1;
-using vehicleContour.ServiceReferenceVehicle;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic.PowerPacks;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ini;
 using System.IO;
 using VCM100login;
-using dazb;
 using System.Management;
 using System.Linq;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using SYS_MODEL;
-using SYS_DAL;
 using System.IO;
 using System.Management;
 using System.IO.Ports;

@@ -8,7 +8,6 @@ using System.IO.Ports;
 using System.Data.Sql;
 using Dynamometer;
 using ini;
-using SYS_DAL;
 using SYS_MODEL;
 using VCM100login;
 using LedControl;

@@ -11,7 +11,6 @@ using rod4plus;
 using configIni;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.CV.CvEnum;
 using Emgu.CV.UI;
 using MatrixEquation;
 using ini;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using ImageManage;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using MatrixEquation;
@@ -11,7 +10,6 @@ using rod4plus;
 using VCM100login;
 using System.IO;
 using System.Drawing.Imaging;
-using ledScreen;
 using SpeechLib;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -27,13 +25,9 @@ using Microsoft.DirectX;
 using configIni;
 using daLeiInter;
 
-using GxjcKtMatrix;
 
-using RODPLUSML3000;
 using System.Security.Cryptography;
-using singlePictureBox;
 using System.Runtime.Remoting.Messaging;
-using INIReaderApp;
 
 
 using Emgu.CV.UI;

@@ -9,7 +9,6 @@ using Microsoft.Reporting.WinForms;
 using Emgu.CV;
 using Emgu.CV.UI;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Drawing.Printing;

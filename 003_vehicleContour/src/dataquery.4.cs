@@ -12,13 +12,9 @@ using System.Net.NetworkInformation;
 using System.Management;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.CV.CvEnum;
-using Emgu.Util;
 using System.Drawing.Imaging;
-using SYS_DAL;
 using Emgu.CV.UI;
 using rod4plus;
-using Device;
 using System.Resources;
 using configIni;
 

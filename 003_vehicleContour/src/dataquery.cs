@@ -7,19 +7,14 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing.Printing;
-using ScriptReport;
 using System.Management;
 using Microsoft.DirectX.Direct3D;
 using Microsoft.DirectX;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Emgu.CV.UI;
-using SCALE;
 using System.Text.RegularExpressions;
-using Emgu.CV.CvEnum;
 using SYS_MODEL;
-using vehicleContour.querycontrol;
-using vehicleContour.zhgl;
 
 namespace vehicleContour
 {

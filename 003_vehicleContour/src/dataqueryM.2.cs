@@ -8,7 +8,6 @@ using System.IO;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Emgu.CV.UI;
-using Emgu.Util;
 
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Threading;//线程
 using VCM100login;
-using SYSMODEL.hardware.laser.station;
 using configIni;
 
 namespace vehicleContour

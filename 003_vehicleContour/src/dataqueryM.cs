@@ -9,7 +9,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using rod4plus;
 using SYS_MODEL;
-using SYS_DAL;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using Emgu.CV;

@@ -5,15 +5,12 @@ using System.Text;
 using Emgu.CV.Structure;
 using Emgu.CV;
 using System.IO;
-using Microsoft.ReportingServices.Interfaces;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using ini;
 using System.Data.OleDb;
 using System.Data;
-using Object2XML;
-using ClassLibrary;
 
 
 namespace vehicleContour

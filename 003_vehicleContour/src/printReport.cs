@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using SYS_MODEL;
-using SYS_DAL;
 using System.IO;
 using Microsoft.Reporting.WinForms;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 namespace vehicleContour
 {
     public partial class printReport
