@@ -753,7 +753,7 @@ namespace vehicleContour
         /// LoadometerXz, weighs each axle after it clears both sensors, and ends after about 5 s
         /// below LoadometerXz.
         /// </summary>
-        private void testProcess_Ellatia()
+        private void testProcess_Longyou()
         {
             int iscnt = 0;
             int iscnt1 = 0;

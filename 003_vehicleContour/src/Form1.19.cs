@@ -22,7 +22,7 @@ namespace vehicleContour
             {
                 stopWait = true;
                 // Only the first non-null display is written, checked in the order ledcontrol,
-                // ledOfQuatetro, ledoffst, ledyw. With none of them present, only the panel message
+                // ledOfTongji, ledoffst, ledyw. With none of them present, only the panel message
                 // below is shown.
                 if (ledcontrol!=null)
                 {
@@ -44,11 +44,11 @@ namespace vehicleContour
                         textBox1.AppendText("检测被中止...\r\n");
                    }
                 }
-                else if (ledOfQuatetro!=null)
+                else if (ledOfTongji!=null)
                 {
-                    ledOfQuatetro.writeLed("车辆外廓尺寸测量", 0x02);
+                    ledOfTongji.writeLed("车辆外廓尺寸测量", 0x02);
                     Thread.Sleep(400);
-                    ledOfQuatetro.writeLed("　　欢迎参检　　", 0x05);
+                    ledOfTongji.writeLed("　　欢迎参检　　", 0x05);
                     speakVoice("检测中止");
                     textBox1.AppendText("检测被中止...\r\n");
                 }
@@ -91,11 +91,11 @@ namespace vehicleContour
                        ledcontrol.led_displayOfWk("检测中止，请后退", 0x00, 0x00, 0x10, 0x10, 0, 0, 0, 0x00, 1,0,0);
                    }
                 }
-                else if (ledOfQuatetro != null)
+                else if (ledOfTongji != null)
                 {
                     Thread.Sleep(200);
                     textBox1.AppendText("检测被中止\r\n");
-                    ledOfQuatetro.writeLed("检测中止，请后退", 0x05);
+                    ledOfTongji.writeLed("检测中止，请后退", 0x05);
                 }
                 else if (ledoffst != null)
                 {

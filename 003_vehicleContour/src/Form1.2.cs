@@ -41,7 +41,7 @@ namespace vehicleContour
             // Cuts the executable path back to its folder, e.g. D:\vc\app.exe gives D:\vc with no
             // trailing backslash.
             startup = Application.ExecutablePath;
-            int exeend = startup.LastIndexOf("\\");
+            int exeend = startup.LastIndexOfAny(new char[] { '\\', '/' });
             startup = startup.Substring(0, exeend);
             // The INI helper's base folder is set before any config object below is created.
             ini.INIIO.startpath = startup;
@@ -328,7 +328,6 @@ namespace vehicleContour
         public bool workModeInNet = false;
         public carWaitModel carOnNet = new carWaitModel();
         public carWaitModel carOnFile = new carWaitModel();
-        public bool isCarWaitOnNet = false;
         private int thisCarTestedCarInf = 0;
         int testStatusByte = 0;
 
@@ -391,11 +390,6 @@ namespace vehicleContour
         List<int> realLeftFrontLength = new List<int> { };
         List<int> realRightFrontLength = new List<int> { };
         List<bool> zjProcessData = new List<bool> { };
-        List<bool> zj1ProcessData = new List<bool> { };
-        List<bool> zj2ProcessData = new List<bool> { };
-        List<bool> zj3ProcessData = new List<bool> { };
-        List<bool> zj4ProcessData = new List<bool> { };
-        List<bool> zj5ProcessData = new List<bool> { };
         List<int> zjLengthProcessData = new List<int> { };
 
         public bool isCompareTest = false;       //当是比对试验时修正该值为：true
@@ -865,8 +859,6 @@ namespace vehicleContour
 
         #endregion
 
-        private System.ComponentModel.IContainer components = null;
-
         /// <summary>
         /// 是否执行左右激光外支测量
         /// </summary>
@@ -894,12 +886,6 @@ namespace vehicleContour
 
         configIni.testStatus teststatus = new configIni.testStatus();
        
-        /// <summary>
-        /// With the asynchronous flag, Speak calls return before the speech ends.
-        /// </summary>
-        SpeechLib.SpeechVoiceSpeakFlags flag = SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync;
-        SpeechLib.SpVoice voice = null;
-
         string preStringRight = "";
         string preStringRightToImage = "";
         bool preStringRightEnable = false;
@@ -949,10 +935,6 @@ namespace vehicleContour
 
         private int manualLengthleft = 0;
         private int manualLengthright = 0;
-        private int manualHeightTop = 0;
-        private int manulHeightbottom = 0;
-        private int manualWidthTop = 0;
-        private int manualWidthbottom = 0;
 
         private bool isThisGcManual = false;
 

@@ -36,16 +36,6 @@ namespace vehicleContour
     public partial class Form1 : Form
     {
 
-        private List<bool> zj1ProcessData;
-        private List<bool> zj2ProcessData;
-        private List<bool> zj3ProcessData;
-        private List<bool> zj4ProcessData;
-        private List<bool> zj5ProcessData;
-        carWaitModel carTested;
-        //行政局配置数据
-        static public Xzjdata xzjdata;
-        //通道配置数据
-        static public CHANELdata chanelconfigdata;
         #region 长定规划算法
         /// <summary>
         /// Builds one spacing list per sensor from its on/off readings, then averages the lists

@@ -29,14 +29,7 @@ namespace vehicleContour
         List<bool> zj3ProcessData = new List<bool>();
         List<bool> zj4ProcessData = new List<bool>();
         List<bool> zj5ProcessData = new List<bool>();
-        SYS_MODEL.carWaitModel carTested;
 
-        /// <summary>
-        /// Static, so the gate offsets read from it are shared by every Form1 instance.
-        /// </summary>
-        public static Xzjdata xzjdata = new Xzjdata();
-        public static CHANELdata chanelconfigdata = new CHANELdata();
-        
         /// <summary>
         /// Computes wheelbases from up to five sensors. Each sensor gives one value per pair of
         /// consecutive wheels, and the sensors that agree on the count are averaged. gc and qian

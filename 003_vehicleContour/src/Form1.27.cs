@@ -605,7 +605,7 @@ namespace vehicleContour
                             return;
                         }
                         forceconfigdata.Leftzz = demarcateZZK;
-                        ini.INIIO.WritePrivateProfileString("扭力系数", "左轴重", this.forceconfigdata.Leftzz.ToString(), Form1.startup + "\\appConfig.ini");
+                        ini.INIIO.WritePrivateProfileString("扭力系数", "左轴重", forceconfigdata.Leftzz.ToString(), Form1.startup + "\\appConfig.ini");
                         // The zero point is written again with the coefficient so the pair in the
                         // INI file always belongs to the same calibration.
                         ini.INIIO.WritePrivateProfileString("扭力系数", "左轴重零点", this.leftzzzero.ToString(), Form1.startup + "\\appConfig.ini");
@@ -618,7 +618,7 @@ namespace vehicleContour
                             return;
                         }
                         forceconfigdata.Rightzz = demarcateZZK;
-                        ini.INIIO.WritePrivateProfileString("扭力系数", "右轴重", this.forceconfigdata.Rightzz.ToString(), Form1.startup + "\\appConfig.ini");
+                        ini.INIIO.WritePrivateProfileString("扭力系数", "右轴重", forceconfigdata.Rightzz.ToString(), Form1.startup + "\\appConfig.ini");
                         ini.INIIO.WritePrivateProfileString("扭力系数", "右轴重零点", this.rightzzzero.ToString(), Form1.startup + "\\appConfig.ini");
                         break;
                     case 2:
@@ -629,7 +629,7 @@ namespace vehicleContour
                             return;
                         }
                         forceconfigdata.Frontzz = demarcateZZK;
-                        ini.INIIO.WritePrivateProfileString("扭力系数", "前轮重", this.forceconfigdata.Frontzz.ToString(), Form1.startup + "\\appConfig.ini");
+                        ini.INIIO.WritePrivateProfileString("扭力系数", "前轮重", forceconfigdata.Frontzz.ToString(), Form1.startup + "\\appConfig.ini");
                         ini.INIIO.WritePrivateProfileString("扭力系数", "前轮重零点", frontzzzero.ToString(), Form1.startup + "\\appConfig.ini");
                         break;
                 }

@@ -18,32 +18,6 @@ namespace vehicleContour
 {
     public partial class Form1 : Form
     {
-        #region 手动测量变量声明
-        float[,] arrayleft;
-        float[,] arrayright;
-        private int vertexarraycountLeft;
-        private int vertexarraycountRight;
-        Image<Bgr, Byte> img1manual;
-        Image<Bgr, Byte> img2manual;
-        #endregion
-        private System.Windows.Forms.Label labelCPU;
-        private System.Windows.Forms.RadioButton radioButtonHeight;
-        private System.Windows.Forms.RadioButton radioButtonWidth;
-        private System.Windows.Forms.RadioButton radioButtonLength;
-        private Emgu.CV.UI.ImageBox imageBoxManual;
-        private System.Windows.Forms.TextBox textBoxHeightManual;
-        private System.Windows.Forms.TextBox textBoxWidthManual;
-        private System.Windows.Forms.TextBox textBoxLengthManual;
-        #region 手动测量变量声明
-        double manualK;
-        int manualLengthleft;
-        int manualLengthright;
-        int manualHeightTop;
-        int manulHeightbottom;
-        int manualWidthTop;
-        int manualWidthbottom;
-        int selectIndex;
-        #endregion
         #region 手动测量
         public void init_imagedataManual()
         {
@@ -303,11 +277,6 @@ namespace vehicleContour
         }
         #endregion
 
-
-        /// <summary>
-        /// Static, so every Form1 instance shares one switch.
-        /// </summary>
-        public static bool isDataUsed;
         #region 检测设备
         /// <summary>
         /// The label colour holds the state: Lime means measured data is used, and any other colour

@@ -316,6 +316,9 @@ namespace vehicleContour
         /// The display state starts with lines on and rotation off.
         /// </summary>
         static private Boolean lines = true, rotation = false;
+        /// <summary>
+        /// Set through ref by saveContourInf and stored as YL3.
+        /// </summary>
         static private string filename = "";
 
         #endregion
@@ -718,6 +721,9 @@ namespace vehicleContour
         public static string daleiqycclsbdh="";
         public static string daleicglsh = "";
         public static int daleiqyczl = 0;
+        /// <summary>
+        /// These axle values are copied into the DL fields of the record when daleizzbz is true.
+        /// </summary>
         public static int daleiczs = 1;
         public static bool daleizzbz = false;
         public static int daleiyzzlz = 0;

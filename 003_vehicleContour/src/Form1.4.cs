@@ -575,8 +575,8 @@ namespace vehicleContour
                 string BackImageDIR = img.LSH + "Back.jpg";
                 // The names are passed by ref and may be rewritten into the stored path. Its first
                 // character is dropped wherever it is joined to startup.
-                this.CreateVehiclePicturePath(startup, ref FrontImageDIR);
-                this.CreateVehiclePicturePath(startup, ref BackImageDIR);
+                CreateVehiclePicturePath(startup, ref FrontImageDIR);
+                CreateVehiclePicturePath(startup, ref BackImageDIR);
                 img.IMAGEFRONTDIR = FrontImageDIR;
                 img.IMAGEBACKDIR = BackImageDIR;
 

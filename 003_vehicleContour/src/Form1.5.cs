@@ -14,116 +14,11 @@ namespace vehicleContour
 {
     public partial class Form1 : Form
     {
-        private view3D basicform;
-        private view3DM basicformM;
 
-        public static string stationid;
-
-        private string cllx;
-        private Emgu.CV.Image<Emgu.CV.Structure.Bgr, Byte> img1;
-        private Emgu.CV.Image<Emgu.CV.Structure.Bgr, Byte> img2;
-
-        private string ccy;
-        private string jsy;
-
-        public static int daleisanzlz;
-        private TextBox textBox1;
-        private Button button4;
-        private Label label45;
-        private CheckBox checkBoxZGLJC;
-
-        private Button buttonManualTest;
         /// <summary>
         /// Cleared at the end of updateCarDetected after the record save is attempted.
         /// </summary>
         public bool isCarWaitOnNet=false;
-
-        private SYS_MODEL.carWaitModel carTested;
-
-        private rod4plus.LaserParent laserFront;
-
-        public vehicleContourProfile vehicleprofile;
-
-        public int vehicleLength;
-
-        public int vehicleheight;
-
-        private int width;
-
-        private string FrontCapturePath;
-
-        private string BackCapturePath;
-        private string contourToSaveData;
-        private string contourToSaveDataState;
-
-        private string vehicleAreaToSave;
-        private string vehicle2DcontourToSave;
-
-        private int maxHighRow;
-        private int maxFrontRow;
-        private int maxBackRow;
-        private int maxLeftWideRow;
-        private int maxRightWideRow;
-        private int gcStartRow;
-        private int qycEndRow;
-
-        private SpeechLib.SpeechVoiceSpeakFlags flag = SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync;
-
-        public static printReport printcontrol;
-        public static configIni.backgrounddata backdata;
-        public static configIni.stationInf stationinfdata;
-        public static configIni.judgeConfigData judgeconfigdata;
-        public static configIni.zbzlConfigData zbzlconfigdata;
-        public static VCM100login.vcmLogin vcmlogin;
-
-        private static float Y;
-        /// <summary>
-        /// Set through ref by saveContourInf and stored as YL3.
-        /// </summary>
-        private static string filename;
-
-        public static string startup;
-
-        /// <summary>
-        /// These axle values are copied into the DL fields of the record when daleizzbz is true.
-        /// </summary>
-        public static int daleiczs;
-        public static bool daleizzbz;
-        public static int daleiyzzlz;
-        public static int daleiyzylz;
-        public static int daleiyzlz;
-        public static int daleiezzlz;
-        public static int daleiezylz;
-        public static int daleiezlz;
-        public static int daleisanzzlz;
-        public static int daleisanzylz;
-        public static int daleisizzlz;
-        public static int daleisizylz;
-        public static int daleisizlz;
-        public static int daleiwuzzlz;
-        public static int daleiwuzylz;
-        public static int daleiwuzlz;
-        public static int daleilzzlz;
-        public static int daleilzylz;
-        public static int daleilzlz;
-
-        /// <summary>
-        /// Holds one row from the partner weighing view. Each field matches the column of the same
-        /// name, except jylsh, which comes from jclsh.
-        /// </summary>
-        struct dazbzlinf
-        {
-            public string jylsh;
-            public string hpzl;
-            public string cllx;
-            public string hphm;
-            public string clsbdh;
-            public string cpxh;
-            public string csys;
-            public string zbzl;
-            public string clzbzl;
-            public string zbzlpd;
-        }
 
         /// <summary>
         /// Builds the judgement-limit text, fills a detect record from carTested and

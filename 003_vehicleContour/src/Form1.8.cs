@@ -534,6 +534,14 @@ namespace vehicleContour
             }
         }
 
+        /// <summary>
+        /// Named zbzlconfigdata.TestMethod values: 3 weighs on the BA platform scale (badbconfig).
+        /// </summary>
+        static class ZZ_TESTTYPE
+        {
+            public const int ZZTEST_METHOD_BADB = 3;
+        }
+
         private void initZbzl()
         {
             if (backdata.Zz == "Y")
@@ -920,11 +928,12 @@ namespace vehicleContour
                         System.Threading.Thread.Sleep(500);
                         xzjmeasure = new xzj_measure();
 
-                        // Passes the xzjdata settings in Init_Com's parameter order. A false
-                        // return leaves xzjmeasure null.
-                        if (!xzjmeasure.Init_Com(xzjdata.LEDCOM, xzjdata.LEDSTRING, xzjdata.GzCount, xzjdata.Gzjj,
+                        // Passes the xzjdata settings in initPara's parameter order; the trailer-head
+                        // limit is the top of the curtain. A false return of Init_Com leaves xzjmeasure null.
+                        xzjmeasure.initPara(xzjdata.GzCount, xzjdata.Gzjj,
                             xzjdata.ZeroHeight, xzjdata.Lowest, xzjdata.Highest, xzjdata.NotEffectivePoints,
-                            xzjdata.MostPointsOfQian, xzjdata.MinPointsOfGua))
+                            xzjdata.MostPointsOfQian, xzjdata.MinPointsOfGua, xzjdata.ZeroHeight + xzjdata.GzCount * xzjdata.Gzjj);
+                        if (!xzjmeasure.Init_Com(xzjdata.LEDCOM, xzjdata.LEDSTRING))
                         {
                             xzjmeasure = null;
                         }

@@ -20,8 +20,6 @@ using System.IO.Ports;  //for SerialPort
 using System.Net.Sockets;
 using System.Net;
 using Point = System.Drawing.Point;
-using Microsoft.DirectX.Direct3D;
-using Microsoft.DirectX;
 using configIni;
 using daLeiInter;
 
@@ -123,6 +121,7 @@ namespace vehicleContour
         public const int netmode_安车V60              = 19;   
         public const int netmode_新力源联网           = 20; 
         public const int netmode_海成四川联网             = 21; 
+        enum netmode { nanhai = 22, zhongshan = 23 }   // net modes named in Form1.29.cs, numbered after the netmode_ constants
         
 
         //大雷网络地区
@@ -721,12 +720,6 @@ namespace vehicleContour
         SpeechVoiceSpeakFlags flag = SpeechVoiceSpeakFlags.SVSFIsXML;
 
         /// <summary>
-        /// Shared by every Form1 instance. speakVoice dereferences it, so it must be loaded before
-        /// the first prompt is spoken, or a NullReferenceException follows.
-        /// </summary>
-        public static configIni.backgrounddata backdata;
-
-        /// <summary>
 
         /// 通过调用winmm.dll底层库文件播放音乐
 
@@ -780,9 +773,5 @@ namespace vehicleContour
             sndPlaySound(fileName, 0x0001);
 
         }
-
-        // Y轴转角
-        // Y轴转角
-        private static float Y = 0f;
     }
 }

@@ -35,7 +35,7 @@ namespace vehicleContour
             }
             string rtn;
             string errorMessage;
-            dazbzlinf zbzlinf=new dazbzlinf();
+            dataqueryM.dazbzlinf zbzlinf=new dataqueryM.dazbzlinf();
             readZbzlFromDl(jylsh, out rtn, out errorMessage, out zbzlinf);
             // "-1" means a database error and "1" means a record was found. Any other value is
             // treated as not found.
@@ -102,7 +102,7 @@ namespace vehicleContour
             }
             string rtn;
             string errorMessage;
-            dazbzlinf zbzlinf=new dazbzlinf();
+            dataqueryM.dazbzlinf zbzlinf=new dataqueryM.dazbzlinf();
             readZbzlFromDl(jylsh, out rtn, out errorMessage, out zbzlinf);
             if (rtn == "-1")
             {

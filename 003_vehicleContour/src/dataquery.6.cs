@@ -14,14 +14,14 @@ namespace vehicleContour
         /// <summary>
         /// 读取待检车辆数据
         /// </summary>
-        void readZbzlFromDl(string jylsh, out string code,out string msg,out dazbzlinf dazbzldata)
+        void readZbzlFromDl(string jylsh, out string code,out string msg,out dataqueryM.dazbzlinf dazbzldata)
         {
             code = "";
             msg = "";
             // The record is always non-null, even on error; callers should check code before
             // reading it. An exception while copying fields can leave it partly filled with code
             // "-1".
-            dazbzldata = new dazbzlinf();
+            dazbzldata = new dataqueryM.dazbzlinf();
             try
             {
 

@@ -80,6 +80,8 @@ namespace vehicleContour
         private List<float> databufferLeft = new List<float>();
         private List<float> databufferLeftTop = new List<float>();
         private List<float> databufferLeftHeight = new List<float>();
+        private List<float> databufferRight = new List<float>();
+        private List<float> databufferRightHeight = new List<float>();
 
         private int vehicleheight = 3000;
         private int width = 5000;

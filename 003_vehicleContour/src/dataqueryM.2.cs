@@ -16,13 +16,6 @@ namespace vehicleContour
 {
     public partial class dataqueryM : Form
     {
-        /// <summary>
-        /// This is a flat list of triples, always appended three floats at a time. It is static, so
-        /// every instance of the form shares it.
-        /// </summary>
-        static List<float> databufferRight;//用于从文件中读取数据并初始化arrayright
-        static List<float> databufferRightHeight;//用于从文件中读取数据并初始化arrayright
-
 
         //直接读取数据文件
         private void readManualDataFileStream(String filename)

@@ -16,7 +16,7 @@ namespace vehicleContour
         /// them and they keep their contents after a window closes.
         /// </summary>
         static List<float> databufferRightTop = new List<float>();
-        static List<float> databufferRightHeight = new List<float>();
+        static List<float> databufferRightHeight = new List<float>();//用于从文件中读取数据并初始化arrayright
 
 
         /*参数的结构*/

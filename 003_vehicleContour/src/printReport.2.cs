@@ -27,6 +27,9 @@ namespace vehicleContour
         float[,] arrayrightTop;
         float[,] arrayleftHeight;//项目四，左点云高度数据
         float[,] arrayrightHeight;//项目四，右点云高度数据
+        /// <summary>
+        /// Each count pairs with the same-suffixed point array above.
+        /// </summary>
         int vertexarraycountLeft;//数据量
         int vertexarraycountRight;
         int vertexarraycountLeftTop;//上部数据量

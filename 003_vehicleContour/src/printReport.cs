@@ -12,26 +12,6 @@ namespace vehicleContour
 {
     public partial class printReport
     {
-        private  List<Stream> m_streams;
-        private  int m_currentPageIndex;
-        float[,] arrayleft;
-        float[,] arrayright;
-        float[,] arrayleftTop;
-        float[,] arrayrightTop;
-        float[,] arrayleftHeight;
-        float[,] arrayrightHeight;
-        /// <summary>
-        /// Each count pairs with the same-suffixed point array above.
-        /// </summary>
-        int vertexarraycountLeft;
-        int vertexarraycountRight;
-        int vertexarraycountLeftTop;
-        int vertexarraycountRightTop;
-        int vertexarraycountLeftHeight;
-        int vertexarraycountRightHeight;
-       public Image<Bgr, Byte> img1;
-       public Image<Bgr, Byte> img2;
-       public Image<Bgr, Byte> img3;
         /// <summary>
         /// Signature fits a MatchEvaluator, so it can drive Regex.Replace; each matched value gets
         /// "±" in front, e.g. "0.5" becomes "±0.5".

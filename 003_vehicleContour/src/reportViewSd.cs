@@ -19,6 +19,7 @@ namespace vehicleContour
 {
     public partial class reportViewSd : Form
     {
+        enum DataType { zongheline, jixianxianjian, jixianxieshu }   // line type field 6 of a data file header; zongheline is the default
         /// <summary>
         /// Each contour point is kept twice: as a flat (lateral, vertical, longitudinal) triple in
         /// the databuffer lists, then as one row of an [n, 3] array in the same column order. The
