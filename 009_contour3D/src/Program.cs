@@ -313,6 +313,7 @@ namespace contour3D
         {
             // The data is read before any window exists, so a read failure stops the program
             // without opening one.
+            filename = args[0];
             init_data();
             Glut.glutInit();
             // GLUT_DOUBLE is required because drawings presents each frame with glutSwapBuffers.
