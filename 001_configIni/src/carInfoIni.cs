@@ -512,9 +512,10 @@ namespace configIni
         /// <summary>
         /// Writes the dimension, kerb-mass and trailer results with their limits and verdicts to
         /// section 结果数据. It returns true once the final &lt;OutlookID&gt;.ini exists and the
-        /// staging file is gone.
+        /// staging file is gone. With resultStyle 1 the kerb-mass error and the manual correction
+        /// (人工修正) values are written too.
         /// </summary>
-        public bool writeTestResult(testResult configinidata)
+        public bool writeTestResult(testResult configinidata, int resultStyle)
         {
             // All values go first to a staging file, <OutlookID>bk.ini, and are copied to
             // <OutlookID>.ini only once every key has been written. A reader watching for the
@@ -583,6 +584,23 @@ namespace configIni
                 ini.INIIO.WritePrivateProfileString("结果数据", "挂车栏板高度限值", configinidata.挂车栏板高度限值, strBackIni);
                 ini.INIIO.WritePrivateProfileString("结果数据", "挂车轴距限值", configinidata.挂车轴距限值, strBackIni);
                 ini.INIIO.WritePrivateProfileString("结果数据", "挂车整备质量限值", configinidata.挂车整备质量限值, strBackIni);
+                if (resultStyle == 1)
+                {
+                    ini.INIIO.WritePrivateProfileString("结果数据", "整备质量误差", configinidata.整备质量误差, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "整备质量百分比", configinidata.整备质量百分比, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "外廓实际测量值", configinidata.外廓实际测量值, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "是否进行人工修正", configinidata.是否进行人工修正, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "长度修正原因", configinidata.长度修正原因, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "宽度修正原因", configinidata.宽度修正原因, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "高度修正原因", configinidata.高度修正原因, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "其他修正原因", configinidata.其他修正原因, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "修正原因", configinidata.修正原因, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "修正时间", configinidata.修正时间, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "修正操作员", configinidata.修正操作员, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "修正前数据", configinidata.修正前数据, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "修正后数据", configinidata.修正后数据, strBackIni);
+                    ini.INIIO.WritePrivateProfileString("结果数据", "修正数据明细", configinidata.修正数据明细, strBackIni);
+                }
 
 
                 // File.Copy is called without overwrite, so if <OutlookID>.ini already exists it

@@ -136,26 +136,26 @@ namespace configIni
             LaserInfo laserinfo = new LaserInfo();
             string strposition = laserPositionString[(int)position];
             // Any integer is cast to LASERXH, including a number that matches no member. A missing
-            // key reads as "0", so only unparsable text reaches the LMS500_2111 fallback.
+            // key reads as "0", so only unparsable text reaches the SICK fallback.
             INIIO.GetPrivateProfileString("laserdata", string.Format("{0}XH", strposition), "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
             if (int.TryParse(strBuilder.ToString(), out laserXh))
                 laserinfo.laserXh = (LASERXH)laserXh;
             else
-                laserinfo.laserXh = LASERXH.LMS500_2111;
+                laserinfo.laserXh = LASERXH.SICK;
             // The cast rule is the same as for XH. A missing key gives the Direction value 0, and
-            // only non-numeric text gives Left.
+            // only non-numeric text gives DIR_LEFT.
             INIIO.GetPrivateProfileString("laserdata", string.Format("{0}DIR", strposition), "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
             if (int.TryParse(strBuilder.ToString(), out rule))
                 laserinfo.laserDir = (Direction)rule;
             else
-                laserinfo.laserDir = Direction.Left;
+                laserinfo.laserDir = Direction.DIR_LEFT;
             // A missing key gives the SICKREVOLUTION value 0. Only non-numeric text gives
-            // Rev25Hz_0_25_Degree.
+            // SICKREV_25.
             INIIO.GetPrivateProfileString("laserdata", string.Format("{0}SICKREVOLUTION", strposition), "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
             if (int.TryParse(strBuilder.ToString(), out sickrevolution))
                 laserinfo.laserSickRevolution = (SICKREVOLUTION)sickrevolution;
             else
-                laserinfo.laserSickRevolution = SICKREVOLUTION.Rev25Hz_0_25_Degree;
+                laserinfo.laserSickRevolution = SICKREVOLUTION.SICKREV_25;
 
             // A missing key yields the text "null", upper-cased to "NULL", not a null reference.
             // Any stored address or port name also comes back upper-cased.
@@ -691,6 +691,35 @@ namespace configIni
             else
                 configinidata.simpleCaculateXz = 2250;
 
+            // The keys below are the ones the settings program writes; a missing key or a value
+            // that is not a number gives the default.
+            INIIO.GetPrivateProfileString("background", "尾板长度", "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            if (int.TryParse(strBuilder.ToString().Trim(), out ivalue))
+                configinidata.wblength = ivalue;
+            else
+                configinidata.wblength = 0;
+
+            INIIO.GetPrivateProfileString("background", "压缩照片质量", "N", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.isChangePicSize = strBuilder.ToString().Trim() == "Y";
+
+            INIIO.GetPrivateProfileString("background", "压缩照片质量系数", "80", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            if (int.TryParse(strBuilder.ToString().Trim(), out ivalue))
+                configinidata.PicSize = ivalue;
+            else
+                configinidata.PicSize = 80;
+
+            INIIO.GetPrivateProfileString("background", "不显示设置按钮", "N", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.isHideButtons = strBuilder.ToString().Trim() == "Y";
+
+            INIIO.GetPrivateProfileString("background", "复检更新结果", "N", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.fjUpdateResult = strBuilder.ToString().Trim() == "Y";
+
+            INIIO.GetPrivateProfileString("background", "拍照指令重发次数", "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            if (int.TryParse(strBuilder.ToString().Trim(), out ivalue))
+                configinidata.PictureReSendTimes = ivalue;
+            else
+                configinidata.PictureReSendTimes = 0;
+
 
             return configinidata;
         }
@@ -873,6 +902,9 @@ namespace configIni
 
             INIIO.GetPrivateProfileString("LED", "LEDport", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
             configinidata.LEDPORT = strBuilder.ToString();
+
+            INIIO.GetPrivateProfileString("LED", "LED是否联网上传后显示结果信息", "N", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.IsShowAfterUpload = strBuilder.ToString().Trim() == "Y";
             return configinidata;
         }
 
@@ -1414,7 +1446,7 @@ namespace configIni
         }
 
         /// <summary>
-        /// Every station value is read as text. Only xtlb and the four picture numbers have
+        /// Every station value but isManu is read as text. Only xtlb and the four picture numbers have
         /// non-empty defaults.
         /// </summary>
         public stationInf getStationInfIni()
@@ -1473,6 +1505,21 @@ namespace configIni
             configinidata.ZbzlFrontPictureBh = strBuilder.ToString();
             INIIO.GetPrivateProfileString("stationInf", "zbzlBackPictureNo", "0363", strBuilder, 2048, startuppath + "\\appConfig.ini");
             configinidata.ZbzlBackPictureBh = strBuilder.ToString();
+
+            // isManu (Y/N) selects the manual station screens. The last five are platform
+            // account values typed in the settings program.
+            INIIO.GetPrivateProfileString("stationInf", "isManu", "N", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.isManu = strBuilder.ToString().Trim() == "Y";
+            INIIO.GetPrivateProfileString("stationInf", "dwjgdm", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.Dwjgdm = strBuilder.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "cjsqbh", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.Cjsqbh = strBuilder.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "yhxm", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.Yhxm = strBuilder.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "yhbz", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.Yhbz = strBuilder.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "zdbs", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            configinidata.Zdbs = strBuilder.ToString();
             return configinidata;
         }
 
@@ -1483,7 +1530,7 @@ namespace configIni
         {
             try
             {
-                // This writes the same seventeen keys that getStationInfIni reads. An exception
+                // This writes the same twenty-three keys that getStationInfIni reads. An exception
                 // from a write returns false.
                 INIIO.WritePrivateProfileString("stationInf", "stationName", configinidata.StationName, startuppath + "\\appConfig.ini");
                 INIIO.WritePrivateProfileString("stationInf", "platePrefix", configinidata.PlatePrefix, startuppath + "\\appConfig.ini");
@@ -1502,6 +1549,12 @@ namespace configIni
                 INIIO.WritePrivateProfileString("stationInf", "backPictureNo", configinidata.BackPictureBh, startuppath + "\\appConfig.ini");
                 INIIO.WritePrivateProfileString("stationInf", "zbzlFrontPictureNo", configinidata.ZbzlFrontPictureBh, startuppath + "\\appConfig.ini");
                 INIIO.WritePrivateProfileString("stationInf", "zbzlBackPictureNo", configinidata.ZbzlBackPictureBh, startuppath + "\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "isManu", configinidata.isManu ? "Y" : "N", startuppath + "\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "dwjgdm", configinidata.Dwjgdm, startuppath + "\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "cjsqbh", configinidata.Cjsqbh, startuppath + "\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "yhxm", configinidata.Yhxm, startuppath + "\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "yhbz", configinidata.Yhbz, startuppath + "\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "zdbs", configinidata.Zdbs, startuppath + "\\appConfig.ini");
                 return true;
             }
             catch

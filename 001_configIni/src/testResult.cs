@@ -39,6 +39,24 @@ namespace configIni
         public string 挂车栏板高度限值 { get; set; }
         public string 挂车轴距限值 { get; set; }
         public string 挂车整备质量限值 { get; set; }
+        public string 整备质量误差 { get; set; }
+        public string 整备质量百分比 { get; set; }
+        /// <summary>
+        /// 人工修正: the measured outline, whether it was corrected by hand, the reasons and the
+        /// data before and after the correction.
+        /// </summary>
+        public string 外廓实际测量值 { get; set; }
+        public string 是否进行人工修正 { get; set; }
+        public string 长度修正原因 { get; set; }
+        public string 宽度修正原因 { get; set; }
+        public string 高度修正原因 { get; set; }
+        public string 其他修正原因 { get; set; }
+        public string 修正时间 { get; set; }
+        public string 修正操作员 { get; set; }
+        public string 修正前数据 { get; set; }
+        public string 修正后数据 { get; set; }
+        public string 修正数据明细 { get; set; }
+        public string 修正原因 { get; set; }
 
         private string outlookID;
 

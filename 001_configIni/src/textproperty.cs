@@ -29,14 +29,14 @@ namespace configIni
         /// </summary>
         public LaserInfo()
         {
-            laserXh = LASERXH.Laser1S;
-            laserDir = Direction.左;
+            laserXh = LASERXH.RODPLUS;
+            laserDir = Direction.DIR_LEFT;
             // Address and port start as the four-letter text "null", not a null reference. A check
             // for an unset scanner has to compare against that text, because a reference null
             // check never fires on a fresh instance.
             laserIpOrCom = "null";
             laserPort = "null";
-            laserSickRevolution = SICKREVOLUTION.HZ25;
+            laserSickRevolution = SICKREVOLUTION.SICKREV_25;
             laserLeanIndex = 0;
             edgeX1 = 0;
             edgeX2 = 0;
@@ -675,6 +675,27 @@ namespace configIni
         public bool isSendFrontCapAtEnd { get; set; }
         public bool simpleCaculate { get; set; }
         public int simpleCaculateXz { get; set; }
+        /// <summary>
+        /// 尾板长度, taken off the measured length.
+        /// </summary>
+        public int wblength { get; set; }
+        /// <summary>
+        /// 压缩照片质量: re-encode photos at quality PicSize (1-100).
+        /// </summary>
+        public bool isChangePicSize { get; set; }
+        public int PicSize { get; set; }
+        /// <summary>
+        /// 不显示设置按钮
+        /// </summary>
+        public bool isHideButtons { get; set; }
+        /// <summary>
+        /// 复检更新结果
+        /// </summary>
+        public bool fjUpdateResult { get; set; }
+        /// <summary>
+        /// 拍照指令重发次数
+        /// </summary>
+        public int PictureReSendTimes { get; set; }
       
         #endregion
     }
@@ -962,6 +983,10 @@ namespace configIni
             get { return ledPort; }
             set { ledPort = value; }
         }
+        /// <summary>
+        /// LED是否联网上传后显示结果信息
+        /// </summary>
+        public bool IsShowAfterUpload { get; set; }
     }
 
     /// <summary>

@@ -261,8 +261,8 @@ namespace vehicleContour
             // selected.
             if (radioButtonLeftLaser.Checked)
             {
-                radioButtonLeft.Checked = (leftlaserinfo.laserDir == Direction.funiDirectionLeft);
-                radioButtonRight.Checked = (leftlaserinfo.laserDir == Direction.funiDirectionRight);
+                radioButtonLeft.Checked = (leftlaserinfo.laserDir == Direction.DIR_LEFT);
+                radioButtonRight.Checked = (leftlaserinfo.laserDir == Direction.DIR_RIGHT);
                 numericUpDownEDGEX1.Value = (decimal)leftlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = (decimal)leftlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = (decimal)leftlaserinfo.edgeY1;
@@ -278,8 +278,8 @@ namespace vehicleContour
                 // Assigning Value raises numericUpDownAngle_ValueChanged. That sends the loaded
                 // angle back to the laser checked at that moment. NumericUpDown throws if a stored
                 // value is outside its Minimum and Maximum.
-                radioButtonLeft.Checked = (leftlaserinfo.laserDir == Direction.funiDirectionLeft);
-                radioButtonRight.Checked = (leftlaserinfo.laserDir == Direction.funiDirectionRight);
+                radioButtonLeft.Checked = (leftlaserinfo.laserDir == Direction.DIR_LEFT);
+                radioButtonRight.Checked = (leftlaserinfo.laserDir == Direction.DIR_RIGHT);
                 numericUpDownEDGEX1.Value = (decimal)leftlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = (decimal)leftlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = (decimal)leftlaserinfo.edgeY1;
@@ -292,8 +292,8 @@ namespace vehicleContour
         {
             if (radioButtonRightLaser.Checked)
             {
-                radioButtonLeft.Checked = (rightlaserinfo.laserDir == Direction.funiDirectionLeft);
-                radioButtonRight.Checked = (rightlaserinfo.laserDir == Direction.funiDirectionRight);
+                radioButtonLeft.Checked = (rightlaserinfo.laserDir == Direction.DIR_LEFT);
+                radioButtonRight.Checked = (rightlaserinfo.laserDir == Direction.DIR_RIGHT);
                 numericUpDownEDGEX1.Value = (decimal)rightlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = (decimal)rightlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = (decimal)rightlaserinfo.edgeY1;
@@ -306,8 +306,8 @@ namespace vehicleContour
         {
             if (radioButtonFrontLaser.Checked)
             {
-                radioButtonLeft.Checked = (frontlaserinfo.laserDir == Direction.funiDirectionLeft);
-                radioButtonRight.Checked = (frontlaserinfo.laserDir == Direction.funiDirectionRight);
+                radioButtonLeft.Checked = (frontlaserinfo.laserDir == Direction.DIR_LEFT);
+                radioButtonRight.Checked = (frontlaserinfo.laserDir == Direction.DIR_RIGHT);
                 numericUpDownEDGEX1.Value = (decimal)frontlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = (decimal)frontlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = (decimal)frontlaserinfo.edgeY1;
@@ -323,20 +323,20 @@ namespace vehicleContour
                 // The angle is kept as an int, so any fraction in the control's value is truncated
                 // before it is sent and saved.
                 leftlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
-                laserLeft.setParaValue(ParaType.PARA_LASERANGLE, leftlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.leftLaser, leftlaserinfo);
+                laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
+                this.configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
             }
             else if (radioButtonRightLaser.Checked)
             {
                 rightlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
-                laserRight.setParaValue(ParaType.PARA_LASERANGLE, rightlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.rightLaser, rightlaserinfo);
+                laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
+                this.configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
             }
             else if (radioButtonFrontLaser.Checked)
             {
                 frontlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
-                laserFront.setParaValue(ParaType.PARA_LASERANGLE, frontlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.frontLaser, frontlaserinfo);
+                laserFront.setParaValue(ParaType.LEANINDEX, frontlaserinfo.laserLeanIndex);
+                this.configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
             }
         }
 
@@ -348,17 +348,17 @@ namespace vehicleContour
                 // Live changes go to the sensor at once but are not persisted. Only
                 // buttonSaveAngle writes them to the INI file.
                 leftlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
-                laserLeft.setParaValue(ParaType.PARA_LASERANGLE, leftlaserinfo.laserLeanIndex);
+                laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
             }
             else if (radioButtonRightLaser.Checked)
             {
                 rightlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
-                laserRight.setParaValue(ParaType.PARA_LASERANGLE, rightlaserinfo.laserLeanIndex);
+                laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
             }
             else if (radioButtonFrontLaser.Checked)
             {
                 frontlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
-                this.laserFront.setParaValue(ParaType.PARA_LASERANGLE, frontlaserinfo.laserLeanIndex);
+                this.laserFront.setParaValue(ParaType.LEANINDEX, frontlaserinfo.laserLeanIndex);
             }
         }
 
@@ -368,24 +368,24 @@ namespace vehicleContour
             {
                 // This reloads the saved values from the INI file, which throws away any angle
                 // changed live but not saved.
-                leftlaserinfo = this.configdataini.getlaserinfo(LaserPosition.leftLaser);
+                leftlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERLEFT);
                 numericUpDownAngle.Value = (decimal)leftlaserinfo.laserLeanIndex;
-                laserLeft.setParaValue(ParaType.PARA_LASERANGLE, leftlaserinfo.laserLeanIndex);
+                laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
             }
             else if (radioButtonRightLaser.Checked)
             {
-                rightlaserinfo = this.configdataini.getlaserinfo(LaserPosition.rightLaser);
+                rightlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
                 numericUpDownAngle.Value = (decimal)rightlaserinfo.laserLeanIndex;
-                laserRight.setParaValue(ParaType.PARA_LASERANGLE, rightlaserinfo.laserLeanIndex);
+                laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
             }
             else if (radioButtonFrontLaser.Checked)
             {
-                frontlaserinfo = this.configdataini.getlaserinfo(LaserPosition.frontLaser);
+                frontlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERFRONT);
                 numericUpDownAngle.Value = (decimal)frontlaserinfo.laserLeanIndex;
                 // The angle is sent explicitly because setting Value raises ValueChanged only when
                 // the number actually changes. When it does change, the sensor gets the value
                 // twice.
-                laserFront.setParaValue(ParaType.PARA_LASERANGLE, frontlaserinfo.laserLeanIndex);
+                laserFront.setParaValue(ParaType.LEANINDEX, frontlaserinfo.laserLeanIndex);
             }
         }
 

@@ -184,7 +184,7 @@ namespace vehicleContour
         {
             if (radioButtonLeftLaser.Checked)
             {
-                leftlaserinfo = configdataini.getlaserinfo(LaserPosition.left);
+                leftlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERLEFT);
                 numericUpDownEDGEX1.Value = leftlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = leftlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = leftlaserinfo.edgeY1;
@@ -192,7 +192,7 @@ namespace vehicleContour
             }
             else if (radioButtonRightLaser.Checked)
             {
-                rightlaserinfo = configdataini.getlaserinfo(LaserPosition.right);
+                rightlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
                 numericUpDownEDGEX1.Value = rightlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = rightlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = rightlaserinfo.edgeY1;
@@ -200,7 +200,7 @@ namespace vehicleContour
             }
             else if (radioButtonFrontLaser.Checked)
             {
-                frontlaserinfo = configdataini.getlaserinfo(LaserPosition.front);
+                frontlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERFRONT);
                 numericUpDownEDGEX1.Value = frontlaserinfo.edgeX1;
                 numericUpDownEDGEX2.Value = frontlaserinfo.edgeX2;
                 numericUpDownEDGEY1.Value = frontlaserinfo.edgeY1;
@@ -216,15 +216,15 @@ namespace vehicleContour
         {
             if (radioButtonLeftLaser.Checked)
             {
-                configdataini.saveLaserInfo(LaserPosition.left, leftlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
             }
             else if (radioButtonRightLaser.Checked)
             {
-                configdataini.saveLaserInfo(LaserPosition.right, rightlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
             }
             else if (radioButtonFrontLaser.Checked)
             {
-                configdataini.saveLaserInfo(LaserPosition.front, frontlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
             }
         }
 

@@ -38,21 +38,21 @@ namespace vehicleContour
         {
             if (radioButtonLeftLaser.Checked)
             {
-                laserLeft._LaserDirection = radioButtonLeft.Checked == true ? Direction.POSITIVE : Direction.NEGATIVE;
+                laserLeft._LaserDirection = radioButtonLeft.Checked == true ? Direction.DIR_LEFT : Direction.DIR_RIGHT;
                 leftlaserinfo.laserDir = laserLeft._LaserDirection;
-                configdataini.saveLaserInfo(LaserPosition.LEFT, leftlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
             }
             else if (radioButtonRightLaser.Checked)
             {
-                laserRight._LaserDirection = radioButtonLeft.Checked == true ? Direction.POSITIVE : Direction.NEGATIVE;
+                laserRight._LaserDirection = radioButtonLeft.Checked == true ? Direction.DIR_LEFT : Direction.DIR_RIGHT;
                 rightlaserinfo.laserDir = laserRight._LaserDirection;
-                configdataini.saveLaserInfo(LaserPosition.RIGHT, rightlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
             }
             else if (radioButtonFrontLaser.Checked)
             {
-                laserFront._LaserDirection = radioButtonLeft.Checked == true ? Direction.POSITIVE : Direction.NEGATIVE;
+                laserFront._LaserDirection = radioButtonLeft.Checked == true ? Direction.DIR_LEFT : Direction.DIR_RIGHT;
                 frontlaserinfo.laserDir = laserFront._LaserDirection;
-                configdataini.saveLaserInfo(LaserPosition.FRONT, frontlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
             }
         }
 

@@ -30,9 +30,9 @@ namespace vehicleContour
         {
             //读取配置文件
             backdata = configdataini.getbackgroudConfigIni();
-            leftlaserinfo = configdataini.getlaserinfo(LaserPosition.left);
-            rightlaserinfo = configdataini.getlaserinfo(LaserPosition.right);
-            frontlaserinfo = configdataini.getlaserinfo(LaserPosition.front);
+            leftlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERLEFT);
+            rightlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
+            frontlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERFRONT);
             startPoints = backdata.StartPoints;
             processLengthWc = backdata.ProcessLengthWc;
 

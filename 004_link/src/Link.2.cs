@@ -178,9 +178,9 @@ namespace link
             gmdata8 = configini.getGmConfigIni(8);
             laserrulerdata = configini.getLaserConfigIni();
             amendatorydata = configini.getAmendatoryConfigIni();
-            leftlaserinfo = configini.getlaserinfo(LaserPosition.Left);
-            rightlaserinfo = configini.getlaserinfo(LaserPosition.Right);
-            frontlaserinfo = configini.getlaserinfo(LaserPosition.Front);
+            leftlaserinfo = configini.getlaserinfo(LaserPosition.LASERLEFT);
+            rightlaserinfo = configini.getlaserinfo(LaserPosition.LASERRIGHT);
+            frontlaserinfo = configini.getlaserinfo(LaserPosition.LASERFRONT);
 
             textBoxStationName.Text = stationinf.StationName;
             checkBoxStationIsManu.Checked = stationinf.isManu;

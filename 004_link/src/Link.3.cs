@@ -273,7 +273,7 @@ namespace link
 				// holds a serial string. Every other model needs an IP address and a port number.
 				// When a check fails, the method returns with no message of its own and nothing is
 				// saved.
-				if (leftlaserinfo.laserXh == LASERXH.禾赛 || leftlaserinfo.laserXh == LASERXH.SICK232)
+				if (leftlaserinfo.laserXh == LASERXH.LIDAR_485 || leftlaserinfo.laserXh == LASERXH.LZR)
 				{
 					if (!isCOM(leftlaserinfo.laserIpOrCom)) return;
 					if (!isCOMString(leftlaserinfo.laserPort)) return;
@@ -289,7 +289,7 @@ namespace link
 				// The key is stored in lower case no matter how it was typed.
 				leftlaserinfo.md5key = this.textBoxLeftKey.Text.ToLower();
 
-				configini.saveLaserInfo(LaserPosition.left, leftlaserinfo);
+				configini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
 
 
 				MessageBox.Show("保存成功");
@@ -313,7 +313,7 @@ namespace link
 					rightlaserinfo.laserIpOrCom = this.textBoxRightLaserIP.Text;
 					rightlaserinfo.laserPort = this.textBoxRightLaserPort.Text;
 
-					if (rightlaserinfo.laserXh == LASERXH.禾赛 || rightlaserinfo.laserXh == LASERXH.SICK232)
+					if (rightlaserinfo.laserXh == LASERXH.LIDAR_485 || rightlaserinfo.laserXh == LASERXH.LZR)
 					{
 						if (!isCOM(rightlaserinfo.laserIpOrCom)) return;
 						if (!isCOMString(rightlaserinfo.laserPort)) return;
@@ -328,7 +328,7 @@ namespace link
 
 					rightlaserinfo.md5key = this.textBoxRightKey.Text.ToLower();
 
-					configini.saveLaserInfo(LaserPosition.right, rightlaserinfo);
+					configini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
 				
 
 					MessageBox.Show("保存成功");
@@ -356,7 +356,7 @@ namespace link
 					frontlaserinfo.laserIpOrCom = this.textBoxFrontLaserIP.Text;
 					frontlaserinfo.laserPort = this.textBoxFrontLaserPort.Text;
 
-					if (frontlaserinfo.laserXh == LASERXH.禾赛 || frontlaserinfo.laserXh == LASERXH.SICK232)
+					if (frontlaserinfo.laserXh == LASERXH.LIDAR_485 || frontlaserinfo.laserXh == LASERXH.LZR)
 					{
 						if (!isCOM(frontlaserinfo.laserIpOrCom)) return;
 						if (!isCOMString(frontlaserinfo.laserPort)) return;
@@ -372,7 +372,7 @@ namespace link
 
                     frontlaserinfo.md5key = this.textBoxFrontKey.Text.ToLower();
 
-					configini.saveLaserInfo(LaserPosition.front, frontlaserinfo);
+					configini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
 
 
 					MessageBox.Show("保存成功");

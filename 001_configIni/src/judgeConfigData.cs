@@ -1,0 +1,99 @@
+namespace configIni
+{
+    /// <summary>
+    /// 判断标准: which items are judged and the error limits they are judged with, from appConfig.ini [判断标准].
+    /// </summary>
+    public class judgeConfigData
+    {
+        public string Zjjudgemethod { get; set; }
+        public int AbsErrorValue { get; set; }
+        public double RelativeErrorValue { get; set; }
+        public bool AbsErrorEnable { get; set; }
+        public bool RelativeErrorEnable { get; set; }
+        public bool IsAbsAndRelative { get; set; }
+        public int xcAbsErrorValue { get; set; }
+        public double xcRelativeErrorValue { get; set; }
+        public bool xcAbsErrorEnable { get; set; }
+        public bool xcRelativeErrorEnable { get; set; }
+        public bool xcIsAbsAndRelative { get; set; }
+        public int slcAbsErrorValue { get; set; }
+        public double slcRelativeErrorValue { get; set; }
+        public bool slcAbsErrorEnable { get; set; }
+        public bool slcRelativeErrorEnable { get; set; }
+        public bool slcIsAbsAndRelative { get; set; }
+        public int slcxcAbsErrorValue { get; set; }
+        public double slcxcRelativeErrorValue { get; set; }
+        public bool slcxcAbsErrorEnable { get; set; }
+        public bool slcxcRelativeErrorEnable { get; set; }
+        public bool slcxcIsAbsAndRelative { get; set; }
+        public int lbAbsErrorValue { get; set; }
+        public double lbRelativeErrorValue { get; set; }
+        public bool lbAbsErrorEnable { get; set; }
+        public bool lbRelativeErrorEnable { get; set; }
+        public bool lbIsAbsAndRelative { get; set; }
+        public int xclbAbsErrorValue { get; set; }
+        public double xclbRelativeErrorValue { get; set; }
+        public bool xclbAbsErrorEnable { get; set; }
+        public bool xclbRelativeErrorEnable { get; set; }
+        public bool xclbIsAbsAndRelative { get; set; }
+        public int zjAbsErrorValue { get; set; }
+        public double zjRelativeErrorValue { get; set; }
+        public bool zjAbsErrorEnable { get; set; }
+        public bool zjRelativeErrorEnable { get; set; }
+        public bool zjIsAbsAndRelative { get; set; }
+        public int xczjAbsErrorValue { get; set; }
+        public double xczjRelativeErrorValue { get; set; }
+        public bool xczjAbsErrorEnable { get; set; }
+        public bool xczjRelativeErrorEnable { get; set; }
+        public bool xczjIsAbsAndRelative { get; set; }
+        public bool Length { get; set; }
+        public bool Width { get; set; }
+        public bool Height { get; set; }
+        public bool Hxlength { get; set; }
+        public bool Hxwidth { get; set; }
+        public bool Hxheight { get; set; }
+        public bool Lbheight { get; set; }
+        public bool Zj { get; set; }
+        public bool Zz { get; set; }
+        public bool Detailreport { get; set; }
+        public bool xcLength { get; set; }
+        public bool xcWidth { get; set; }
+        public bool xcHeight { get; set; }
+        public bool xcHxlength { get; set; }
+        public bool xcHxwidth { get; set; }
+        public bool xcHxheight { get; set; }
+        public bool xcLbheight { get; set; }
+        public bool xcZj { get; set; }
+        public bool xcZz { get; set; }
+        public bool Xcdetailreport { get; set; }
+        public int ZzxzzabsError { get; set; }
+        public double ZzxzzrelError { get; set; }
+        public int QwxzzabsError { get; set; }
+        public double QwxzzrelError { get; set; }
+        public int DszzabsError { get; set; }
+        public double DszzrelError { get; set; }
+        public int SlczzabsError { get; set; }
+        public int JudgeMethod { get; set; }
+        public int HeavyLength { get; set; }
+        public int HeavyWidth { get; set; }
+        public int HeavyHeight { get; set; }
+        public int MiddleLength { get; set; }
+        public int MiddleWidth { get; set; }
+        public int MiddleHeight { get; set; }
+        public int LightLength { get; set; }
+        public int LightWidth { get; set; }
+        public int LightHeight { get; set; }
+        public int asbz_lengthabs { get; set; }
+        public int asbz_widthabs { get; set; }
+        public int asbz_heightabs { get; set; }
+        public double asbz_lengthrel { get; set; }
+        public double asbz_widthrel { get; set; }
+        public double asbz_heightrel { get; set; }
+        public int ZycZzxzzabsError { get; set; }
+        public double ZycZzxzzrelError { get; set; }
+        public int ZycQwxzzabsError { get; set; }
+        public double ZycQwxzzrelError { get; set; }
+        public bool njOnlySmallThan { get; set; }
+        public bool xcOnlySmallThan { get; set; }
+    }
+}
