@@ -318,19 +318,19 @@ namespace vehicleContour
                 // before it is sent and saved.
                 leftlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
                 laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
             }
             else if (radioButtonRightLaser.Checked)
             {
                 rightlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
                 laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
             }
             else if (radioButtonFrontLaser.Checked)
             {
                 frontlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
                 laserFront.setParaValue(ParaType.LEANINDEX, frontlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
             }
         }
 
@@ -362,19 +362,19 @@ namespace vehicleContour
             {
                 // This reloads the saved values from the INI file, which throws away any angle
                 // changed live but not saved.
-                leftlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERLEFT);
+                leftlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERLEFT);
                 numericUpDownAngle.Value = (decimal)leftlaserinfo.laserLeanIndex;
                 laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
             }
             else if (radioButtonRightLaser.Checked)
             {
-                rightlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
+                rightlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
                 numericUpDownAngle.Value = (decimal)rightlaserinfo.laserLeanIndex;
                 laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
             }
             else if (radioButtonFrontLaser.Checked)
             {
-                frontlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERFRONT);
+                frontlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERFRONT);
                 numericUpDownAngle.Value = (decimal)frontlaserinfo.laserLeanIndex;
                 // The angle is sent explicitly because setting Value raises ValueChanged only when
                 // the number actually changes. When it does change, the sensor gets the value
