@@ -6,24 +6,17 @@ using System.Linq;
 using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using System.Threading;
 using System.Runtime.InteropServices; //DllImport
 
-using SYS_DAL;
 using SYS_MODEL;
 using Microsoft.VisualBasic.PowerPacks;
 
 using LedControl;
 using VCM100login;
 
-using ShangRaoInter;
 using configIni;
-using haiChengNetBrake;
-using hnwgInter;
 using weikeInter;
-using ancheInter;
-using ancheNewInter;
 using xinDunInter;
 using gxlzInter;
 using anhuiInter;
@@ -760,7 +753,7 @@ namespace vehicleContour
         /// LoadometerXz, weighs each axle after it clears both sensors, and ends after about 5 s
         /// below LoadometerXz.
         /// </summary>
-        private void testProcess_Ellatia()
+        private void testProcess_Longyou()
         {
             int iscnt = 0;
             int iscnt1 = 0;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;//dll要使用
 using System.Data.OleDb;
@@ -15,16 +14,12 @@ using System.Data.SqlClient;
 using Dynamometer;
 using ini;
 using Emgu.CV.UI;
-using SYS_DAL;
 using SYS_MODEL;
 using rod4plus;
 using VCM100login;
 using zalviTo;
-using ancheInter;
-using ancheNewInter;
 using xinDunInter;
 using shangRaoInter;
-using hnwgInter;
 using weikeInter;
 using gxlzInter;
 using anhuiInter;
@@ -41,16 +36,6 @@ namespace vehicleContour
     public partial class Form1 : Form
     {
 
-        private List<bool> zj1ProcessData;
-        private List<bool> zj2ProcessData;
-        private List<bool> zj3ProcessData;
-        private List<bool> zj4ProcessData;
-        private List<bool> zj5ProcessData;
-        carWaitModel carTested;
-        //行政局配置数据
-        static public Xzjdata xzjdata;
-        //通道配置数据
-        static public CHANELdata chanelconfigdata;
         #region 长定规划算法
         /// <summary>
         /// Builds one spacing list per sensor from its on/off readings, then averages the lists

@@ -1,5 +1,4 @@
 using Emgu.CV;
-using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 using System;
 using System.Collections.Generic;
@@ -7,16 +6,12 @@ using System.Linq;
 using SYS_MODEL;
 using ini;
 using System.Data.SqlClient;
-using SYS_DAL;
-using SYS_MODEL.Common;
-using BresenhamWuLine;
 using MatrixEquation;
 using rod4plus;
 using System.Data.Common;
 using System.IO.Ports;
 using System.Windows.Forms;
 using daLeiInter;
-using SpeedControl;
 using System.Security.Cryptography;
 using configIni;
 using Microsoft.VisualBasic;
@@ -34,14 +29,7 @@ namespace vehicleContour
         List<bool> zj3ProcessData = new List<bool>();
         List<bool> zj4ProcessData = new List<bool>();
         List<bool> zj5ProcessData = new List<bool>();
-        SYS_MODEL.carWaitModel carTested;
 
-        /// <summary>
-        /// Static, so the gate offsets read from it are shared by every Form1 instance.
-        /// </summary>
-        public static Xzjdata xzjdata = new Xzjdata();
-        public static CHANELdata chanelconfigdata = new CHANELdata();
-        
         /// <summary>
         /// Computes wheelbases from up to five sensors. Each sensor gives one value per pair of
         /// consecutive wheels, and the sensors that agree on the count are averaged. gc and qian

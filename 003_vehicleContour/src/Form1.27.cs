@@ -10,14 +10,13 @@ using SYS_MODEL;
 using System.Security.Cryptography;
 using System.IO; 
 
-using fatchContain;
 using configIni;
 using Emgu.CV.Structure;
 using Emgu.CV;
 using System.Drawing;
 
 using LedControl;
-using INIIO;
+using ini;
 using Microsoft.Win32;
 
 using System.ServiceProcess;
@@ -25,17 +24,12 @@ using System.ServiceProcess;
 using MatrixEquation;
 
 using Dynamometer;
-using MyReport;
-using SC;
 using Microsoft.Reporting.WinForms;
 using zalviTo;
 using zhInter;
 using daLeiInter;
-using ancheInter;
-using ancheNewInter;
 using xinDunInter;
 using shangRaoInter;
-using hnwgInter;
 using weikeInter;
 using gxlzInter;
 using anhuiInter;
@@ -324,19 +318,19 @@ namespace vehicleContour
                 // before it is sent and saved.
                 leftlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
                 laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERLEFT, leftlaserinfo);
             }
             else if (radioButtonRightLaser.Checked)
             {
                 rightlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
                 laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERRIGHT, rightlaserinfo);
             }
             else if (radioButtonFrontLaser.Checked)
             {
                 frontlaserinfo.laserLeanIndex = (int)numericUpDownAngle.Value;
                 laserFront.setParaValue(ParaType.LEANINDEX, frontlaserinfo.laserLeanIndex);
-                this.configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
+                configdataini.saveLaserInfo(LaserPosition.LASERFRONT, frontlaserinfo);
             }
         }
 
@@ -368,19 +362,19 @@ namespace vehicleContour
             {
                 // This reloads the saved values from the INI file, which throws away any angle
                 // changed live but not saved.
-                leftlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERLEFT);
+                leftlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERLEFT);
                 numericUpDownAngle.Value = (decimal)leftlaserinfo.laserLeanIndex;
                 laserLeft.setParaValue(ParaType.LEANINDEX, leftlaserinfo.laserLeanIndex);
             }
             else if (radioButtonRightLaser.Checked)
             {
-                rightlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
+                rightlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERRIGHT);
                 numericUpDownAngle.Value = (decimal)rightlaserinfo.laserLeanIndex;
                 laserRight.setParaValue(ParaType.LEANINDEX, rightlaserinfo.laserLeanIndex);
             }
             else if (radioButtonFrontLaser.Checked)
             {
-                frontlaserinfo = this.configdataini.getlaserinfo(LaserPosition.LASERFRONT);
+                frontlaserinfo = configdataini.getlaserinfo(LaserPosition.LASERFRONT);
                 numericUpDownAngle.Value = (decimal)frontlaserinfo.laserLeanIndex;
                 // The angle is sent explicitly because setting Value raises ValueChanged only when
                 // the number actually changes. When it does change, the sensor gets the value
@@ -611,7 +605,7 @@ namespace vehicleContour
                             return;
                         }
                         forceconfigdata.Leftzz = demarcateZZK;
-                        ini.INIIO.WritePrivateProfileString("扭力系数", "左轴重", this.forceconfigdata.Leftzz.ToString(), Form1.startup + "\\appConfig.ini");
+                        ini.INIIO.WritePrivateProfileString("扭力系数", "左轴重", forceconfigdata.Leftzz.ToString(), Form1.startup + "\\appConfig.ini");
                         // The zero point is written again with the coefficient so the pair in the
                         // INI file always belongs to the same calibration.
                         ini.INIIO.WritePrivateProfileString("扭力系数", "左轴重零点", this.leftzzzero.ToString(), Form1.startup + "\\appConfig.ini");
@@ -624,7 +618,7 @@ namespace vehicleContour
                             return;
                         }
                         forceconfigdata.Rightzz = demarcateZZK;
-                        ini.INIIO.WritePrivateProfileString("扭力系数", "右轴重", this.forceconfigdata.Rightzz.ToString(), Form1.startup + "\\appConfig.ini");
+                        ini.INIIO.WritePrivateProfileString("扭力系数", "右轴重", forceconfigdata.Rightzz.ToString(), Form1.startup + "\\appConfig.ini");
                         ini.INIIO.WritePrivateProfileString("扭力系数", "右轴重零点", this.rightzzzero.ToString(), Form1.startup + "\\appConfig.ini");
                         break;
                     case 2:
@@ -635,7 +629,7 @@ namespace vehicleContour
                             return;
                         }
                         forceconfigdata.Frontzz = demarcateZZK;
-                        ini.INIIO.WritePrivateProfileString("扭力系数", "前轮重", this.forceconfigdata.Frontzz.ToString(), Form1.startup + "\\appConfig.ini");
+                        ini.INIIO.WritePrivateProfileString("扭力系数", "前轮重", forceconfigdata.Frontzz.ToString(), Form1.startup + "\\appConfig.ini");
                         ini.INIIO.WritePrivateProfileString("扭力系数", "前轮重零点", frontzzzero.ToString(), Form1.startup + "\\appConfig.ini");
                         break;
                 }

@@ -1,5 +1,4 @@
 using ini;
-using BasicService;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,9 +10,6 @@ using System.Security;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using SYS_MODEL;
-using SYS_DAL;
-using vehicleContour.ServiceReference1;
-using vehicleContour.ServiceReferenceVehicle;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 using Microsoft.VisualBasic.PowerPacks;
@@ -579,8 +575,8 @@ namespace vehicleContour
                 string BackImageDIR = img.LSH + "Back.jpg";
                 // The names are passed by ref and may be rewritten into the stored path. Its first
                 // character is dropped wherever it is joined to startup.
-                this.CreateVehiclePicturePath(startup, ref FrontImageDIR);
-                this.CreateVehiclePicturePath(startup, ref BackImageDIR);
+                CreateVehiclePicturePath(startup, ref FrontImageDIR);
+                CreateVehiclePicturePath(startup, ref BackImageDIR);
                 img.IMAGEFRONTDIR = FrontImageDIR;
                 img.IMAGEBACKDIR = BackImageDIR;
 

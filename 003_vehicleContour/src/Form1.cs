@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using ImageManage;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using MatrixEquation;
@@ -11,7 +10,6 @@ using rod4plus;
 using VCM100login;
 using System.IO;
 using System.Drawing.Imaging;
-using ledScreen;
 using SpeechLib;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -22,18 +20,12 @@ using System.IO.Ports;  //for SerialPort
 using System.Net.Sockets;
 using System.Net;
 using Point = System.Drawing.Point;
-using Microsoft.DirectX.Direct3D;
-using Microsoft.DirectX;
 using configIni;
 using daLeiInter;
 
-using GxjcKtMatrix;
 
-using RODPLUSML3000;
 using System.Security.Cryptography;
-using singlePictureBox;
 using System.Runtime.Remoting.Messaging;
-using INIReaderApp;
 
 
 using Emgu.CV.UI;
@@ -129,6 +121,7 @@ namespace vehicleContour
         public const int netmode_安车V60              = 19;   
         public const int netmode_新力源联网           = 20; 
         public const int netmode_海成四川联网             = 21; 
+        enum netmode { nanhai = 22, zhongshan = 23 }   // net modes named in Form1.29.cs, numbered after the netmode_ constants
         
 
         //大雷网络地区
@@ -727,12 +720,6 @@ namespace vehicleContour
         SpeechVoiceSpeakFlags flag = SpeechVoiceSpeakFlags.SVSFIsXML;
 
         /// <summary>
-        /// Shared by every Form1 instance. speakVoice dereferences it, so it must be loaded before
-        /// the first prompt is spoken, or a NullReferenceException follows.
-        /// </summary>
-        public static configIni.backgrounddata backdata;
-
-        /// <summary>
 
         /// 通过调用winmm.dll底层库文件播放音乐
 
@@ -786,9 +773,5 @@ namespace vehicleContour
             sndPlaySound(fileName, 0x0001);
 
         }
-
-        // Y轴转角
-        // Y轴转角
-        private static float Y = 0f;
     }
 }

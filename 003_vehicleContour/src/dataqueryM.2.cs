@@ -8,7 +8,6 @@ using System.IO;
 using Emgu.CV;
 using Emgu.CV.Structure;
 using Emgu.CV.UI;
-using Emgu.Util;
 
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
@@ -17,13 +16,6 @@ namespace vehicleContour
 {
     public partial class dataqueryM : Form
     {
-        /// <summary>
-        /// This is a flat list of triples, always appended three floats at a time. It is static, so
-        /// every instance of the form shares it.
-        /// </summary>
-        static List<float> databufferRight;//用于从文件中读取数据并初始化arrayright
-        static List<float> databufferRightHeight;//用于从文件中读取数据并初始化arrayright
-
 
         //直接读取数据文件
         private void readManualDataFileStream(String filename)

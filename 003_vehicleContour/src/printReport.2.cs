@@ -5,15 +5,12 @@ using System.Text;
 using Emgu.CV.Structure;
 using Emgu.CV;
 using System.IO;
-using Microsoft.ReportingServices.Interfaces;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using ini;
 using System.Data.OleDb;
 using System.Data;
-using Object2XML;
-using ClassLibrary;
 
 
 namespace vehicleContour
@@ -30,6 +27,9 @@ namespace vehicleContour
         float[,] arrayrightTop;
         float[,] arrayleftHeight;//项目四，左点云高度数据
         float[,] arrayrightHeight;//项目四，右点云高度数据
+        /// <summary>
+        /// Each count pairs with the same-suffixed point array above.
+        /// </summary>
         int vertexarraycountLeft;//数据量
         int vertexarraycountRight;
         int vertexarraycountLeftTop;//上部数据量

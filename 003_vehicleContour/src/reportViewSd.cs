@@ -8,13 +8,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using zhInter;
-using SYS_DAL;
 using Microsoft.Reporting.WinForms;
-using INIIO;
 using Emgu.CV;
-using Emgu.CV.CvEnum;
 using Emgu.CV.UI;
-using Emgu.CV.Util;
 using Emgu.CV.Structure;
 using System.Text.RegularExpressions;
 using SYS_MODEL;
@@ -23,6 +19,7 @@ namespace vehicleContour
 {
     public partial class reportViewSd : Form
     {
+        enum DataType { zongheline, jixianxianjian, jixianxieshu }   // line type field 6 of a data file header; zongheline is the default
         /// <summary>
         /// Each contour point is kept twice: as a flat (lateral, vertical, longitudinal) triple in
         /// the databuffer lists, then as one row of an [n, 3] array in the same column order. The
