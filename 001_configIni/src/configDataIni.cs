@@ -642,6 +642,10 @@ namespace configIni
             INIIO.GetPrivateProfileString("background", "主界面人工修正", "N", strBuilder, 2048, startuppath + "\\appConfig.ini");
             configinidata.mainFormEnableManual = strBuilder.ToString().Trim() == "Y";
 
+            INIIO.GetPrivateProfileString("background", "人工修正限值", "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
+            int.TryParse(strBuilder.ToString().Trim(), out ivalue);
+            configinidata.correct_limit = ivalue;
+
             // Both capture delays give 10 when the key is missing or not a number.
             INIIO.GetPrivateProfileString("background", "frontCapDelayTime", "10", strBuilder, 2048, startuppath + "\\appConfig.ini");
             if (int.TryParse(strBuilder.ToString().Trim(), out ivalue))

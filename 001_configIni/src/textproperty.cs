@@ -641,6 +641,10 @@ namespace configIni
         /// </summary>
         public bool EnableManual { get { return enableManual; } set { enableManual = value; } }
         public bool mainFormEnableManual { get; set; }
+        /// <summary>
+        /// 人工修正允许减小的最大量(mm)
+        /// </summary>
+        public int correct_limit { get; set; }
 
 
         /// <summary>
