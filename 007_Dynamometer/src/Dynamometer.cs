@@ -720,8 +720,10 @@ namespace Dynamometer
         /// <param name="portName">串口名称</param>
         /// <param name="LinkString">串口相关配置</param>
         /// <returns></returns>
-        public bool Init_Com(string portName, string LinkString)
+        public bool Init_Com(string portName, string LinkString, int Gz_num, int Gm_jj, int Zero_high, int xiao_lowest_point, int xiao_highest_point, int er_num1, int er_num2, int er_num3)
         {
+            // 挂车头最高触发处取光幕顶端: every beam above high_point counts
+            initPara(Gz_num, Gm_jj, Zero_high, xiao_lowest_point, xiao_highest_point, er_num1, er_num2, er_num3, Zero_high + Gz_num * Gm_jj);
             try
             {
                 Port_Com = new SerialPort();

@@ -8,9 +8,24 @@ using System.Linq;
 
 namespace rod4plus
 {
-    public class rsl430front
+    /// <summary>
+    /// RSL scanner over UDP. Each scan comes in two packets, 490 and 411 beams, 901 in all; they
+    /// are read as a 270 degree scan from -45 degrees like the Sick's, 0.3 degrees apart.
+    /// </summary>
+    public class Rsl : LaserParent
     {
         public int datacount = 0;
+
+        public Rsl(int leanindex, Direction dir)
+        {
+            dataCount = 901;
+            resolution = 270d / 900d;
+            LeanIndexMax = 200;
+            LeanIndexMin = -200;
+            setParaValue(ParaType.LEANINDEX, leanindex);
+            _LaserDirection = dir;
+            _IsAuthorizated = true;
+        }
 
         /// <summary>
         /// 保存所有读取的二进制内容
@@ -32,14 +47,14 @@ namespace rod4plus
         /// <summary>
         /// UDP对象
         /// </summary>
-        static Socket client;
+        Socket client;
         /// <summary>
         /// 初始化设备(方法重载)
         /// </summary>
         /// <param name="ip">IP</param>
         /// <param name="port">端口</param>
         /// <returns></returns>
-        public bool init_equipment(string ip, string port)
+        public override bool init_equipment(string ip, string port)
         {
             try
             {
@@ -48,6 +63,8 @@ namespace rod4plus
  
                 thread = new Thread(Proccess);
                 thread.Start();
+                _IsInitialed = true;
+                new Thread(Resolve).Start();
 
                 return true;
             }
@@ -81,19 +98,46 @@ namespace rod4plus
         /// <summary>
         /// 关闭雷达(方法重载)
         /// </summary> 
-        public void close_equipment()
+        public override bool close_equipment()
         {
             
             try
             {
                 try
                 {
+                    _IsInitialed = false;
                     thread.Abort();
                     client.Close();
                 }
                 catch { }
             }
             catch { }
+            return true;
+        }
+
+        /// <summary>
+        /// 解析线程：每解析出完整一圈（901个距离），换算成坐标点
+        /// </summary>
+        private void Resolve()
+        {
+            while (_IsInitialed)
+            {
+                Thread.Sleep(2);
+                if (!resolve())
+                    continue;
+                if (receiveBeamLength.Count == dataCount)
+                {
+                    int directionXs = _LaserDirection == Direction.DIR_RIGHT ? -1 : 1;
+                    List<LaserPoint> points = new List<LaserPoint>();
+                    for (int j = 0; j < dataCount; j++)
+                    {
+                        double angle = (-45 + leanindex * resolution + j * resolution) * 3.1415926 / 180;
+                        points.Add(new LaserPoint((int)(directionXs * receiveBeamLength[j] * Math.Cos(angle)), (int)(receiveBeamLength[j] * Math.Sin(angle))));
+                    }
+                    MDILengthList = points;
+                }
+                receiveBeamLength.Clear();
+            }
         }
         /// <summary>
         /// 网络传输进程函数
