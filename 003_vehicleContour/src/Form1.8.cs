@@ -928,12 +928,11 @@ namespace vehicleContour
                         System.Threading.Thread.Sleep(500);
                         xzjmeasure = new xzj_measure();
 
-                        // Passes the xzjdata settings in initPara's parameter order; the trailer-head
-                        // limit is the top of the curtain. A false return of Init_Com leaves xzjmeasure null.
-                        xzjmeasure.initPara(xzjdata.GzCount, xzjdata.Gzjj,
+                        // Passes the xzjdata settings in Init_Com's parameter order. A false
+                        // return leaves xzjmeasure null.
+                        if (!xzjmeasure.Init_Com(xzjdata.LEDCOM, xzjdata.LEDSTRING, xzjdata.GzCount, xzjdata.Gzjj,
                             xzjdata.ZeroHeight, xzjdata.Lowest, xzjdata.Highest, xzjdata.NotEffectivePoints,
-                            xzjdata.MostPointsOfQian, xzjdata.MinPointsOfGua, xzjdata.ZeroHeight + xzjdata.GzCount * xzjdata.Gzjj);
-                        if (!xzjmeasure.Init_Com(xzjdata.LEDCOM, xzjdata.LEDSTRING))
+                            xzjdata.MostPointsOfQian, xzjdata.MinPointsOfGua))
                         {
                             xzjmeasure = null;
                         }
