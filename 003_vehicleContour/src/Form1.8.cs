@@ -496,7 +496,7 @@ namespace vehicleContour
             // The buffer length and the 2048 passed as the size must agree, because the native
             // call writes up to that many characters into the builder.
             temp.Length = 2048;
-            INIIO.GetPrivateProfileString("sqldata", "IP", "", temp, 2048, startup + "\\appConfig.ini");
+            INIIO.GetPrivateProfileString("sqldata", "serverIP", "", temp, 2048, startup + "\\appConfig.ini");
             string sqlserver = temp.ToString().Trim();//获取数据库服务器IP的数值
 
             // If the server is unreachable, the method returns before the station lookup, so
