@@ -57,10 +57,9 @@ namespace link
         public Link()
         {
             string path = Application.ExecutablePath;
-            // The directory is everything before the last backslash, so "C:\\station\\link.exe"
-            // gives "C:\\station". If the path had no backslash, LastIndexOf would return -1 and
-            // Substring(0, -1) would throw ArgumentOutOfRangeException.
-            int place = path.LastIndexOf(@"\");
+            // The directory is everything before the last backslash or slash, so
+            // "C:\\station\\link.exe" gives "C:\\station" and "/opt/station/link.exe" "/opt/station".
+            int place = path.LastIndexOfAny(new char[] { '\\', '/' });
             path = path.Substring(0, place);
             // The static start path and configini both get this same directory. Settings are
             // therefore read from the folder holding the executable, not from the current working

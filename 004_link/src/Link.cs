@@ -49,6 +49,7 @@ namespace link
         private TextBox textBoxFrontCameraUser;
         private Label label14;
         private Button buttonFrontCameraSave;
+        private Button buttonBackCameraSave;
         private TextBox textBoxFrontCameraPort;
         private Label label11;
         private TextBox textBoxFrontCameraIP;
