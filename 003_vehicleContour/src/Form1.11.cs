@@ -131,8 +131,8 @@ namespace vehicleContour
                             {
                                 ini.INIIO.saveXmlLogInf("[第" + i.ToString() + "次发送拍照指令]");
                                 daLeiInter.dalei18H05 dalei18H05Hmodel = new dalei18H05(carTested.CLID, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, "M1", stationinfdata.FrontPictrueBh);
-                                string code, message;
-                                daleiinterface.write18H05(dalei18H05Hmodel, out code, out message);
+                                string code = "", message = "";
+                                daleiinterface.write18H05(dalei18H05Hmodel, ref code, ref message);
                                 if (code == "0") break;
                             }
                             catch
@@ -152,8 +152,8 @@ namespace vehicleContour
                             {
                                 ini.INIIO.saveXmlLogInf("[第" + i.ToString() + "次发送拍照指令]");
                                 daLeiInter.capturePicture capturePictureModel = new daLeiInter.capturePicture(carTested.CLID, stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), "M1", stationinfdata.FrontPictrueBh);
-                                string code, message;
-                                daleiinterface.writeOutlineCapturePicture(capturePictureModel, out code, out message);
+                                string code = "", message = "";
+                                daleiinterface.writeOutlineCapturePicture(capturePictureModel, ref code, ref message);
                                 if (code == "1") break;
                             }
                             catch
@@ -170,8 +170,8 @@ namespace vehicleContour
                             {
                                 ini.INIIO.saveXmlLogInf("[第" + i.ToString() + "次发送拍照指令]");
                                 daLeiInter.capturePicture capturePictureModel = new daLeiInter.capturePicture(carTested.CLID, stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, "", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), "M1", stationinfdata.FrontPictrueBh);
-                                string code, message;
-                                daleiinterface.writeOutlineCapturePicture(capturePictureModel, out code, out message);
+                                string code = "", message = "";
+                                daleiinterface.writeOutlineCapturePicture(capturePictureModel, ref code, ref message);
                                 if (code == "1") break;
                             }
                             catch

@@ -105,7 +105,7 @@ namespace vehicleContour
                         // swallowed, so the front command below goes out regardless.
                         dalei18J11 datesend18J11 = new dalei18J11(carTested.CLID, carTested.CLHP, carTested.Hpzl, carTested.VIN, "M1", stationinfdata.Jcxdh, "1");
                         string retcode = "", retmessage = "";
-                        daleiinterface.write18J11(datesend18J11, ref retcode, ref retmessage);
+                        daleiinterface.write18J11(datesend18J11, out retcode, out retmessage);
                     }
                     catch { }
 

@@ -175,7 +175,7 @@ namespace vehicleContour
                 acInter.AccapturePicture acccapturePicture = new acInter.AccapturePicture(carTested.CLID.Split('_')[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), "Z1", stationinfdata.ZbzlBackPictureBh);
                 string acreturnCode = "";
                 string acreturnMessage = "";
-                acinterface.writeOutlineCapturePicture(acccapturePicture, ref acreturnCode, ref acreturnMessage);
+                acinterface.writeOutlineCapturePicture(acccapturePicture, out acreturnCode, out acreturnMessage);
             }
 
             if (backdata.NetMode == netmode_安车V60)
@@ -183,7 +183,7 @@ namespace vehicleContour
                 acNewInter.AccapturePicture acccapturePicture = new acNewInter.AccapturePicture(carTested.CLID.Split('_')[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), "Z1", stationinfdata.ZbzlBackPictureBh);
                 string acreturnCode = "";
                 string acreturnMessage = "";
-                acnewinterface.writeOutlineCapturePicture(acccapturePicture, ref acreturnCode, ref acreturnMessage);
+                acnewinterface.writeOutlineCapturePicture(acccapturePicture, out acreturnCode, out acreturnMessage);
             }
 
             if (backdata.NetMode == netmode_新力源联网)
@@ -191,7 +191,7 @@ namespace vehicleContour
                 xlyInter.XlycapturePicture xlycapturePicture = new xlyInter.XlycapturePicture(carTested.CLID.Split('_')[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff"), "Z1", stationinfdata.ZbzlBackPictureBh);
                 string acreturnCode = "";
                 string acreturnMessage = "";
-                xlyinterface.writeCapturePicture(xlycapturePicture, ref acreturnCode, ref acreturnMessage);
+                xlyinterface.writeCapturePicture(xlycapturePicture, out acreturnCode, out acreturnMessage);
             }
 
             if (backdata.NetMode == netmode_安徽联网)
@@ -203,7 +203,7 @@ namespace vehicleContour
                     diaplay_textBox(textBox1, "发送整备质量拍后照" + "\r\n");
                     string returnCode = "";
                     string returnMessage = "";
-                    ahinterface.writeCapturePicture(asd, ref returnCode, ref returnMessage);
+                    ahinterface.writeCapturePicture(asd, out returnCode, out returnMessage);
                     // Logs the code and message as returned, so a failed request is visible in
                     // textBox1.
                     diaplay_textBox(textBox1, "返回：" + "code=" + returnCode + ";message=" + returnMessage + "\r\n");
@@ -224,7 +224,7 @@ namespace vehicleContour
                     string[] AsD = { carTested.CLID.Split('_')[0], "M1", stationinfdata.ZbzlBackPictureBh, "by1" };
                     string returnCode = "";
                     // The "picture" request is sent once. A throw is swallowed.
-                    string returnMessage = yzxinterface.SendInfo("picture", AsD, ref returnCode);
+                    string returnMessage = yzxinterface.SendInfo("picture", AsD, out returnCode);
                 }
                 catch
                 {

@@ -214,7 +214,7 @@ namespace vehicleContour
                                 // if there is none. The Dalei calls above send the full CLID.
                                 zhInter.ZhprojectStart writeProjectStart = new zhInter.ZhprojectStart(carTested.CLID.Split(new char[] { '_' })[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, stationinfdata.Zbzlgwbh, "Z1", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                                 string code = ""; string message = "";
-                                zhinterface.writeProjectStart(writeProjectStart, ref code, ref message);
+                                zhinterface.writeProjectStart(writeProjectStart, out code, out message);
                             }
                             catch { }
                         }
@@ -234,7 +234,7 @@ namespace vehicleContour
                             {
                                 acNewInter.AcprojectStart writeProjectStart = new acNewInter.AcprojectStart(carTested.CLID.Split(new char[] { '_' })[0], stationinfdata.Jyjgbh, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, stationinfdata.Zbzlgwbh, "Z1", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                                 string code = ""; string message = "";
-                                acnewinterface.writeProjectStart(writeProjectStart, ref code, ref message);
+                                acnewinterface.writeProjectStart(writeProjectStart, out code, out message);
                             }
                             catch { }
                         }
@@ -257,7 +257,7 @@ namespace vehicleContour
                                 anhuiInter.AhprojectStart anhuiInfo = new anhuiInter.AhprojectStart(carTested.CLID.Split(new char[] { '_' })[0], stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, stationinfdata.Zbzlgwbh, "Z1", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                                 diaplay_textBox(textBox1, "发送整备质量检测项目开始\r\n");
                                 string code = ""; string message = "";
-                                ahinterface.writeProjectStart(anhuiInfo, ref code, ref message);
+                                ahinterface.writeProjectStart(anhuiInfo, out code, out message);
                                 diaplay_textBox(textBox1, "返回：code=" + code + ";message=" + message + "\r\n");
                             }
                             catch { }
@@ -276,7 +276,7 @@ namespace vehicleContour
                                                             "by2"
                                                           };
                                 string xml1 = "";
-                                string resultinfo = yzxinterface.SendInfo("write_record", tempinfos1, ref xml1);
+                                string resultinfo = yzxinterface.SendInfo("write_record", tempinfos1, out xml1);
                             }
                             catch { }
                             try
@@ -300,7 +300,7 @@ namespace vehicleContour
                                                         "by1"
                                                       };
                                 string xml2 = "";
-                                string resultinfo = yzxinterface.SendInfo("write_data", tempinfos, ref xml2);
+                                string resultinfo = yzxinterface.SendInfo("write_data", tempinfos, out xml2);
                             }
                             catch { }
                         }
@@ -312,7 +312,7 @@ namespace vehicleContour
                                 string message = "";
                                 // Vehicle types containing "B" are flagged as "挂车"; all others
                                 // send an empty flag.
-                                bhinterface.writeProjectstart(carTested.CLID.Split(new char[] { '_' })[0], "Z1", carTested.CLLX.Contains("B") ? "挂车" : "", ref code, ref message);
+                                bhinterface.writeProjectstart(carTested.CLID.Split(new char[] { '_' })[0], "Z1", carTested.CLLX.Contains("B") ? "挂车" : "", out code, out message);
                             }
                             catch { }
                         }
@@ -538,7 +538,7 @@ namespace vehicleContour
                                 stationinfdata.ZbzlFrontPictureBh);
                                 diaplay_textBox(textBox1, "发送整备质量拍前照\r\n");
                                 string code = ""; string message = "";
-                                ahinterface.writeCapturePicture(anhuiInfo, ref code, ref message);
+                                ahinterface.writeCapturePicture(anhuiInfo, out code, out message);
                                 diaplay_textBox(textBox1, "返回：code=" + code + ";message=" + message + "\r\n");
                             }
                             catch { }
@@ -555,7 +555,7 @@ namespace vehicleContour
                                 stationinfdata.ZbzlBackPictureBh);
                                 diaplay_textBox(textBox1, "发送整备质量拍后照\r\n");
                                 string code = ""; string message = "";
-                                ahinterface.writeCapturePicture(anhuiInfo, ref code, ref message);
+                                ahinterface.writeCapturePicture(anhuiInfo, out code, out message);
                                 diaplay_textBox(textBox1, "返回：code=" + code + ";message=" + message + "\r\n");
                             }
                             catch { }
@@ -861,7 +861,7 @@ namespace vehicleContour
                                     stationinfdata.Jcxdh,
                                     "1");
                                 string code = ""; string message = "";
-                                daleiinterface.write18J11(cp, ref code, ref message);
+                                daleiinterface.write18J11(cp, out code, out message);
                             }
                             catch { }
                         }

@@ -3962,7 +3962,7 @@ namespace vehicleContour
                                 // arguments.
                                 string[] parms = { vin, "by1", "by2" };
                                 string iskey = "";
-                                string result = yzxinterface.SendInfo("get_vehinfor",parms, ref iskey);
+                                string result = yzxinterface.SendInfo("get_vehinfor",parms, out iskey);
 
                                 // The reply is "status-payload": success only when the text before
                                 // the first '-' is "1". resultstr is only the text between the

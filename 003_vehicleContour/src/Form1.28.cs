@@ -456,7 +456,7 @@ namespace vehicleContour
                                         upload.ZCZBZL == "" ? "0" : upload.ZBZL ? "1" : "2", 
                                         upload.LENGTHBZ, upload.LBBZ, "", "by1" };
                                         string revcode = "";
-                                        string[] retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
+                                        string retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
                                     }
                                     catch { }
                                 }
@@ -469,7 +469,7 @@ namespace vehicleContour
                                         // weight still drop to "0" when empty.
                                         string[] str = new string[] { carTested.CLID.Split(new char[] { '_' })[0], "18C81", "M1", upload.LENGTH, upload.WIDTH, upload.HEIGHT, upload.LBLEFT, upload.ZCZBZL, upload.LENGTHPD == "合格" ? "1" : "2", upload.WIDTHPD == "合格" ? "1" : "2", upload.HEIGHTPD == "合格" ? "1" : "2", upload.LBLEFT == "" ? "0" : upload.LBPD == "合格" ? "1" : "2", upload.ZCZBZL == "" ? "0" : upload.ZBZL ? "1" : "2", upload.LENGTHBZ, upload.LBBZ, "", "by1" };
                                         string revcode = "";
-                                        string[] retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
+                                        string retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
                                     }
                                     catch { }
                                 }
@@ -655,14 +655,14 @@ namespace vehicleContour
                                     {
                                         string[] str = new string[] { carTested.CLID.Split(new char[] { '_' })[0], "18C58", "Z1", "by1", "by2" };
                                         string revcode = "";
-                                        string[] retMessage = yzxinterface.SendInfo("write_record", str, out revcode);
+                                        string retMessage = yzxinterface.SendInfo("write_record", str, out revcode);
                                     }
                                     catch { }
                                     try
                                     {
                                         string[] str = new string[] { carTested.CLID.Split(new char[] { '_' })[0], "18C58", "Z1", "", "", "", "", "", "0", "0", "0", "0", "0", "", "", "", "by1" };
                                         string revcode = "";
-                                        string[] retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
+                                        string retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
                                     }
                                     catch { }
                                 }
@@ -672,14 +672,14 @@ namespace vehicleContour
                                     {
                                         string[] str = new string[] { carTested.CLID.Split(new char[] { '_' })[0], "18C58", "M1", "by1", "by2" };
                                         string revcode = "";
-                                        string[] retMessage = yzxinterface.SendInfo("write_record", str, out revcode);
+                                        string retMessage = yzxinterface.SendInfo("write_record", str, out revcode);
                                     }
                                     catch { }
                                     try
                                     {
                                         string[] str = new string[] { carTested.CLID.Split(new char[] { '_' })[0], "18C58", "M1", "", "", "", "", "", "0", "0", "0", "0", "0", "", "", "", "by1" };
                                         string revcode = "";
-                                        string[] retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
+                                        string retMessage = yzxinterface.SendInfo("write_data", str, out revcode);
                                     }
                                     catch { }
                                 }

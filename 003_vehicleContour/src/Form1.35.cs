@@ -2377,7 +2377,7 @@ namespace vehicleContour
                     // strings.
                     string[] sendData = new string[] { textBoxZhclsbm.Text, "by1", "by2" };
                     string returnMessData = "";
-                    string tempSocketReturnString = yzxinterface.SendInfo("get_vehinfor", sendData, ref returnMessData);
+                    string tempSocketReturnString = yzxinterface.SendInfo("get_vehinfor", sendData, out returnMessData);
 
                     // The reply is read as "status-payload", and only a status of "1" counts as
                     // found. Split('-') cuts at every dash, so a payload that holds a dash is cut

@@ -155,7 +155,7 @@ namespace zalviTo
         /// <param name="message"></param>
         /// <returns></returns>
         public DataTable GetVehicleInfByHc(string CGLSH, string HPZL, string HPHM,
-                    string CLSBDH, string JCZBH, string SBBH, out string code, out string message)
+                    string CLSBDH, string JCZBH, string SBBH, ref string code, ref string message)
         {
             try
             {
@@ -231,7 +231,7 @@ namespace zalviTo
         /// <param name="message"></param>
         /// <returns></returns>
         public DataTable HCGetVehicleInfByHc(string CGLSH, string HPZL, string HPHM,
-                    string CLSBDH, string JCZBH, string SBBH, out string code, out string message)
+                    string CLSBDH, string JCZBH, string SBBH, ref string code, ref string message)
         {
             // Same request as GetVehicleInfByHc, with lowercase element names.
             try
@@ -880,7 +880,7 @@ namespace zalviTo
         /// <param name="model"></param>
         /// <param name="code"></param>
         /// <param name="message"></param>
-        public void HCwriteCHK10(HCCHK10 model, out string code, out string message)
+        public void HCwriteCHK10(HCCHK10 model, ref string code, ref string message)
         {
             try
             {
