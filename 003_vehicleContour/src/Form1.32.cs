@@ -48,32 +48,8 @@ namespace vehicleContour
             return stream;
         }
         /// <summary>
-        /// Prints the pages in m_streams and reports the result on SendMess channel 2 as
-        /// "name;id;code;message;". The code is -1 when the printer is not found and 1 once Print
-        /// has returned. When there are no pages it returns without sending any reply.
-        /// </summary>
-        private void Print(string respondname, string respondID)
-        {
-            // The page index is reset before printing so PrintPage starts again from the first
-            // stream.
-            m_currentPageIndex = 0;
-            if (m_streams == null || m_streams.Count == 0) return;
-            PrintDocument printDoc = new PrintDocument();
-            printDoc.PrinterSettings.PrinterName = printerinfdata.PrinterName;
-            // IsValid is false when no installed printer has the configured PrinterName.
-            if (!printDoc.PrinterSettings.IsValid)
-            {
-                ini.cDll.SendMess(2, respondname + ";" + respondID + ";-1;没有找到打印机;");
-            }
-            else
-            {
-                printDoc.PrintPage += new PrintPageEventHandler(PrintPage);
-                printDoc.Print();
-                ini.cDll.SendMess(2, respondname + ";" + respondID + ";1;;");
-            }
-        }
-        /// <summary>
-        /// Same as the overload above, but it shows a message box instead of sending a reply.
+        /// Like printReport's Print(respondname, respondID), but it shows a message box instead of
+        /// sending a reply.
         /// </summary>
         private void Print()
         {

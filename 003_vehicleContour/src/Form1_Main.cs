@@ -790,7 +790,7 @@ namespace vehicleContour
                         {
                             // No reply is sent here. The command name and id are handed to
                             // autoPrintbyClid.
-                            autoPrintbyClid(msgParts[2], msgParts[0], msgParts[1]);
+                            printcontrol.autoPrintbyClid(msgParts[2], msgParts[0], msgParts[1]);
 
                         }
                         else

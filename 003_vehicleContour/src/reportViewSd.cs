@@ -68,9 +68,20 @@ namespace vehicleContour
         private int leftbeforeright = 0;
         private double k = 1;
 
+        /// <summary>
+        /// The report file in the program folder, without ".rdlc". The views of the other report
+        /// styles (reportViewASM, reportViewZc …) are this form with their own report file.
+        /// </summary>
+        private readonly string reportName = "ReportContourSd";
+
         public reportViewSd()
         {
             InitializeComponent();
+        }
+
+        protected reportViewSd(string reportName) : this()
+        {
+            this.reportName = reportName;
         }
 
         private void reportView_Load(object sender, EventArgs e)
@@ -573,8 +584,8 @@ namespace vehicleContour
             reportViewer1.Visible = true;
             reportViewer1.LocalReport.EnableExternalImages = true;
             
-            // The report definition is read from ReportContourSd.rdlc in the startup folder.
-            reportViewer1.LocalReport.ReportPath = Application.StartupPath + "\\ReportContourSd.rdlc";
+            // The report definition is read from reportName.rdlc in the startup folder.
+            reportViewer1.LocalReport.ReportPath = Application.StartupPath + "\\" + reportName + ".rdlc";
   
             string nowtime = DateTime.Now.ToShortDateString();
             

@@ -18,16 +18,31 @@ using System.Security.Cryptography;
 using System.Drawing.Drawing2D;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
+using System.Drawing.Printing;
+using static vehicleContour.Form1;
 namespace vehicleContour
 {
-    public partial class Form1 : Form
+    public partial class printReport
     {
+        /// <summary>
+        /// Prints the test report of a record: kind 0 finds it by clid (the query screens' print
+        /// button), 1 by lsh (the automatic print after a test). It is the report the controlling
+        /// program's PrintReport command prints (autoPrintbyClid), with no reply to anyone. A
+        /// missing record prints nothing.
+        /// </summary>
+        public void printByClidOrLsh(int kind, string clid, string lsh)
+        {
+            SYS_MODEL.recordModel record = kind == 1 ? vcmlogin.getCarInfatDetectListByLSH(lsh) : vcmlogin.getCarInfatDetectListByCLID(clid);
+            if (record.CLID != "-2")
+                autoPrintbyClid(record.CLID, null, null);
+        }
+
         /// <summary>
         /// Prints the test report for the record found by lsh. Nothing is printed when the record
         /// is missing; the client then gets a -1 status at once. An empty lsh, or a ReportStyle
         /// other than 0, 1, 2, 3 or 4, ends the call with nothing printed and no reply sent.
         /// </summary>
-        private void autoPrintbyClid(string lsh, string respondname, string respondid)
+        public void autoPrintbyClid(string lsh, string respondname, string respondid)
         {
             // lsh is compared with "" only. A null lsh passes this test and goes on to the lookup.
             if (lsh != "")
@@ -1887,6 +1902,38 @@ namespace vehicleContour
                             Print(respondname, respondid);
                         }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Prints the pages in m_streams and reports the result on SendMess channel 2 as
+        /// "name;id;code;message;". The code is -1 when the printer is not found and 1 once Print
+        /// has returned. When there are no pages it returns without sending any reply.
+        /// </summary>
+        private void Print(string respondname, string respondID)
+        {
+            // printByClidOrLsh prints for this program itself: there is no one to answer.
+            if (respondname == null)
+            {
+                Print();
+                return;
+            }
+            // The page index is reset before printing so PrintPage starts again from the first
+            // stream.
+            m_currentPageIndex = 0;
+            if (m_streams == null || m_streams.Count == 0) return;
+            PrintDocument printDoc = new PrintDocument();
+            printDoc.PrinterSettings.PrinterName = printerinfdata.PrinterName;
+            // IsValid is false when no installed printer has the configured PrinterName.
+            if (!printDoc.PrinterSettings.IsValid)
+            {
+                ini.cDll.SendMess(2, respondname + ";" + respondID + ";-1;没有找到打印机;");
+            }
+            else
+            {
+                printDoc.PrintPage += new PrintPageEventHandler(PrintPage);
+                printDoc.Print();
+                ini.cDll.SendMess(2, respondname + ";" + respondID + ";1;;");
             }
         }
     }

@@ -1,0 +1,64 @@
+using System;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using SYS_MODEL;
+using vehicleContour;
+using Xunit;
+
+namespace Program.Tests.MainProgram
+{
+    /// <summary>
+    /// The report print of a saved record, against the MariaDB that
+    /// 003_vehicleContour/sql/start-db.sh starts; the record is removed again.
+    /// </summary>
+    public class ReportTests
+    {
+        [Fact]
+        public void PrintByClidOrLshRendersTheReportOfTheRecordItsKindLooksUp()
+        {
+            new VCM100login.DBHelperSQL("127.0.0.1", "vehicleContour", "vcm", "vcm100");
+            string key = "r" + DateTime.Now.ToString("HHmmssfff");
+            recordModel record = new recordModel();
+            foreach (var p in typeof(recordModel).GetProperties().Where(p => p.PropertyType == typeof(string)))
+                p.SetValue(record, "");
+            record.CLID = key; record.LSH = "wk" + key; record.STATIONID = "01"; record.CLHP = "京A12345"; record.CLLX = "K33_小型轿车";
+            record.JCSJ = DateTime.Now; record.LENGTH = "6012"; record.YL4 = "/////;/////;/////;"; record.GCZBZL = ";"; record.PDJG = "合格";
+            // Style 0 prints ReportContourNj for a record that is no new registration; each page
+            // is written beside the working folder under the report's name.
+            int style = Form1.backdata.ReportStyle;
+            Form1.backdata.ReportStyle = 0;
+            string page = "ReportContourNj.EMF";
+            try
+            {
+                // As a test saves it: the record and its (here empty) picture paths.
+                Assert.True(Form1.vcmlogin.saveCarDetect(record));
+                Assert.True(Form1.vcmlogin.saveImageDir(new IMAGEModel { LSH = record.LSH, IMAGEFRONTDIR = "", IMAGEBACKDIR = "" }));
+                File.Delete(page);
+                Print(0, record.LSH, "");
+                Assert.False(File.Exists(page));
+                Print(1, "", record.LSH);
+                Assert.True(new FileInfo(page).Length > 0);
+            }
+            finally
+            {
+                Form1.backdata.ReportStyle = style;
+                Form1.vcmlogin.deleteCarDetectbyCLID(key);
+                Form1.vcmlogin.deleteImagebyLSH(record.LSH);
+                File.Delete(page);
+            }
+        }
+
+        /// <summary>With no printer installed the rendered page is refused at the print.</summary>
+        private static void Print(int kind, string clid, string lsh)
+        {
+            try
+            {
+                Form1.printcontrol.printByClidOrLsh(kind, clid, lsh);
+            }
+            catch (InvalidPrinterException)
+            {
+            }
+        }
+    }
+}
