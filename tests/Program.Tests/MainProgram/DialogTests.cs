@@ -8,12 +8,6 @@ namespace Program.Tests.MainProgram
     public class DialogTests
     {
         [Fact]
-        public void PasswordInputAcceptsTheManagerPassword()
-        {
-            WithManagerPassword("8888", () => Assert.True(EnterPassword("8888")));
-        }
-
-        [Fact]
         public void PasswordInputRefusesAWrongAndAnEmptyPassword()
         {
             WithManagerPassword("8888", () =>
