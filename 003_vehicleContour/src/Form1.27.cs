@@ -819,7 +819,7 @@ namespace vehicleContour
         /// <returns></returns>
         private string getBase64String(string imagepath)
         {
-            System.Drawing.Image img = System.Drawing.Image.FromFile(imagepath);
+            System.Drawing.Image img = System.Drawing.Image.FromFile(imagepath.Replace('\\', '/'));
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             MemoryStream ms = new MemoryStream();
             // The Base64 text encodes the BinaryFormatter stream of the Image object, not the

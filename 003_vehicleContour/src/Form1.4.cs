@@ -594,14 +594,14 @@ namespace vehicleContour
                     if (backdata.isCompressPic)
                     {
                         //按照像素和等比例压缩图片
-                        System.Drawing.Image souimg = System.Drawing.Image.FromFile(FrontCapturePath);
+                        System.Drawing.Image souimg = System.Drawing.Image.FromFile(FrontCapturePath.Replace('\\', '/'));
                         System.Drawing.Image newimg = null;
                         // A size of 0 is passed when the size change is off.
                         if (backdata.isChangePicSize)
                             newimg = zoomauto(souimg, backdata.PicWidth, backdata.PicHeight, backdata.PicSize);
                         else
                             newimg = zoomauto(souimg, backdata.PicWidth, backdata.PicHeight, 0);
-                        newimg.Save(startup + FrontImageDIR.Remove(0, 1));
+                        newimg.Save((startup + FrontImageDIR.Remove(0, 1)).Replace('\\', '/'));
                     }
                     else
                     {
@@ -614,13 +614,13 @@ namespace vehicleContour
                 {
                     if (backdata.isCompressPic)
                     {
-                        System.Drawing.Image souimg = System.Drawing.Image.FromFile(BackCapturePath);
+                        System.Drawing.Image souimg = System.Drawing.Image.FromFile(BackCapturePath.Replace('\\', '/'));
                         System.Drawing.Image newimg = null;
                         if (backdata.isChangePicSize)
                             newimg = zoomauto(souimg, backdata.PicWidth, backdata.PicHeight, backdata.PicSize);
                         else
                             newimg = zoomauto(souimg, backdata.PicWidth, backdata.PicHeight, 0);
-                        newimg.Save(startup + BackImageDIR.Remove(0, 1));
+                        newimg.Save((startup + BackImageDIR.Remove(0, 1)).Replace('\\', '/'));
                     }
                     else
                     {

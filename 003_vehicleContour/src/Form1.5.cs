@@ -500,13 +500,13 @@ namespace vehicleContour
                     {
                         if (backdata.isCompressPic)
                         {
-                            Image imgfrontsource = System.Drawing.Image.FromFile(FrontCapturePath);
+                            Image imgfrontsource = System.Drawing.Image.FromFile(FrontCapturePath.Replace('\\', '/'));
                             Image imgdestFront = null;
                             // PicSize is passed only when resizing is enabled; otherwise 0 is
                             // passed.
                             if (backdata.isChangePicSize) imgdestFront = zoomauto(imgfrontsource, backdata.PicWidth, backdata.PicHeight, backdata.PicSize);
                             else imgdestFront = zoomauto(imgfrontsource, backdata.PicWidth, backdata.PicHeight, 0);
-                            imgdestFront.Save(startup + imgfrontdir.Remove(0, 1));
+                            imgdestFront.Save((startup + imgfrontdir.Remove(0, 1)).Replace('\\', '/'));
                         }
                         else
                         {
@@ -519,11 +519,11 @@ namespace vehicleContour
                     {
                         if (backdata.isCompressPic)
                         {
-                            Image imgbacksource = System.Drawing.Image.FromFile(BackCapturePath);
+                            Image imgbacksource = System.Drawing.Image.FromFile(BackCapturePath.Replace('\\', '/'));
                             Image imgdestBack = null;
                             if (backdata.isChangePicSize) imgdestBack = zoomauto(imgbacksource, backdata.PicWidth, backdata.PicHeight, backdata.PicSize);
                             else imgdestBack = zoomauto(imgbacksource, backdata.PicWidth, backdata.PicHeight, 0);
-                            imgdestBack.Save(startup + imgbackdir.Remove(0, 1));
+                            imgdestBack.Save((startup + imgbackdir.Remove(0, 1)).Replace('\\', '/'));
                         }
                         else
                         {

@@ -473,8 +473,8 @@ zp4 = @"file:///" + System.Windows.Forms.Application.StartupPath + "\\tempjpeg\\
 
                 panelPicture.Location = childLocation;
                 panelPicture.Size=new Size(800, 500);
-                pictureBoxFront.ImageLocation = frontphtotourl;
-                pictureBoxBack.ImageLocation = backphotourl;
+                pictureBoxFront.ImageLocation = frontphtotourl.Replace('\\', '/');
+                pictureBoxBack.ImageLocation = backphotourl.Replace('\\', '/');
                 panelPicture.Visible = true;
             }
         }

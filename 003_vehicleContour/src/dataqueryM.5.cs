@@ -464,8 +464,8 @@ namespace vehicleContour
                 // The photo panel overlays the form at childLocation with a fixed size of 800x500.
                 panelPicture.Location = childLocation;
                 panelPicture.Size = new System.Drawing.Size(800, 500);
-                pictureBoxFront.ImageLocation = imagePath1;
-                pictureBoxBack.ImageLocation = imagePath2;
+                pictureBoxFront.ImageLocation = imagePath1.Replace('\\', '/');
+                pictureBoxBack.ImageLocation = imagePath2.Replace('\\', '/');
                 panelPicture.Visible = true;
             }
         }

@@ -475,7 +475,7 @@ namespace vehicleContour
             comboBoxPrinter.Text = Form1.printerinfdata.PrinterName;
             // The flag is stored as "Y"/"N". Any other stored value shows as not auto-printing.
             checkBoxIsAutoPrint.Checked = Form1.printerinfdata.IsAutoPrint == "Y";
-            autoPrintImage = Image.FromFile(checkBoxIsAutoPrint.Checked ? Form1.startup + "\\png\\auto.png" : Form1.startup + "\\png\\noAuto.png");
+            autoPrintImage = Image.FromFile((checkBoxIsAutoPrint.Checked ? Form1.startup + "\\png\\auto.png" : Form1.startup + "\\png\\noAuto.png").Replace('\\', '/'));
         }
 
         private void buttonOKSysSetting_Click(object sender, EventArgs e)
@@ -484,7 +484,7 @@ namespace vehicleContour
             // uses the new printer right away.
             Form1.printerinfdata.PrinterName = comboBoxPrinter.Text;
             Form1.printerinfdata.IsAutoPrint = checkBoxIsAutoPrint.Checked ? "Y" : "N";
-            Image autoPrintImage = Image.FromFile(checkBoxIsAutoPrint.Checked ? Form1.startup + "\\png\\auto.png" : Form1.startup + "\\png\\noAuto.png");
+            Image autoPrintImage = Image.FromFile((checkBoxIsAutoPrint.Checked ? Form1.startup + "\\png\\auto.png" : Form1.startup + "\\png\\noAuto.png").Replace('\\', '/'));
             // Both values go to the 打印设备 section of appConfig.ini under the startup folder. The
             // keys must match whatever reads them at startup.
             ini.INIIO.WritePrivateProfileString("打印设备", "printerName", Form1.printerinfdata.PrinterName, Form1.startup + "\\appConfig.ini");

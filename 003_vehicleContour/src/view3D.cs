@@ -165,7 +165,7 @@ namespace vehicleContour
         {
             string filename = Application.StartupPath + "\\ground.png";
 
-            Bitmap temp = new Bitmap(filename);
+            Bitmap temp = new Bitmap(filename.Replace('\\', '/'));
             // The grid size follows ground.png; an image 201 px wide gives xCount 100. Widths or
             // heights below 3 give a count of 0, and the int division below then throws
             // DivideByZeroException.

@@ -189,7 +189,7 @@ namespace vehicleContour
         public void VertexDecleration()
         {
             String file = Application.StartupPath + "\\ground.png";
-            Bitmap map = new Bitmap(file);
+            Bitmap map = new Bitmap(file.Replace('\\', '/'));
             // The grid size follows ground.png. Example: a 101 x 81 image gives xCount 50, yCount
             // 40 and cellWidth = 101/50 = 2 by integer division. Vertices then sit 100 units
             // apart, X spans -2500 to 2500, Z spans 2000 to -2000, and there are 51*41 = 2091

@@ -84,7 +84,8 @@ namespace vehicleContour
                 {
                     using (Graphics g = Graphics.FromImage(picture))
                         g.Clear(Color.Gray);
-                    picture.Save(fileName, ImageFormat.Jpeg);
+                    using (System.IO.FileStream file = System.IO.File.Create(fileName))
+                        picture.Save(file, ImageFormat.Jpeg);
                 }
                 lastError = 0;
                 return true;

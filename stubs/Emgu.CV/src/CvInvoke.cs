@@ -15,7 +15,9 @@ namespace Emgu.CV
             if (img == null)
                 return 0;
             string ext = Path.GetExtension(filename).ToLowerInvariant();
-            img.Bitmap.Save(filename, ext == ".bmp" ? ImageFormat.Bmp : ext == ".png" ? ImageFormat.Png : ImageFormat.Jpeg);
+            // Through a managed stream, so that MONO_IOMAP maps the program's backslash paths.
+            using (FileStream file = File.Create(filename))
+                img.Bitmap.Save(file, ext == ".bmp" ? ImageFormat.Bmp : ext == ".png" ? ImageFormat.Png : ImageFormat.Jpeg);
             return 1;
         }
     }
