@@ -1566,10 +1566,11 @@ namespace vehicleContour
                             }
                             // The status text is set again after the LED updates.
                             Msg(labelts2, panelts2, "测量完毕，计算中....", Color.LightCoral);
-                            // The result calculation runs on its own thread. isStartTest is
-                            // already false at this point, so later ticks go back to idle
-                            // monitoring while it works.
-                            caculateThread = new Thread(CaculateResultProcessLzr);
+                            // The result calculation is started from its own thread. isStartTest
+                            // is already false at this point. It runs on the UI thread (Invoke),
+                            // since it writes to the form's controls, which Mono's Windows Forms
+                            // allows from that thread only.
+                            caculateThread = new Thread(() => Invoke(new MethodInvoker(CaculateResultProcessLzr)));
                             caculateThread.Start();
 
                         }
