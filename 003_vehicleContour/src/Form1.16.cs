@@ -715,6 +715,7 @@ namespace vehicleContour
                                     }
                                     carWaitinf.Fdjhm = "";
                                     carWaitinf.Ppxh = resultdt.Rows[0]["xh"].ToString();
+                                    hcxh = resultdt.Rows[0]["xh"].ToString();
                                     carWaitinf.YL7 = "";
                                     carWaitinf.ZBZL = checkBoxZBZL.Checked;
                                     daleiqyczbzl = "";

@@ -1,7 +1,10 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
+using vehicleContour;
 using Xunit;
 
 namespace Program.Tests
@@ -20,7 +23,7 @@ namespace Program.Tests
             Directory.CreateDirectory(dir);
             Environment.SetEnvironmentVariable("PLATFORM_DIR", dir);
             File.WriteAllText(Path.Combine(dir, "vehicles.ini"), "[1]\r\ncglsh=CG001\r\njclsh=JC001\r\nhphm=苏A12345\r\nhpzl=02\r\n"
-                + "clsbdh=LSVAB12C345678901\r\ncllx=K33\r\nxh=SVW7182\r\nsyr=张三\r\ncwkc=4800\r\ncwkk=1800\r\ncwkg=1500\r\n", Encoding.UTF8);
+                + "clsbdh=LSVAB12C345678901\r\ncllx=K33\r\nxh=SVW7182\r\nsyr=张三\r\ncwkc=4800\r\ncwkk=1800\r\ncwkg=1500\r\nzj=\r\n", Encoding.UTF8);
         }
 
         public void Dispose()
@@ -83,6 +86,32 @@ namespace Program.Tests
             Assert.Contains("daLeiInter.daleiInterface.write18C63", uploads);
             Assert.Contains("jylsh=JC001\r\n", uploads);
             Assert.Contains("zp=front.jpg\r\npssj=2024-05-01 10:00:00\r\njyxm=M1\r\nzpzl=0360\r\n", uploads);
+        }
+
+        [Fact]
+        public void Form1InNetMode5FetchesTheStoredVehicleBySerialNumber()
+        {
+            configIni.backgrounddata backdata = Form1.backdata;
+            Settings.With(() =>
+            {
+                using (Form1 form = new Form1())
+                {
+                    Call(form, "initConfigData");
+                    // 注册登记检验 looks the vehicle up by the serial number typed in the plate box.
+                    ((ComboBox)form.Controls.Find("comboBoxJylb", true)[0]).SelectedIndex = 0;
+                    form.Controls.Find("textBoxZhhphm", true)[0].Text = "CG001";
+                    Call(form, "buttonSearchZh_Click", null, EventArgs.Empty);
+                    Assert.Equal("SVW7182", form.Controls.Find("textBoxPpxh", true)[0].Text);
+                    Assert.Equal("张三", form.Controls.Find("textBoxCZ", true)[0].Text);
+                    Assert.Equal("4800", form.Controls.Find("textBoxLENGTH", true)[0].Text);
+                }
+            }, "measure", "联网模式", "5", "大雷联网", "url", "http://127.0.0.1/", "大雷联网", "hcurl", "http://127.0.0.1/");
+            Form1.backdata = backdata;
+        }
+
+        static void Call(Form1 form, string method, params object[] args)
+        {
+            typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args.Length == 0 ? null : args);
         }
     }
 }

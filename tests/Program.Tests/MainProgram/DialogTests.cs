@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using vehicleContour;
 using Xunit;
@@ -57,19 +56,7 @@ namespace Program.Tests.MainProgram
         /// </summary>
         private static void WithManagerPassword(string password, System.Action test)
         {
-            string path = Application.StartupPath + "\\appConfig.ini";
-            string file = Path.Combine(Application.StartupPath, "appConfig.ini");
-            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
-            try
-            {
-                ini.INIIO.WritePrivateProfileString("管理", "password", ini.INIIO.GetMd5Str(password), path);
-                test();
-            }
-            finally
-            {
-                if (before != null) File.WriteAllBytes(file, before);
-                else File.Delete(file);
-            }
+            Settings.With(test, "管理", "password", ini.INIIO.GetMd5Str(password));
         }
     }
 }
