@@ -212,9 +212,10 @@ namespace vehicleContour
                  prewidth = vehicleWidth;
                  preheight = vehicleheight;
 
-                 // YL3 is appended directly to the startup path, so it has to begin with a path
-                 // separator.
-                 if (!init_dataManual(Application.StartupPath + carInfDetected.YL3))
+                 // YL3 (".\contour\...") loses its leading "." before it is appended to the startup
+                 // path, as in the message below; Windows drops the dot left in "startup.\contour",
+                 // Mono does not.
+                 if (!init_dataManual(Application.StartupPath + carInfDetected.YL3.Remove(0, 1)))
                  {
                      MessageBox.Show("没有找到数据文件" + Application.StartupPath + carInfDetected.YL3.Remove(0, 1) + ",不能进行人工测量");
                  }

@@ -482,6 +482,9 @@ namespace vehicleContour
                 // is written as yyyy-MM-dd HH:mm:ss, zero-padded with the largest unit first, so
                 // text order matches time order and the newest test comes first.
                 this.dataGrid_waitcar.Sort(dataGrid_waitcar.Columns["检测时间"], ListSortDirection.Descending);
+                // Refilled rows leave Mono's grid with no current row, where Windows makes the first
+                // one current; the buttons read it through selectID.
+                this.dataGrid_waitcar.CurrentCell = this.dataGrid_waitcar.Rows[0].Cells["检测编号"];
                 ref_zt = true;
             }
             catch (Exception)

@@ -168,9 +168,10 @@ namespace vehicleContour
                 prewidth = vehicleWidth;
                 preheight = vehicleheight;
 
-                // The scan file path is StartupPath followed by YL3. The message drops the first
-                // character of YL3 before appending it.
-                if (!init_dataManual(Application.StartupPath + model.YL3))
+                // The scan file path is StartupPath followed by YL3 without its first character,
+                // as in the message; Windows drops the "." left in "startup.\contour", Mono does
+                // not.
+                if (!init_dataManual(Application.StartupPath + model.YL3.Remove(0, 1)))
                 {
                     MessageBox.Show("没有找到数据文件" + Application.StartupPath + model.YL3.Remove(0, 1) + ",不能进行人工测量");
                 }

@@ -458,6 +458,9 @@ namespace vehicleContour
                 // query order. It must be less than the row count.
                 dataGrid_waitcar.FirstDisplayedScrollingRowIndex = this.Carwait_Scroll;
                 dataGrid_waitcar.Sort(dataGrid_waitcar.Columns["检测时间"], ListSortDirection.Descending);
+                // Refilled rows leave Mono's grid with no current row, where Windows makes the first
+                // one current; the buttons read it through selectID.
+                dataGrid_waitcar.CurrentCell = dataGrid_waitcar.Rows[0].Cells["检测编号"];
                 ref_zt = true;
 
             }

@@ -55,7 +55,7 @@ namespace Program.Tests.MainProgram
         /// PasswordInput reads [管理] password (an MD5) from appConfig.ini beside the running
         /// program; the file there is put back as it was afterwards.
         /// </summary>
-        private static void WithManagerPassword(string password, System.Action test)
+        internal static void WithManagerPassword(string password, System.Action test)
         {
             string path = Application.StartupPath + "\\appConfig.ini";
             string file = Path.Combine(Application.StartupPath, "appConfig.ini");

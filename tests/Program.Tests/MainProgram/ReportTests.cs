@@ -17,13 +17,9 @@ namespace Program.Tests.MainProgram
         [Fact]
         public void PrintByClidOrLshRendersTheReportOfTheRecordItsKindLooksUp()
         {
-            new VCM100login.DBHelperSQL("127.0.0.1", "vehicleContour", "vcm", "vcm100");
             string key = "r" + DateTime.Now.ToString("HHmmssfff");
-            recordModel record = new recordModel();
-            foreach (var p in typeof(recordModel).GetProperties().Where(p => p.PropertyType == typeof(string)))
-                p.SetValue(record, "");
-            record.CLID = key; record.LSH = "wk" + key; record.STATIONID = "01"; record.CLHP = "京A12345"; record.CLLX = "K33_小型轿车";
-            record.JCSJ = DateTime.Now; record.LENGTH = "6012"; record.YL4 = "/////;/////;/////;"; record.GCZBZL = ";"; record.PDJG = "合格";
+            recordModel record = NewRecord(key, DateTime.Now);
+            record.LENGTH = "6012";
             // Style 0 prints ReportContourNj for a record that is no new registration; each page
             // is written beside the working folder under the report's name.
             int style = Form1.backdata.ReportStyle;
@@ -47,6 +43,21 @@ namespace Program.Tests.MainProgram
                 Form1.vcmlogin.deleteImagebyLSH(record.LSH);
                 File.Delete(page);
             }
+        }
+
+        /// <summary>
+        /// A record of a local annual test as a measurement leaves it (no standards, no wheelbase
+        /// or weight result), connected to the test database; the caller saves it.
+        /// </summary>
+        internal static recordModel NewRecord(string key, DateTime time)
+        {
+            new VCM100login.DBHelperSQL("127.0.0.1", "vehicleContour", "vcm", "vcm100");
+            recordModel record = new recordModel();
+            foreach (var p in typeof(recordModel).GetProperties().Where(p => p.PropertyType == typeof(string)))
+                p.SetValue(record, "");
+            record.CLID = key; record.LSH = "wk" + key; record.STATIONID = "01"; record.CLHP = "京A12345"; record.CLLX = "K33_小型轿车";
+            record.JCSJ = time; record.YL4 = "/////;/////;/////;"; record.GCZBZL = ";"; record.PDJG = "合格";
+            return record;
         }
 
         /// <summary>With no printer installed the rendered page is refused at the print.</summary>
