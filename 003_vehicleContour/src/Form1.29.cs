@@ -640,9 +640,9 @@ namespace vehicleContour
                     textBoxLengthManual.Text = model.LENGTH;
                     textBoxWidthManual.Text = model.WIDTH;
                     textBoxHeightManual.Text = model.HEIGHT;
-                    // YL3 is appended to the start-up path without a separator, so it must begin
-                    // with one.
-                    if (!init_dataManual(Application.StartupPath + model.YL3))
+                    // YL3 (".\contour\...") loses its leading "." before it is appended to the
+                    // start-up path; Windows drops the dot left in "startup.\contour", Mono does not.
+                    if (!init_dataManual(Application.StartupPath + model.YL3.Remove(0, 1)))
                     {
                         MessageBox.Show("没有找到数据文件,不能进行人工测量");
                         return;
