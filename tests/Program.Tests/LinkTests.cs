@@ -259,7 +259,7 @@ namespace Program.Tests
             INIIO.startpath = dir;
             typeof(Link).GetField("configini", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, new configDataIni(dir));
             string typed = null;
-            Answering(() => form.Show(), prompt =>
+            Dialogs.Answering(() => form.Show(), prompt =>
             {
                 string text = enter == null ? null : enter(typed);
                 if (text == null)
@@ -280,39 +280,7 @@ namespace Program.Tests
         {
             Button control = Find<Button>(button);
             form.Controls.OfType<TabControl>().First().SelectedTab = (TabPage)Ancestors(control).First(c => c is TabPage);
-            return Answering(control.PerformClick, null);
-        }
-
-        /// <summary>
-        /// Runs act while a timer closes each message box it opens (keeping its text) and hands
-        /// any other dialog to answer.
-        /// </summary>
-        static List<string> Answering(Action act, Action<Form> answer)
-        {
-            List<string> texts = new List<string>();
-            List<Form> seen = new List<Form>();
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    {
-                        if (dialog.GetType().Name == "MessageBoxForm")
-                        {
-                            if (seen.Contains(dialog)) continue;
-                            seen.Add(dialog);
-                            texts.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
-                            dialog.Close();
-                        }
-                        else if (answer != null)
-                            answer(dialog);
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            return texts;
+            return Dialogs.Answering(control.PerformClick, null);
         }
 
         static IEnumerable<Control> Ancestors(Control control)
