@@ -28,6 +28,7 @@ namespace Program.Tests.MainProgram
         readonly byte[] settingsBefore;
         readonly RegistryKey trial;
         readonly object usesBefore;
+        static readonly string[] trialDialogs = { "您现在使用的是试用版，可以免费试用100次！", "您已经使用了0次！" };
         Form1 form;
         Process scanner;
 
@@ -61,7 +62,7 @@ namespace Program.Tests.MainProgram
             Assert.True(Find<Panel>("panelLogin").Visible);
             Assert.False(Find<Panel>("panelTest").Visible);
 
-            Assert.Equal(new[] { "您现在使用的是试用版，可以免费试用100次！", "您已经使用了0次！" }, LogIn("admin", "admin"));
+            Assert.Equal(trialDialogs, LogIn("admin", "admin"));
             Assert.Equal(1, trial.GetValue("UseTimes"));
             Assert.False(Find<Panel>("panelLogin").Visible);
             Assert.True(Find<Panel>("panelTest").Visible);
@@ -90,9 +91,8 @@ namespace Program.Tests.MainProgram
             });
             Assert.StartsWith("lasers on", scanner.StandardOutput.ReadLine());
             scanner.StandardOutput.BaseStream.CopyToAsync(Stream.Null);
-            Open();
-            LogIn("admin", "admin");
-            Pump(() => Text("textBox1").Contains("创建测试背景环境"));
+            OpenLoggedIn();
+            Assert.Contains("创建测试背景环境", Text("textBox1"));
             Assert.Contains("左侧激光开启成功", Text("textBox1"));
             Assert.Contains("右侧激光开启成功", Text("textBox1"));
             Assert.Contains("前方激光开启成功", Text("textBox1"));
@@ -135,8 +135,7 @@ namespace Program.Tests.MainProgram
         [Fact]
         public void StartRefusesAnEmptyTractorPlateOrTotalMass()
         {
-            Open();
-            LogIn("admin", "admin");
+            OpenLoggedIn();
             Type("comboBoxCLPH", "京T00002");
             Assert.Equal(new[] { "挂车必须填写检测时提供动力的牵引车牌号" }, Click("shapeButtonStart"));
             Type("textBoxQYCPH", "T00001");
@@ -152,8 +151,7 @@ namespace Program.Tests.MainProgram
         [Fact]
         public void StopEndsAStartedMeasurement()
         {
-            Open();
-            LogIn("admin", "admin");
+            OpenLoggedIn();
             Type("textBoxZZL", "18000");
             Type("textBoxQYCPH", "T00001");
             Click("shapeButtonStart");
@@ -168,8 +166,7 @@ namespace Program.Tests.MainProgram
         [Fact]
         public void ClearEmptiesTheEntryForTheNextVehicle()
         {
-            Open();
-            LogIn("admin", "admin");
+            OpenLoggedIn();
             Type("comboBoxCLPH", "京T00003");
             Find<ComboBox>("comboBoxCLLX").SelectedIndex = 0;
             Type("textBoxLENGTH", "6000");
@@ -185,8 +182,7 @@ namespace Program.Tests.MainProgram
         [Fact]
         public void RadarCalibrationOpensBehindTheManagerPasswordAndSavesTheStation()
         {
-            Open();
-            LogIn("admin", "admin");
+            OpenLoggedIn();
             Dialogs.Answering(Find<Button>("buttonRadar").PerformClick, prompt => prompt.Close());
             Assert.False(Find<Panel>("panel5").Visible);
             Dialogs.Answering(Find<Button>("buttonRadar").PerformClick, prompt => ((Button)prompt.Controls["buttonOK"]).PerformClick());
@@ -210,6 +206,13 @@ namespace Program.Tests.MainProgram
             form.workModeInNet = false;
             form.WindowState = FormWindowState.Normal;
             form.Show();
+        }
+
+        /// <summary>Opens the window and logs in as the seeded user, which shows the trial's dialogs and nothing else.</summary>
+        void OpenLoggedIn()
+        {
+            Open();
+            Assert.Equal(trialDialogs, LogIn("admin", "admin"));
         }
 
         List<string> LogIn(string user, string password)
