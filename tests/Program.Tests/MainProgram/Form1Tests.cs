@@ -83,7 +83,8 @@ namespace Program.Tests.MainProgram
         [Fact]
         public void MeasuresAVehicleDrivenThroughTheLasersJudgesAndSavesIt()
         {
-            // 6000 x 2500 x 3000 mm at 20 km/h, 3 s between passes.
+            // 6000 x 2500 x 3000 mm at 20 km/h, 3 s between passes; the length standard 5000 is out
+            // of the shipped in-use limit (±100 mm or ±2 %).
             scanner = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Application.StartupPath, "LaserScanner.exe") + "\" 6000 2500 3000 20 3 " + laserPort)
             {
                 UseShellExecute = false,
@@ -99,7 +100,7 @@ namespace Program.Tests.MainProgram
 
             string plate = "京T" + DateTime.Now.ToString("HHmmss");
             Type("comboBoxCLPH", plate);
-            Type("textBoxLENGTH", "6000");
+            Type("textBoxLENGTH", "5000");
             Type("textBoxWIDTH", "2500");
             Type("textBoxHEIGHT", "3000");
             Type("textBoxZZL", "18000");
@@ -115,10 +116,11 @@ namespace Program.Tests.MainProgram
                 // The width reads 20 mm over: the program's big-angle correction ([补偿参数] bigangle,
                 // on by default) takes 10 mm off each flank point seen steeper than 5:1.
                 Assert.Equal(new[] { "6000", "2520", "3000" }, new[] { Text("labelLength"), Text("labelVehicleWidth"), Text("labelVehicleHeight") });
-                Assert.Equal(new[] { "√", "√", "√" }, new[] { Text("labelLenthpd"), Text("labelWidthpd"), Text("labelHeightpd") });
-                Assert.Equal("保存完毕，合格", Text("labelts2"));
+                Assert.Equal(new[] { "×", "√", "√" }, new[] { Text("labelLenthpd"), Text("labelWidthpd"), Text("labelHeightpd") });
+                Assert.Equal("保存完毕，不合格", Text("labelts2"));
                 Assert.Equal("开始", Text("shapeButtonStart"));
-                Assert.Equal(new[] { "6000", "2520", "3000", "合格" }, new[] { record.LENGTH, record.WIDTH, record.HEIGHT, record.PDJG });
+                Assert.Equal(new[] { "6000", "2520", "3000", "不合格" }, new[] { record.LENGTH, record.WIDTH, record.HEIGHT, record.PDJG });
+                Assert.Equal(new[] { "不合格", "合格", "合格" }, new[] { record.LENGTHPD, record.WIDTHPD, record.HEIGHTPD });
             }
             finally
             {
@@ -169,7 +171,7 @@ namespace Program.Tests.MainProgram
             OpenLoggedIn();
             Type("comboBoxCLPH", "京T00003");
             Find<ComboBox>("comboBoxCLLX").SelectedIndex = 0;
-            Type("textBoxLENGTH", "6000");
+            Type("textBoxLENGTH", "5000");
             Type("textBoxQYCPH", "T00001");
             Click("buttonNext");
             Assert.Equal(new[] { "京", "H21_中型普通货车", "", "" }, new[] { Text("comboBoxCLPH"), Text("comboBoxCLLX"), Text("textBoxLENGTH"), Text("textBoxQYCPH") });
