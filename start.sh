@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts one of the programs from bin/ (built by ./test.sh or `dotnet build Program.sln`) with what
 # it needs started first, under Xvfb where no display is set:
-#   ./start.sh vehicleContour [length width height speed]  database, laser stand-in, main program
+#   ./start.sh vehicleContour [length width height speed]  database, printer, laser stand-in, main program
 #   ./start.sh link                                        settings program (bin/appConfig.ini)
 #   ./start.sh contour3D LOG                               3D viewer of a scan log
 set -euo pipefail
@@ -12,6 +12,7 @@ program=${1:-vehicleContour}; shift || true
 case "$program" in
   vehicleContour)
     bash 003_vehicleContour/sql/start-db.sh
+    bash 003_vehicleContour/start-printer.sh
     (cd bin && exec mono LaserScanner.exe "${1:-6000}" "${2:-2500}" "${3:-3000}" "${4:-5}") &
     laser=$!
     trap 'kill $laser 2>/dev/null' EXIT

@@ -1,7 +1,8 @@
 using System;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using SYS_MODEL;
 using vehicleContour;
 using Xunit;
@@ -10,7 +11,9 @@ namespace Program.Tests.MainProgram
 {
     /// <summary>
     /// The report print of a saved record, against the MariaDB that
-    /// 003_vehicleContour/sql/start-db.sh starts; the record is removed again.
+    /// 003_vehicleContour/sql/start-db.sh starts, to the printer that appConfig.ini names (the
+    /// PDF queue of 003_vehicleContour/start-printer.sh, which writes each job to ~/PDF/); the
+    /// record is removed again.
     /// </summary>
     public class ReportTests
     {
@@ -25,16 +28,22 @@ namespace Program.Tests.MainProgram
             int style = Form1.backdata.ReportStyle;
             Form1.backdata.ReportStyle = 0;
             string page = "ReportContourNj.EMF";
+            // As Form1 reads it when it starts.
+            Form1.printerinfdata = new configIni.configDataIni(Application.StartupPath).getPrinterConfigIni();
+            DirectoryInfo printed = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"));
+            DateTime before = DateTime.Now.AddSeconds(-1);
             try
             {
                 // As a test saves it: the record and its (here empty) picture paths.
                 Assert.True(Form1.vcmlogin.saveCarDetect(record));
                 Assert.True(Form1.vcmlogin.saveImageDir(new IMAGEModel { LSH = record.LSH, IMAGEFRONTDIR = "", IMAGEBACKDIR = "" }));
                 File.Delete(page);
-                Print(0, record.LSH, "");
+                Form1.printcontrol.printByClidOrLsh(0, record.LSH, "");
                 Assert.False(File.Exists(page));
-                Print(1, "", record.LSH);
+                Form1.printcontrol.printByClidOrLsh(1, "", record.LSH);
                 Assert.True(new FileInfo(page).Length > 0);
+                for (int i = 0; i < 100 && !NewPdf(printed, before); i++) Thread.Sleep(200);
+                Assert.True(NewPdf(printed, before));
             }
             finally
             {
@@ -60,16 +69,10 @@ namespace Program.Tests.MainProgram
             return record;
         }
 
-        /// <summary>With no printer installed the rendered page is refused at the print.</summary>
-        private static void Print(int kind, string clid, string lsh)
+        private static bool NewPdf(DirectoryInfo folder, DateTime since)
         {
-            try
-            {
-                Form1.printcontrol.printByClidOrLsh(kind, clid, lsh);
-            }
-            catch (InvalidPrinterException)
-            {
-            }
+            folder.Refresh();
+            return folder.Exists && folder.GetFiles("*.pdf").Any(f => f.LastWriteTime >= since && f.Length > 0);
         }
     }
 }
