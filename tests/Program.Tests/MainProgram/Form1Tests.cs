@@ -171,7 +171,7 @@ namespace Program.Tests.MainProgram
             OpenLoggedIn();
             Type("comboBoxCLPH", "京T00003");
             Find<ComboBox>("comboBoxCLLX").SelectedIndex = 0;
-            Type("textBoxLENGTH", "5000");
+            Type("textBoxLENGTH", "6000");
             Type("textBoxQYCPH", "T00001");
             Click("buttonNext");
             Assert.Equal(new[] { "京", "H21_中型普通货车", "", "" }, new[] { Text("comboBoxCLPH"), Text("comboBoxCLLX"), Text("textBoxLENGTH"), Text("textBoxQYCPH") });
