@@ -1643,13 +1643,13 @@ namespace configIni
                 else
                     configinidata.FrontZz = 0;
 
-                // This value is split on a comma and index [1] is read. If the value has no comma,
-                // for example the empty default when the key is missing, Split returns one element
-                // and [1] throws. The empty catch then ends the whole read, so every key after
-                // this one keeps the value it had when CHANELdata was constructed.
-                // saveChanelConfigIni writes no 轴距光电 key. Keep this read ahead of the others only
-                // if a missing key is meant to stop the rest.
-                INIIO.GetPrivateProfileString("通道设置", "轴距光电", "", strBuilder, 2048, startuppath + "\\appConfig.ini");
+                // This value is split on a comma and index [1] is read. If a stored value has no
+                // comma, Split returns one element and [1] throws. The empty catch then ends the
+                // whole read, so every key after this one keeps the value it had when CHANELdata
+                // was constructed.
+                // saveChanelConfigIni writes no 轴距光电 key, so the default "," lets a missing key
+                // read as 0 and 0 without stopping the rest.
+                INIIO.GetPrivateProfileString("通道设置", "轴距光电", ",", strBuilder, 2048, startuppath + "\\appConfig.ini");
                 if (int.TryParse(strBuilder.ToString().Split(',')[0], out ivalue))
                     configinidata.Zjgd = ivalue;
                 else

@@ -60,6 +60,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void SavedChannelSectionReadsBack()
+        {
+            // saveChanelConfigIni writes no 轴距光电 key, which getChanelConfigIni reads before
+            // the other sensor keys.
+            configDataIni config = new configDataIni(dir);
+            CHANELdata chanel = config.getChanelConfigIni();
+            chanel.LEFTZZ = 3;
+            chanel.Zzjgd = 6; chanel.Zzjgdeffctive = 1;
+            chanel.Zjgd2 = 5; chanel.Zjeffectivegd2 = 1;
+            chanel.Zjdistance4 = 1200;
+            Assert.True(config.saveChanelConfigIni(chanel));
+
+            CHANELdata read = config.getChanelConfigIni();
+            Assert.Equal(3, read.LEFTZZ);
+            Assert.Equal(6, read.Zzjgd);
+            Assert.Equal(1, read.Zzjgdeffctive);
+            Assert.Equal(5, read.Zjgd2);
+            Assert.Equal(1200, read.Zjdistance4);
+        }
+
+        [Fact]
         public void ChineseKeysSurviveWriteAndReadAsUtf8()
         {
             configDataIni config = new configDataIni(dir);
