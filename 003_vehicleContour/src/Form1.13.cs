@@ -47,12 +47,12 @@ namespace vehicleContour
                     iLastErr = CHCNetSDKBack.NET_DVR_GetLastError();
                     str = "NET_DVR_CaptureJPEGPicture failed, error code= " + iLastErr;
                     //捕捉到JPEG图片的方法失败了,查询错误代码.
-                    textBox1.AppendText(str + "\r\n");
+                    diaplay_textBox(textBox1, str + "\r\n");
                 }
                 else
                 {
                     str = "Successful to capture the JPEG file and the saved file is " + sFileName;
-                    textBox1.AppendText(str + "\r\n");
+                    diaplay_textBox(textBox1, str + "\r\n");
                 }
             }
 
@@ -641,6 +641,10 @@ namespace vehicleContour
                     testStatusByte = 2;
                     onezuisOver = false;
                     diaplay_textBox(textBox1, "开始测量...\r\n");
+                    isstartThRunning = false;
+                }
+                else
+                {
                     isstartThRunning = false;
                 }
             }
