@@ -355,7 +355,15 @@ namespace vehicleContour
                                 // An empty zzl is replaced by 1000. The value ends up as text in
                                 // YL6.
                                 int zzl = 0;
-                                if (resultdt.Rows[0]["zzl"].ToString() != "") zzl = Int32.Parse(resultdt.Rows[0]["zzl"].ToString());
+                                if (resultdt.Rows[0]["zzl"].ToString() != "")
+                                {
+                                    if (!int.TryParse(resultdt.Rows[0]["zzl"].ToString(), out zzl))
+                                    {
+                                        System.Windows.Forms.MessageBox.Show("检测到车辆信息中数据格式有误，该车不能参检");
+                                        isstartThRunning = false;
+                                        return;
+                                    }
+                                }
                                 else zzl = 1000;
                                 int zz_czs = 0;
                                 bool isINputCzsb = false;
@@ -4346,6 +4354,14 @@ namespace vehicleContour
                             {
                                 //挂车
                                 //读取牵引车的整备质量
+                                if (!clhp.Contains("(") || clhp.Split('(')[1].Length < 2)
+                                {
+                                    diaplay_textBox(textBox1, "提醒:提供动力的牵引车在数据库里没有相关检测信息\r\n");
+                                    System.Windows.Forms.MessageBox.Show("没有牵引车的相关数据,请先对牵引车进行检测", "操作出错!");
+                                    isstartThRunning = false;
+                                    writeStatusFile(carTested.CLID, carTested.CLHP, carTested.Hpzl, "-2", "没有牵引车的相关数据,不能开始检测");
+                                    return;
+                                }
                                 string qycclhp = clhp.Split('(')[1];
                                 qycclhp = qycclhp.Remove(qycclhp.Length - 2);
                                 // CLID "-2" is the not-found marker from getCarInfatDetectList. No
