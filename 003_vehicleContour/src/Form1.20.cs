@@ -324,7 +324,7 @@ namespace vehicleContour
                                 vehicleDataLeftX.Add(leftX[j]);
                                 vehicleDataLeftY.Add(leftY[j]);
                             }
-                            if (leftX[j] > leftlaserinfo.edgeX1 && leftX[j] < leftlaserinfo.edgeX2 && leftY[j] > leftlaserinfo.edgeY1 - (int)(backdata.TrackPointsHeightXz) && leftY[j] < leftlaserinfo.edgeY2 - 100)
+                            if (leftX[j] > leftlaserinfo.edgeX1 && leftX[j] < leftlaserinfo.edgeX2 && leftY[j] > leftlaserinfo.edgeY2 - (int)(backdata.TrackPointsHeightXz) && leftY[j] < leftlaserinfo.edgeY2 - 100)
                             {
                                 zdCount3++;
                             }
