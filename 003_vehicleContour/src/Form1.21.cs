@@ -89,7 +89,7 @@ namespace vehicleContour
                        }
 
                     }
-                    if (data1[i] == true && data1[i+1] == false)
+                    if (data1[i] == true && data1[i+1] == false && listup1.Count < listDown1.Count)
                     {
                         if (gc && lengthlist[i] <  qianx - xzjdata.DistanceBetweenGmAndGd)
                             listup1.Add(lengthlist[i]);
@@ -102,8 +102,8 @@ namespace vehicleContour
                     }
                 }
 
-                // Pairing listDown1[i] with listup1[i] assumes the two edge kinds alternate. If
-                // the reading starts true or ends true, the two lists differ in length by one.
+                // Pairing listDown1[i] with listup1[i] assumes the two edge kinds alternate. An up
+                // edge is kept only after a down edge, so if the reading ends true, listDown1 is one longer.
                 // When listup1 is the shorter, listup1[i + 1] throws ArgumentOutOfRangeException,
                 // and the catch at the end returns the result built so far.
                 if (listDown1.Count >= 2)
@@ -165,7 +165,7 @@ namespace vehicleContour
 
                         }
 
-                        if (data1[i] == true && data1[i + 1] == false)
+                        if (data1[i] == true && data1[i + 1] == false && listup1.Count < listDown1.Count)
                         {
                             if (gc && lengthlist[i] < qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1)
                                 listup1.Add(lengthlist[i]);
@@ -228,7 +228,7 @@ namespace vehicleContour
 
                         }
 
-                        if (data1[i] == true && data1[i + 1] == false)
+                        if (data1[i] == true && data1[i + 1] == false && listup1.Count < listDown1.Count)
                         {
                             if (gc && lengthlist[i] < qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1 - chanelconfigdata.Zjdistance2)
                                 listup1.Add(lengthlist[i]);
@@ -287,7 +287,7 @@ namespace vehicleContour
 
                         }
 
-                        if (data1[i] == true && data1[i + 1] == false)
+                        if (data1[i] == true && data1[i + 1] == false && listup1.Count < listDown1.Count)
                         {
                             if (gc && lengthlist[i] < qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1 - chanelconfigdata.Zjdistance2 - chanelconfigdata.Zjdistance3)
                                 listup1.Add(lengthlist[i]);
@@ -346,7 +346,7 @@ namespace vehicleContour
 
                         }
 
-                        if (data1[i] == true && data1[i + 1] == false)
+                        if (data1[i] == true && data1[i + 1] == false && listup1.Count < listDown1.Count)
                         {
                             if (gc && lengthlist[i] < qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1 - chanelconfigdata.Zjdistance2 - chanelconfigdata.Zjdistance3 - chanelconfigdata.Zjdistance4)
                                 listup1.Add(lengthlist[i]);
