@@ -1789,7 +1789,7 @@ namespace vehicleContour
                                 if (checkBoxDc.Checked)
                                 {
                                     {
-                                        if (vehicleFrontLength[i] > minLength - 4000)
+                                        if (vehicleFrontLength[i] > minLength + 4000)
                                         {
                                             if (stationinfdata.isManu)
                                             {
@@ -1811,7 +1811,7 @@ namespace vehicleContour
                                                     // widest end-zone row.
                                                     if (Math.Abs(vehicleFrontLength[j] - vehicleFrontLength[i]) <= backdata.WidthCaculate && (Math.Abs(vehicleFrontLength[j] - vehicleFrontLength[heightrow])) > 400 + Math.Abs(backdata.LeftBeforeRight))                                           
                                                     {
-                                                        if (vehicleFrontLength[j] > minLength - 4000)
+                                                        if (vehicleFrontLength[j] > minLength + 4000)
                                                         {
                                                             tempRightWidth.Add(vehicleRightWidth[j]);
                                                             tempLengthTempP9.Add(vehicleFrontLength[j]);
