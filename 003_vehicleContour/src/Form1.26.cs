@@ -133,8 +133,9 @@ namespace vehicleContour
             // The fall level is 判断限值 scaled by 截止频率 and then truncated, so a product of 160.7
             // becomes 160.
             int yxz = (int)(clysccs.判断限值 * clysccs.截止频率);
-            // Returns 0 when the list is shorter than jscz, before any stage runs.
-            if (zvalues.Count() < jscz)
+            // Returns 0 when the list cannot hold the 10-sample window that starts at jscz, before
+            // any stage runs.
+            if (zvalues.Count() < jscz + 10)
             {
                 return 0;
             }
@@ -598,7 +599,7 @@ namespace vehicleContour
                     }
                 }
 
-                return mindex;
+                return newZIndex[mindex] + cledCout;
             }
 
 
