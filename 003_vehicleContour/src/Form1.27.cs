@@ -826,6 +826,7 @@ namespace vehicleContour
             // image file's own bytes. Only a reader that deserializes it the same way gets the
             // image back.
             bf.Serialize(ms, img);
+            img.Dispose();
             Byte[] b = ms.GetBuffer();
             String end = Convert.ToBase64String(b);
             return end;
