@@ -876,32 +876,31 @@ namespace vehicleContour
                             try
                             {
                                 string retcode = "", retMessage = "";
-                                // A reply other than "1" returns from the whole method. Everything
-                                // after it is skipped: the later photos, the hc uploads, the
-                                // finish messages, the read-back, the LED and the upload flag. The
-                                // record therefore stays unflagged. An exception, by contrast, is
+                                // A reply other than "1" is shown, and the method carries on with
+                                // the later photos, the other uploads, the finish messages, the
+                                // read-back, the LED and the upload flag. An exception is likewise
                                 // caught and the method carries on.
                                 daleiinterface.writeTestImage(upload.LSH, upload.CLHP, upload.CPYS, upload.VIN, filenamefront, "60", out retcode, out retMessage);
                                 if (retcode != "1")
                                 {
                                     textBox1.AppendText("上传前斜视45度照片失败\r\n");
-                                    return;
                                 }
-                                upladdata = upladdata + "前斜视45度照片\r\n";
+                                else
+                                    upladdata = upladdata + "前斜视45度照片\r\n";
                             }
                             catch { textBox1.AppendText("上传前斜视45度照片失败\r\n"); }
                             //侧视图
                             try
                             {
                                 string retcode = "", retMessage = "";
-                                // Same early return on a non-"1" reply for the side scan.
+                                // The side scan is handled the same way.
                                 daleiinterface.writeTestImage(upload.LSH, upload.CLHP, upload.CPYS, upload.VIN, filenamef, "62", out retcode, out retMessage);
                                 if (retcode != "1")
                                 {
                                     textBox1.AppendText("上传侧视扫描图失败\r\n");
-                                    return;
                                 }
-                                upladdata = upladdata + "侧视扫描图\r\n";
+                                else
+                                    upladdata = upladdata + "侧视扫描图\r\n";
                             }
                             catch { textBox1.AppendText("上传侧视扫描图失败\r\n"); }
                             // daleijcfs "2" also sends one combined record to the service station.
