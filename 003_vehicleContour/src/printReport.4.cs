@@ -272,7 +272,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata.HEIGHTPD==""?"/": detectinfdata.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata.HXLENGTH==""?"/":detectinfdata.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata.HXLENGTH==""? detectinfdata.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata.HXLENGTHBZ==""?"/": detectinfdata.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata.LWH&&cllxdata.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata.LWH&&cllxdata.HXLENGTH=="Y"? detectinfdata.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata.HXWIDTH==""?"/":detectinfdata.HXWIDTH),//.后悬宽度
@@ -293,7 +293,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc",detectinfdata.HEIGHTWC.Contains("(")?detectinfdata.HEIGHTWC:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata.HXLENGTH=="Y"&&detectinfdata.HXLENGTHWC!=null?detectinfdata.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata.HXWIDTH=="Y"&&detectinfdata.HXWIDTHWC!=null?detectinfdata.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata.HXWIDTH=="Y"&&detectinfdata.HXWIDTHWC!=null?detectinfdata.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata.HXHEIGHT=="Y"&&detectinfdata.HXHEIGHTWC!=null?detectinfdata.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZJ1",detectinfdata.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
                         new ReportParameter("parameterZJ2",detectinfdata.YL4.Split(';')[0].Split('/')[1]==""?"/":detectinfdata.YL4.Split(';')[0].Split('/')[1]),//.轴2结果
@@ -548,8 +548,8 @@ namespace vehicleContour
                             {
                                 // Error fields have the form "x(y%)". For LENGTHWC "12(0.15%)",
                                 // parameterLengthWc gets "12" and parameterLengthAbsWc gets
-                                // "0.15"; WIDTHWC and HEIGHTWC work the same. When LB is set, LBWC
-                                // must contain '(', or reading [1] throws; "3(1.2%)" gives LBABSWC
+                                // "0.15"; WIDTHWC and HEIGHTWC work the same. When LB is set, a
+                                // non-empty LBWC must contain '(', or reading [1] throws; "3(1.2%)" gives LBABSWC
                                 // "3" and LBRELWC "1.2". GCZBZL "50(0.2%);P" gives ZbzlWC "50",
                                 // ZbzlAbsWc "0.2" and ZbzlPD "P". Any other GCZBZL must also hold
                                 // '(' before '%', or reading [1] throws. A non-empty first error
@@ -581,7 +581,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata1.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata1.HEIGHTPD==""?"/": detectinfdata1.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata1.HXLENGTH==""?"/":detectinfdata1.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata1.HXLENGTH==""? detectinfdata1.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata1.HXLENGTHBZ==""?"/": detectinfdata1.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata1.LWH&&cllxdata1.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata1.LWH&&cllxdata1.HXLENGTH=="Y"? detectinfdata1.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata1.HXWIDTH==""?"/":detectinfdata1.HXWIDTH),//.后悬宽度
@@ -598,13 +598,13 @@ namespace vehicleContour
                         new ReportParameter("parameterLbPd", detectinfdata1.LBPD==""?"/":detectinfdata1.LBPD),//.侧滑判断LBPD
                         new ReportParameter("parameterLbWc", detectinfdata1.LB==true?detectinfdata1.LBWC:"/"),//.轮偏差LBWC
                         new ReportParameter("parameterLBABSWC",detectinfdata1.LB==true?detectinfdata1.LBWC.Split('(')[0]:"/"),//.轮边绝对误差
-                        new ReportParameter("parameterLBRELWC",detectinfdata1.LB==true?detectinfdata1.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
+                        new ReportParameter("parameterLBRELWC",detectinfdata1.LB==true&&detectinfdata1.LBWC!=""?detectinfdata1.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
                         new ReportParameter("parameterLengthWc",detectinfdata1.LENGTHWC.Contains("("  )?detectinfdata1.LENGTHWC.Split('(')[0]:"/"),//.长误差
                         new ReportParameter("parameterWidthWc",detectinfdata1.WIDTHWC.Contains("(")?detectinfdata1.WIDTHWC.Split('(')[0]:"/"),//.宽误差
                         new ReportParameter("parameterHeightWc",detectinfdata1.HEIGHTWC.Contains("(")?detectinfdata1.HEIGHTWC.Split('(')[0]:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata1.HXLENGTH=="Y"&&detectinfdata1.HXLENGTHWC!=null?detectinfdata1.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata1.HXWIDTH=="Y"&&detectinfdata1.HXWIDTHWC!=null?detectinfdata1.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata1.HXWIDTH=="Y"&&detectinfdata1.HXWIDTHWC!=null?detectinfdata1.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata1.HXHEIGHT=="Y"&&detectinfdata1.HXHEIGHTWC!=null?detectinfdata1.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata1.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZJ1",detectinfdata1.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata1.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
                         new ReportParameter("parameterZJ2",detectinfdata1.YL4.Split(';')[0].Split('/')[1]==""?"/":detectinfdata1.YL4.Split(';')[0].Split('/')[1]),//.轴2结果
@@ -697,7 +697,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata1.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata1.HEIGHTPD==""?"/": detectinfdata1.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata1.HXLENGTH==""?"/":detectinfdata1.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata1.HXLENGTH==""? detectinfdata1.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata1.HXLENGTHBZ==""?"/": detectinfdata1.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata1.LWH&&cllxdata1.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata1.LWH&&cllxdata1.HXLENGTH=="Y"? detectinfdata1.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata1.HXWIDTH==""?"/":detectinfdata1.HXWIDTH),//.后悬宽度
@@ -714,13 +714,13 @@ namespace vehicleContour
                         new ReportParameter("parameterLbPd", detectinfdata1.LBPD==""?"/":detectinfdata1.LBPD),//.侧滑判断LBPD
                         new ReportParameter("parameterLbWc", detectinfdata1.LB==true?detectinfdata1.LBWC:"/"),//.轮偏差LBWC
                         new ReportParameter("parameterLBABSWC",detectinfdata1.LB==true?detectinfdata1.LBWC.Split('(')[0]:"/"),//.轮边绝对误差
-                        new ReportParameter("parameterLBRELWC",detectinfdata1.LB==true?detectinfdata1.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
+                        new ReportParameter("parameterLBRELWC",detectinfdata1.LB==true&&detectinfdata1.LBWC!=""?detectinfdata1.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
                         new ReportParameter("parameterLengthWc",detectinfdata1.LENGTHWC.Contains("("  )?detectinfdata1.LENGTHWC.Split('(')[0]:"/"),//.长误差
                         new ReportParameter("parameterWidthWc",detectinfdata1.WIDTHWC.Contains("(")?detectinfdata1.WIDTHWC.Split('(')[0]:"/"),//.宽误差
                         new ReportParameter("parameterHeightWc",detectinfdata1.HEIGHTWC.Contains("(")?detectinfdata1.HEIGHTWC.Split('(')[0]:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata1.HXLENGTH=="Y"&&detectinfdata1.HXLENGTHWC!=null?detectinfdata1.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata1.HXWIDTH=="Y"&&detectinfdata1.HXWIDTHWC!=null?detectinfdata1.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata1.HXWIDTH=="Y"&&detectinfdata1.HXWIDTHWC!=null?detectinfdata1.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata1.HXHEIGHT=="Y"&&detectinfdata1.HXHEIGHTWC!=null?detectinfdata1.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata1.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZJ1",detectinfdata1.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata1.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
                         new ReportParameter("parameterZJ2",detectinfdata1.YL4.Split(';')[0].Split('/')[1]==""?"/":detectinfdata1.YL4.Split(';')[0].Split('/')[1]),//.轴2结果
@@ -1004,7 +1004,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata2.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata2.HEIGHTPD==""?"/": detectinfdata2.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata2.HXLENGTH==""?"/":detectinfdata2.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata2.HXLENGTH==""? detectinfdata2.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata2.HXLENGTHBZ==""?"/": detectinfdata2.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata2.LWH&&cllxdata2.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata2.LWH&&cllxdata2.HXLENGTH=="Y"? detectinfdata2.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata2.HXWIDTH==""?"/":detectinfdata2.HXWIDTH),//.后悬宽度
@@ -1028,7 +1028,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc",detectinfdata2.HEIGHTWC.Contains("(")?detectinfdata2.HEIGHTWC.Split('(')[0]:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata2.HXLENGTH=="Y"&&detectinfdata2.HXLENGTHWC!=null?detectinfdata2.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata2.HXWIDTH=="Y"&&detectinfdata2.HXWIDTHWC!=null?detectinfdata2.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata2.HXWIDTH=="Y"&&detectinfdata2.HXWIDTHWC!=null?detectinfdata2.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata2.HXHEIGHT=="Y"&&detectinfdata2.HXHEIGHTWC!=null?detectinfdata2.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata2.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZJ1",detectinfdata2.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata2.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
                         new ReportParameter("parameterZJ2",detectinfdata2.YL4.Split(';')[0].Split('/')[1]==""?"/":detectinfdata2.YL4.Split(';')[0].Split('/')[1]),//.轴2结果
@@ -1120,7 +1120,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata2.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata2.HEIGHTPD==""?"/": detectinfdata2.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata2.HXLENGTH==""?"/":detectinfdata2.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata2.HXLENGTH==""? detectinfdata2.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata2.HXLENGTHBZ==""?"/": detectinfdata2.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata2.LWH&&cllxdata2.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata2.LWH&&cllxdata2.HXLENGTH=="Y"? detectinfdata2.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata2.HXWIDTH==""?"/":detectinfdata2.HXWIDTH),//.后悬宽度
@@ -1143,7 +1143,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc",detectinfdata2.HEIGHTWC.Contains("(")?detectinfdata2.HEIGHTWC.Split('(')[0]:"/"),//.高绝对误差
                         new ReportParameter("parameterHxLengthWc",cllxdata2.HXLENGTH=="Y"&&detectinfdata2.HXLENGTHWC!=null?detectinfdata2.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata2.HXWIDTH=="Y"&&detectinfdata2.HXWIDTHWC!=null?detectinfdata2.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata2.HXWIDTH=="Y"&&detectinfdata2.HXWIDTHWC!=null?detectinfdata2.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata2.HXHEIGHT=="Y"&&detectinfdata2.HXHEIGHTWC!=null?detectinfdata2.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata2.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZJ1",detectinfdata2.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata2.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
                         new ReportParameter("parameterZJ2",detectinfdata2.YL4.Split(';')[0].Split('/')[1]==""?"/":detectinfdata2.YL4.Split(';')[0].Split('/')[1]),//.轴2结果
@@ -1373,8 +1373,8 @@ namespace vehicleContour
                                 jcxzs = detectinfdata2.YL5.Split(';');
                             // Length, width and height errors are printed only when the vehicle
                             // kind flags that dimension with "Y" and the error text is not null.
-                            // For a flagged dimension the text must contain '(' before '%', or the
-                            // AbsWc read throws. Example: "12(0.15%)" gives Wc "12" and AbsWc
+                            // For a flagged dimension, AbsWc prints "/" unless the text contains
+                            // '('. Example: "12(0.15%)" gives Wc "12" and AbsWc
                             // "0.15". YL4 needs four ';' segments, and segments 0 to 2 need at
                             // least four '/' entries. GCZBZL is "error;verdict", with ";" alone
                             // meaning no weight result; any other value needs '(' before '%'.
@@ -1404,7 +1404,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata2.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata2.HEIGHTPD==""?"/": detectinfdata2.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata2.HXLENGTH==""?"/":detectinfdata2.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata2.HXLENGTH==""? detectinfdata2.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata2.HXLENGTHBZ==""?"/": detectinfdata2.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata2.LWH&&cllxdata2.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata2.LWH&&cllxdata2.HXLENGTH=="Y"? detectinfdata2.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata2.HXWIDTH==""?"/":detectinfdata2.HXWIDTH),//.后悬宽度
@@ -1425,7 +1425,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightWc",cllxdata2.HEIGHT=="Y"&&detectinfdata2.HEIGHTWC!=null?detectinfdata2.HEIGHTWC.Split('(')[0]:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata2.HXLENGTH=="Y"&&detectinfdata2.HXLENGTHWC!=null?detectinfdata2.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata2.HXWIDTH=="Y"&&detectinfdata2.HXWIDTHWC!=null?detectinfdata2.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata2.HXWIDTH=="Y"&&detectinfdata2.HXWIDTHWC!=null?detectinfdata2.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata2.HXHEIGHT=="Y"&&detectinfdata2.HXHEIGHTWC!=null?detectinfdata2.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata2.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZJ1",detectinfdata2.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata2.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
                         new ReportParameter("parameterZJ2",detectinfdata2.YL4.Split(';')[0].Split('/')[1]==""?"/":detectinfdata2.YL4.Split(';')[0].Split('/')[1]),//.轴2结果
@@ -1461,16 +1461,14 @@ namespace vehicleContour
                         new ReportParameter("parameterPPXH",detectinfdata2.Ppxh),//品牌型号
                         new ReportParameter("parameterZJ", jcywc),//轴距
                         new ReportParameter("parameterFDJHM",detectinfdata2.Fdjhm),//品牌型号
-                        new ReportParameter("parameterLengthAbsWc",cllxdata2.LENGTH=="Y"&&detectinfdata2.LENGTHWC!=null?detectinfdata2.LENGTHWC.Split('%')[0].Split('(')[1]:"/"),//.长绝对误差
-                        new ReportParameter("parameterWidthAbsWc",cllxdata2.WIDTH=="Y"&&detectinfdata2.WIDTHWC!=null?detectinfdata2.WIDTHWC.Split('%')[0].Split('(')[1]:"/"),//.宽 绝对误差
-                        new ReportParameter("parameterHeightAbsWc",cllxdata2.HEIGHT=="Y"&&detectinfdata2.HEIGHTWC!=null?detectinfdata2.HEIGHTWC.Split('%')[0].Split('(')[1]:"/"),//.高绝对误差
+                        new ReportParameter("parameterLengthAbsWc",cllxdata2.LENGTH=="Y"&&detectinfdata2.LENGTHWC!=null&&detectinfdata2.LENGTHWC.Contains("(")?detectinfdata2.LENGTHWC.Split('%')[0].Split('(')[1]:"/"),//.长绝对误差
+                        new ReportParameter("parameterWidthAbsWc",cllxdata2.WIDTH=="Y"&&detectinfdata2.WIDTHWC!=null&&detectinfdata2.WIDTHWC.Contains("(")?detectinfdata2.WIDTHWC.Split('%')[0].Split('(')[1]:"/"),//.宽 绝对误差
+                        new ReportParameter("parameterHeightAbsWc",cllxdata2.HEIGHT=="Y"&&detectinfdata2.HEIGHTWC!=null&&detectinfdata2.HEIGHTWC.Contains("(")?detectinfdata2.HEIGHTWC.Split('%')[0].Split('(')[1]:"/"),//.高绝对误差
                         new ReportParameter("parameterZbzlAbsWc",detectinfdata2.GCZBZL==";"?"/":detectinfdata2.GCZBZL.Split(';')[0].Split('%')[0].Split('(')[1])//.总绝对误差
 
                     };
-                            // This relative path is resolved against the process's current
-                            // directory. That is the same as StartupPath only when the process was
-                            // started from there.
-                            localReport.ReportPath = ".\\ReportContourGz.rdlc";
+                            // The layout is loaded from the install folder, like the other styles.
+                            localReport.ReportPath = Application.StartupPath + "\\ReportContourGz.rdlc";
                             localReport.EnableExternalImages = true;
                             localReport.SetParameters(ps);
                             // All values come from parameters; no data source is bound.
@@ -1659,7 +1657,7 @@ namespace vehicleContour
                             if (detectinfdata3.YL4.Split(';')[1].Split('/').Count() <= 5)
                             {
                                 // parameterZs prints "/" when the first spacing entry is empty,
-                                // otherwise zs. When LB is set, LBWC must contain '('; "3(1.2%)"
+                                // otherwise zs. When LB is set, a non-empty LBWC must contain '('; "3(1.2%)"
                                 // gives "3" and "1.2". Error fields follow "x(y%)": "12(0.15%)"
                                 // gives Wc "12" and AbsWc "0.15". GCZBZL is "error;verdict" with
                                 // ";" meaning no result; otherwise it needs '(' before '%'. A
@@ -1690,7 +1688,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata3.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata3.HEIGHTPD==""?"/": detectinfdata3.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata3.HXLENGTH==""?"/":detectinfdata3.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata3.HXLENGTH==""? detectinfdata3.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata3.HXLENGTHBZ==""?"/": detectinfdata3.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata3.LWH&&cllxdata3.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata3.LWH&&cllxdata3.HXLENGTH=="Y"? detectinfdata3.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata3.HXWIDTH==""?"/":detectinfdata3.HXWIDTH),//.后悬宽度
@@ -1707,13 +1705,13 @@ namespace vehicleContour
                         new ReportParameter("parameterLbPd", detectinfdata3.LBPD==""?"/":detectinfdata3.LBPD),//.侧滑判断LBPD
                         new ReportParameter("parameterLbWc", detectinfdata3.LB==true?detectinfdata3.LBWC:"/"),//.轮偏差LBWC
                         new ReportParameter("parameterLBABSWC",detectinfdata3.LB==true?detectinfdata3.LBWC.Split('(')[0]:"/"),//.轮边绝对误差
-                        new ReportParameter("parameterLBRELWC",detectinfdata3.LB==true?detectinfdata3.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
+                        new ReportParameter("parameterLBRELWC",detectinfdata3.LB==true&&detectinfdata3.LBWC!=""?detectinfdata3.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
                         new ReportParameter("parameterLengthWc",detectinfdata3.LENGTHWC.Contains("("  )?detectinfdata3.LENGTHWC.Split('(')[0]:"/"),//.长误差
                         new ReportParameter("parameterWidthWc",detectinfdata3.WIDTHWC.Contains("(")?detectinfdata3.WIDTHWC.Split('(')[0]:"/"),//.宽误差
                         new ReportParameter("parameterHeightWc",detectinfdata3.HEIGHTWC.Contains("(")?detectinfdata3.HEIGHTWC.Split('(')[0]:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata3.HXLENGTH=="Y"&&detectinfdata3.HXLENGTHWC!=null?detectinfdata3.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata3.HXWIDTH=="Y"&&detectinfdata3.HXWIDTHWC!=null?detectinfdata3.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata3.HXWIDTH=="Y"&&detectinfdata3.HXWIDTHWC!=null?detectinfdata3.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata3.HXHEIGHT=="Y"&&detectinfdata3.HXHEIGHTWC!=null?detectinfdata3.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata3.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZs",detectinfdata3.YL4.Split(';')[0].Split('/')[0]==""?"/":zs.ToString()),//轴数
                         new ReportParameter("parameterZJ1",detectinfdata3.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata3.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
@@ -1800,7 +1798,7 @@ namespace vehicleContour
                         new ReportParameter("parameterHeightXz", detectinfdata3.LWH?jcxzs[0]:"/" ),//.高度校正
                         new ReportParameter("parameterHeightPd",detectinfdata3.HEIGHTPD==""?"/": detectinfdata3.HEIGHTPD),//.高度判断
                         new ReportParameter("parameterHxLength", detectinfdata3.HXLENGTH==""?"/":detectinfdata3.HXLENGTH),//.后悬长度
-                        new ReportParameter("parameterHxLengthBz",detectinfdata3.HXLENGTH==""? detectinfdata3.HXLENGTHBZ:"/"),//.后悬长度标准值
+                        new ReportParameter("parameterHxLengthBz",detectinfdata3.HXLENGTHBZ==""?"/": detectinfdata3.HXLENGTHBZ),//.后悬长度标准值
                         new ReportParameter("parameterHxLengthXz", detectinfdata3.LWH&&cllxdata3.HXLENGTH=="Y"? jcxzs[0]:"/"),//.后悬长度校正值
                         new ReportParameter("parameterHxLengthPd", detectinfdata3.LWH&&cllxdata3.HXLENGTH=="Y"? detectinfdata3.HXLENGTHPD:"/"),//.后悬长度判断
                         new ReportParameter("parameterHxWidth", detectinfdata3.HXWIDTH==""?"/":detectinfdata3.HXWIDTH),//.后悬宽度
@@ -1817,13 +1815,13 @@ namespace vehicleContour
                         new ReportParameter("parameterLbPd", detectinfdata3.LBPD==""?"/":detectinfdata3.LBPD),//.侧滑判断LBPD
                         new ReportParameter("parameterLbWc", detectinfdata3.LB==true?detectinfdata3.LBWC:"/"),//.轮偏差LBWC
                         new ReportParameter("parameterLBABSWC",detectinfdata3.LB==true?detectinfdata3.LBWC.Split('(')[0]:"/"),//.轮边绝对误差
-                        new ReportParameter("parameterLBRELWC",detectinfdata3.LB==true?detectinfdata3.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
+                        new ReportParameter("parameterLBRELWC",detectinfdata3.LB==true&&detectinfdata3.LBWC!=""?detectinfdata3.LBWC.Split('(')[1].Split('%')[0]:"/"),//.轮边相对误差
                         new ReportParameter("parameterLengthWc",detectinfdata3.LENGTHWC.Contains("("  )?detectinfdata3.LENGTHWC.Split('(')[0]:"/"),//.长误差
                         new ReportParameter("parameterWidthWc",detectinfdata3.WIDTHWC.Contains("(")?detectinfdata3.WIDTHWC.Split('(')[0]:"/"),//.宽误差
                         new ReportParameter("parameterHeightWc",detectinfdata3.HEIGHTWC.Contains("(")?detectinfdata3.HEIGHTWC.Split('(')[0]:"/"),//.高误差
                         new ReportParameter("parameterHxLengthWc",cllxdata3.HXLENGTH=="Y"&&detectinfdata3.HXLENGTHWC!=null?detectinfdata3.HXLENGTHWC:"/"),//.后悬长误差
                         new ReportParameter("parameterHxWidthWc",cllxdata3.HXWIDTH=="Y"&&detectinfdata3.HXWIDTHWC!=null?detectinfdata3.HXWIDTHWC:"/"), //.后悬宽误差
-                        new ReportParameter("parameterHxHeightWc", cllxdata3.HXWIDTH=="Y"&&detectinfdata3.HXWIDTHWC!=null?detectinfdata3.HXWIDTHWC:"/"),//.后悬高误差
+                        new ReportParameter("parameterHxHeightWc", cllxdata3.HXHEIGHT=="Y"&&detectinfdata3.HXHEIGHTWC!=null?detectinfdata3.HXHEIGHTWC:"/"),//.后悬高误差
                         new ReportParameter("parameterZhpd",detectinfdata3.PDJG=="合格"?"通过":"未通过"),//.整体判断合格放心，--------------
                         new ReportParameter("parameterZs",detectinfdata3.YL4.Split(';')[0].Split('/')[0]==""?"/":zs.ToString()),//轴数
                         new ReportParameter("parameterZJ1",detectinfdata3.YL4.Split(';')[0].Split('/')[0]==""?"/":detectinfdata3.YL4.Split(';')[0].Split('/')[0]),//.轴1结果
