@@ -1730,17 +1730,14 @@ namespace vehicleContour
                     string jclx = "";
                     System.Data.DataTable dtTemp = null;
                     // This GetVehicleInf reports success through its return value and hands the
-                    // table back through ref dtTemp. The outer if has no braces, so the inner
-                    // if/else is its whole body, and the else with the failure message belongs to
-                    // the inner if. When the call returns false, nothing in this branch runs after
-                    // it and the status label keeps "查询中...".
+                    // table back through ref dtTemp. The return value and the table are checked
+                    // in one condition, so a false return also shows the failure message.
                     if (ahinterface.GetVehicleInf
                         (
                         textBoxZhhphm.Text.ToUpper(),
                         comboBoxZhhpzl.Text.Split('(')[1].Split(')')[0],
                         textBoxZhclsbm.Text.ToUpper(), ref  returnMessageCV, ref jclx,ref dtTemp
-                        ))
-                    if (dtTemp != null && dtTemp.Rows.Count > 0)
+                        ) && dtTemp != null && dtTemp.Rows.Count > 0)
                     {
                         ini.INIIO.saveLogInf("获取车辆信息成功" + dtTemp.Rows[0]["hphm"].ToString());
                         SYS_MODEL.carWaitModel carmodel = new SYS_MODEL.carWaitModel();
