@@ -290,8 +290,30 @@ namespace vehicleContour
                     newWidth = initimage.Width * (targetheight / initimage.Height);
                 }
             }
+            if (newHeight > targetheight)
+            {
+                newWidth = newWidth * (targetheight / newHeight);
+                newHeight = targetheight;
+            }
+            if (newWidth > targetwidth)
+            {
+                newHeight = newHeight * (targetwidth / newWidth);
+                newWidth = targetwidth;
+            }
             //创建新图片
             System.Drawing.Image displayImage = new Bitmap((int)newWidth, (int)newHeight);
+            //新建一个画板
+            Graphics newG = Graphics.FromImage(displayImage);
+            //设置缩放画布属性
+            newG.InterpolationMode = InterpolationMode.HighQualityBicubic;
+            newG.SmoothingMode = SmoothingMode.HighQuality;
+
+            //清空画布并以白色背景色填充
+            newG.Clear(Color.White);
+            //在指定位置井按指定大小绘制原图片的指定部分
+            newG.DrawImage(initimage, new Rectangle(0, 0, displayImage.Width, displayImage.Height),
+                              new Rectangle(0, 0, initimage.Width, initimage.Height), GraphicsUnit.Pixel);
+            newG.Dispose();
             // A changefactor of zero or less skips the JPEG re-encode. The quality value is
             // expected to be 1-100.
             if (changefactor > 0)
@@ -320,7 +342,10 @@ namespace vehicleContour
                         if (jpegICIinfo != null)
                         {
                             displayImage.Save(msTemp, jpegICIinfo, eps);    //用上面指定的质量压缩方案另存为.JPG  
-                            displayImage = new Bitmap(msTemp);     //dispalyImage用新的质量参数重写  
+                            using (Bitmap streamImage = new Bitmap(msTemp))
+                            {
+                                displayImage = new Bitmap(streamImage);     //dispalyImage用新的质量参数重写
+                            }
                         }
                     }
                     catch (Exception exp)
@@ -333,21 +358,7 @@ namespace vehicleContour
                     }
                 }
             }
-            //新建一个画板    
-            Graphics newG = Graphics.FromImage(displayImage);
-            //设置缩放画布属性    
-            newG.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            newG.SmoothingMode = SmoothingMode.HighQuality;
-
-            //清空画布并以白色背景色填充   
-            newG.Clear(Color.White);
-            //在指定位置井按指定大小绘制原图片的指定部分  
-            newG.DrawImage(initimage, new Rectangle(0, 0, displayImage.Width, displayImage.Height),
-                              new Rectangle(0, 0, initimage.Width, initimage.Height), GraphicsUnit.Pixel);
-
-
             initimage.Dispose();
-            newG.Dispose();
             return displayImage;
         }
 
