@@ -514,7 +514,7 @@ namespace vehicleContour
         private void ReceiveHandle()
         {
             MyInvoke mm = new MyInvoke(UpdateMsgTextBox);
-            UdpClient client = new UdpClient(udpport);
+            UdpClient client = new UdpClient { Client = mySocket };
             IPEndPoint ipep = null;
             while (RunningFlag)
             {
@@ -525,22 +525,24 @@ namespace vehicleContour
                 }
                 byte[] buffer = client.Receive(ref ipep);
                 string str = System.Text.Encoding.Default.GetString(buffer, 0, buffer.Length);
-                textBox1.BeginInvoke(mm, RemotePoint.ToString() + ":" + str);
+                textBox1.BeginInvoke(mm, ipep.ToString() + ":" + str);
                 bool endwith = str.Trim().EndsWith(@"/Message>");
                 if (endwith)
                 {
                     INIIO.saveLogInf(str);
+                    try
+                    {
                     switch (ReadACKname(str))
                     {
                         case "StartTest"://如果是开始测试
-                            if (this.shapeButtonStart.Text == "开始")
+                            if ((string)this.Invoke(new Func<string>(() => this.shapeButtonStart.Text)) == "开始")
                             {
                                 string License; string LicenseType; string cllx;
                                 this.ReadLicenseString(str, out License, out LicenseType, out cllx);//得到车牌号码和号牌种类
                                 setControlText(this.comboBoxCLPH, License);
                                 setControlText(this.comboBoxCLLX, cllx);
                                 setControlText(this.comboBoxHpzl, LicenseType);
-                                button8_Click_1(new object(), new EventArgs());
+                                this.Invoke(new Action(() => button8_Click_1(new object(), new EventArgs())));
                                 answerClient(ipep, "StartTest", "1", "");
                             }
                             else
@@ -549,9 +551,9 @@ namespace vehicleContour
                             }
                             break;
                         case "StopTest":
-                            if (this.shapeButtonStart.Text == "停止")
+                            if ((string)this.Invoke(new Func<string>(() => this.shapeButtonStart.Text)) == "停止")
                             {
-                                button8_Click_1(new object(), new EventArgs());
+                                this.Invoke(new Action(() => button8_Click_1(new object(), new EventArgs())));
                                 answerClient(ipep, "StopTest", "1", "");
                             }
                             else
@@ -570,6 +572,11 @@ namespace vehicleContour
                         default:
                             answerClient(ipep, "answerMsg", "-1", "未找到该命令");
                             break;
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        INIIO.saveLogInf(ex.Message);
                     }
                 }
             }
@@ -670,7 +677,7 @@ namespace vehicleContour
                 string[] zjs = data.YL3.Split('/');//轴距
                 int test1 = 0;
 
-                for (int i = 0; i < 5; i++)
+                for (int i = 0; i < Math.Min(5, zjs.Length); i++)
                 {
                     if (zjs[i] != "")
                     {
