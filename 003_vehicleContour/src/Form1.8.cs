@@ -321,10 +321,11 @@ namespace vehicleContour
                     comboBoxZS.SelectedIndex = model.zs - 1;
                     try
                     {
-                        // Same counting as in comboBoxCLPH_Validated, but on YL3. The count
+                        // Same counting as in comboBoxCLPH_Validated, but on the '/'-separated
+                        // spacings of YL3, as the waiting records store them. The count
                         // replaces the model.zs - 1 set just above, and any exception falls back
                         // to index 1.
-                        string[] arrayy3 = model.YL3.Split(';')[1].Split('/');
+                        string[] arrayy3 = model.YL3.Split('/');
                         int jj = 0;
                         for (int i = 0; i < 4; i++)
                         {
@@ -936,7 +937,7 @@ namespace vehicleContour
                         {
                             xzjmeasure = null;
                         }
-                        isXzjReady = true;
+                        isXzjReady = xzjmeasure != null;
                     }
                     catch
                     {
