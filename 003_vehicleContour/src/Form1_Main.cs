@@ -85,7 +85,7 @@ namespace vehicleContour
                         }
                         else
                         {
-                            ini.cDll.SendMess(2, msgParts[0] + ";" + msgParts[1] + "/-1/该用户不存在/");
+                            ini.cDll.SendMess(2, msgParts[0] + ";" + msgParts[1] + ";-1;该用户不存在;");
                         }
                         break;
                     case "TurnOffSystem"://工位机退出命令
