@@ -31,8 +31,8 @@ namespace vehicleContour
             databufferRightHeight.Clear();
             string sLine = sr.ReadLine();
             // A first line without "background" is treated as data. The defaults below apply,
-            // sLine is not advanced, and fileSensorXH and leftbeforeright keep their current
-            // values. An empty file leaves sLine null and Contains throws.
+            // sLine is not advanced, fileSensorXH falls back to 1 and leftbeforeright to 0. An
+            // empty file leaves sLine null and Contains throws.
             if (sLine.Contains("background"))
             {
                 // The header is ';'-separated name:value pairs. Fields 1 to 5 must be present and
@@ -80,6 +80,8 @@ namespace vehicleContour
                 leftheight = 4500;
                 rightheight = 4500;
                 startlength = 18000;
+                fileSensorXH = 1;
+                leftbeforeright = 0;
             }
             int vehldhei = (fileSensorXH == 1 ? (sensornum == 0 ? 181 : 361) : ((fileSensorXH == 2 || fileSensorXH == 3) ? 258 : 251));
             // kx fits the vehicle length into 500 pixels of the 1000-pixel-wide image. ky fits
