@@ -85,8 +85,8 @@ namespace vehicleContour
                     textBoxZj.Text = carInfDetected.YL4.Split(';')[0].Split('/')[5] == "" ? "/" : carInfDetected.YL4.Split(';')[0].Split('/')[5];
                 }
 
-                textBoxManualLeftLb.Text = carInfDetected.LBBZ == "" ? carInfDetected.LBLEFT : "/";
-                textBoxManualRightLb.Text = carInfDetected.LBBZ == "" ? carInfDetected.LBRIGHT : "/";
+                textBoxManualLeftLb.Text = carInfDetected.LBBZ != "" ? carInfDetected.LBLEFT : "/";
+                textBoxManualRightLb.Text = carInfDetected.LBBZ != "" ? carInfDetected.LBRIGHT : "/";
 
 
                 // These reads need at least four '/' parts in the first YL4 section, and the

@@ -73,11 +73,24 @@ namespace Program.Tests.MainProgram
             }
         }
 
+        [Fact]
+        public void SavingTheDetailsJudgesTheTyreValuesAgainstTheirStandard()
+        {
+            WithQuery(new[] { "t1" }, (form, keys) =>
+            {
+                DataGridView grid = Find<DataGridView>(form, "dataGrid_waitcar");
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+                Assert.Equal("1210", Find<TextBox>(form, "textBoxManualLeftLb").Text);
+                Find<Button>(form, "buttonSaveData").PerformClick();
+                Assert.Equal("10(0.8%)/5(0.4%)", Form1.vcmlogin.getCarInfatDetectListByCLID(keys[0]).LBWC);
+            }, record => { record.LB = true; record.LBBZ = "1200"; record.LBLEFT = "1210"; record.LBRIGHT = "1205"; });
+        }
+
         /// <summary>
         /// Saves a record of Day for each key (a second later each), each with a scan file of one
         /// row, opens the query on Day as the program does after login and runs test on it.
         /// </summary>
-        private static void WithQuery(string[] names, Action<dataquery, string[]> test)
+        private static void WithQuery(string[] names, Action<dataquery, string[]> test, Action<recordModel> setup = null)
         {
             string[] keys = names.Select(n => n + DateTime.Now.ToString("HHmmssfff")).ToArray();
             Form1.stationid = Form1.vcmlogin.getStationID();
@@ -89,6 +102,7 @@ namespace Program.Tests.MainProgram
                     record.STATIONID = Form1.stationid;
                     record.LWH = true; record.LENGTH = "6000"; record.WIDTH = "2520"; record.HEIGHT = "3000";
                     record.YL3 = ".\\contour\\" + keys[i] + "\\contour.log";
+                    setup?.Invoke(record);
                     Directory.CreateDirectory(Path.Combine(Application.StartupPath, "contour", keys[i]));
                     File.WriteAllText(Path.Combine(Application.StartupPath, "contour", keys[i], "contour.log"),
                         "background;width:4000;leftheight:5000;rightheight:5000;startlength:22000;leftbeforeright:0;sensorXH:0\r\nrow:20000;740;3000;740;3000\r\n");
