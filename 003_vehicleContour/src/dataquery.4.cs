@@ -658,7 +658,7 @@ namespace vehicleContour
                             leftlbError = int.Parse(record2.LBLEFT) - int.Parse(record2.LBBZ);
                             leftlbRelativity = Math.Round(leftlbError * 100 / (int.Parse(record2.LBBZ) * 1.0), 2);
                            
-                            string leftlbResult = judgeLbData((int)leftlbError, leftlbRelativity, true, record2.CLLX); 
+                            string leftlbResult = judgeLbData((int)leftlbError, leftlbRelativity, true, record2.YL1); 
                             record2.LBWC = leftlbError.ToString("0") + "(" + leftlbRelativity.ToString("0.00") + "%)" +"/"+ leftlbError.ToString("0") + "(" + leftlbRelativity.ToString("0.00") + "%)";
                             record2.LBPD = leftlbResult;
                         }
@@ -680,9 +680,9 @@ namespace vehicleContour
                     // in slot 0; more means it sits in slot 5.
                     if(System.Linq.Enumerable.Count(record2.YL4.Split(';')[1].Split('/')) <= 5)
                     {
-                        // Group 1 is the standard wheelbase. When the entered value equals the
-                        // stored standard, YL4 is left exactly as loaded.
-                        if (textBoxZj.Text != record2.YL4.Split(';')[1].Split('/')[0])
+                        // Group 0 is the measured wheelbase. When the entered value equals the
+                        // stored measurement, YL4 is left exactly as loaded.
+                        if (textBoxZj.Text != record2.YL4.Split(';')[0].Split('/')[0])
                         {
                             if (int.TryParse(record2.YL4.Split(';')[1].Split('/')[0], out zj))
                             {
@@ -709,7 +709,7 @@ namespace vehicleContour
                     }
                     else
                     {
-                        if (textBoxZj.Text != record2.YL4.Split(';')[1].Split('/')[5])
+                        if (textBoxZj.Text != record2.YL4.Split(';')[0].Split('/')[5])
                         {
                             if (int.TryParse(record2.YL4.Split(';')[1].Split('/')[5], out zj))
                             {
@@ -857,11 +857,12 @@ namespace vehicleContour
             if (Form1.backdata.Area == 9)
             {
                 int length1, width1, height1;
-                // These parses run outside any try. Non-integer text throws here instead of
-                // showing the format message.
-                length1 = int.Parse(textBoxLength.Text);
-                width1 = int.Parse(textBoxWidth.Text);
-                height1 = int.Parse(textBoxHeight.Text);
+                // Non-integer text shows the format message and stops the save.
+                if (!int.TryParse(textBoxLength.Text, out length1) || !int.TryParse(textBoxWidth.Text, out width1) || !int.TryParse(textBoxHeight.Text, out height1))
+                {
+                    MessageBox.Show("保存失败,数据格式有误");
+                    return;
+                }
                 // Corrections in this area may only shrink each dimension, and by at most
                 // correct_limit mm. Example: prelength 4520 with limit 20 accepts 4500 to 4520.
                 // Any one dimension out of range rejects the save.
