@@ -93,6 +93,8 @@ namespace vehicleContour
                 leftheight = 4500;
                 rightheight = 4500;
                 startlength = 18000;
+                fileSensorXH = 1;
+                leftbeforeright = 0;
             }
 
                 // The scale k is the smallest of three ratios, so the drawing fits both the
@@ -124,7 +126,7 @@ namespace vehicleContour
 
                 // A header value of 4 selects rows of '|' separated 0/1 flag lists. Any other
                 // value selects ';' separated comma lists of numbers. Without a header,
-                // fileSensorXH and leftbeforeright keep whatever values they held before.
+                // fileSensorXH is 1 and leftbeforeright is 0.
                 if (fileSensorXH==4)
                 {
                     int vredius = 20;
