@@ -72,8 +72,8 @@ namespace vehicleContour
                     textBoxZj.ReadOnly = model.YL4.Split(';')[0].Split('/')[0] == "" ? true : false;
                     textBoxZj.Text = model.YL4.Split(';')[0].Split('/')[0] == "" ? "/" : model.YL4.Split(';')[0].Split('/')[0];
                 }
-                textBoxManualLeftLb.Text = (model.LBBZ == "") ? model.LBLEFT : "/";
-                textBoxManualRightLb.Text = (model.LBBZ == "") ? model.LBRIGHT : "/";
+                textBoxManualLeftLb.Text = (model.LBBZ != "") ? model.LBLEFT : "/";
+                textBoxManualRightLb.Text = (model.LBBZ != "") ? model.LBRIGHT : "/";
                 // These reads need at least two ';' segments in YL4, with at least four '/' fields
                 // in each of the first two. With fewer, IndexOutOfRangeException escapes this
                 // event handler.
