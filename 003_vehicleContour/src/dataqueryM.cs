@@ -483,9 +483,9 @@ namespace vehicleContour
                 wait_car_lsh = dataGrid_waitcar.CurrentRow.Cells["检验流水号"].Value.ToString();
             }
             // The array is reallocated on every selection change, so with nothing selected
-            // selectID[0] is null. The report and print buttons test for that. It holds at most
-            // 1024 IDs.
-            selectID = new string[1024];
+            // selectID[0] is null. The report and print buttons test for that. It holds at least
+            // 1024 entries, more when more rows are selected.
+            selectID = new string[Math.Max(1024, dataGrid_waitcar.SelectedRows.Count)];
             for (int i = 0; i < dataGrid_waitcar.SelectedRows.Count; i++)
             {
                 // selectID[0] is the first entry of SelectedRows, which need not be CurrentRow.
