@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using Emgu.CV.Structure;
 using Emgu.CV;
 using System.IO;
@@ -66,7 +67,7 @@ namespace vehicleContour
             {
                 // Items 1–19 go to l_reason, 20–35 to w_reason, and only item 36 to h_reason. Each
                 // list is built in ascending item order.
-                if (prereason.Contains("项目" + i.ToString()))
+                if (Regex.IsMatch(prereason, "项目" + i.ToString() + "(?![0-9])"))
                 {
                     switch (i)
                     {
