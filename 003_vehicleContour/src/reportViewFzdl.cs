@@ -841,7 +841,7 @@ namespace vehicleContour
                     new ReportParameter("parameterHCR",streason==""?"/" : streason),
 
                     new ReportParameter("parameterHxLength",model.HXLENGTH == ""?"/":model.HXLENGTH),
-                    new ReportParameter("parameterHxLengthBz",model.HXLENGTH == ""?model.HXLENGTHBZ:"/"),
+                    new ReportParameter("parameterHxLengthBz",model.HXLENGTH == ""?"/":model.HXLENGTHBZ),
                     new ReportParameter("parameterHxLengthXz", (model.LWH&& mcllx.HXLENGTH=="Y") ?strResult[0]:"/"),
                     new ReportParameter("parameterHxLengthPd",(model.LWH&& mcllx.HXLENGTH=="Y") ?model.HXLENGTHPD:"/"),
 
@@ -871,7 +871,7 @@ namespace vehicleContour
                         
                     new ReportParameter("parameterHxLengthWc",mcllx.HXLENGTH=="Y" && model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                     new ReportParameter("parameterHxWidthWc", mcllx.HXWIDTH=="Y" && model.HXWIDTHWC!=null ? model.HXWIDTHWC:"/"),
-                    new ReportParameter("parameterHxHeightWc",mcllx.HXWIDTH=="Y" && model.HXWIDTHWC!=null ? model.HXWIDTHWC:"/"),
+                    new ReportParameter("parameterHxHeightWc",mcllx.HXHEIGHT=="Y" && model.HXHEIGHTWC!=null ? model.HXHEIGHTWC:"/"),
                     new ReportParameter("parameterZhpd",model.PDJG=="合格"?"通过":"未通过"),
                     new ReportParameter("parameterZs","-"),
                     
@@ -976,7 +976,7 @@ namespace vehicleContour
                     new ReportParameter("parameterHCR",streason==""?"/" : streason),
 
                     new ReportParameter("parameterHxLength",model.HXLENGTH == ""?"/":model.HXLENGTH),
-                    new ReportParameter("parameterHxLengthBz",model.HXLENGTH == ""?model.HXLENGTHBZ:"/"),
+                    new ReportParameter("parameterHxLengthBz",model.HXLENGTH == ""?"/":model.HXLENGTHBZ),
                     new ReportParameter("parameterHxLengthXz", (model.LWH&& mcllx.HXLENGTH=="Y") ?strResult[0]:"/"),
                     new ReportParameter("parameterHxLengthPd",(model.LWH&& mcllx.HXLENGTH=="Y") ?model.HXLENGTHPD:"/"),
 
@@ -1006,7 +1006,7 @@ namespace vehicleContour
                         
                     new ReportParameter("parameterHxLengthWc",mcllx.HXLENGTH=="Y" && model.HXLENGTHWC!=null?model.HXLENGTHWC:"/"),
                     new ReportParameter("parameterHxWidthWc", mcllx.HXWIDTH=="Y" && model.HXWIDTHWC!=null ? model.HXWIDTHWC:"/"),
-                    new ReportParameter("parameterHxHeightWc",mcllx.HXWIDTH=="Y" && model.HXWIDTHWC!=null ? model.HXWIDTHWC:"/"),
+                    new ReportParameter("parameterHxHeightWc",mcllx.HXHEIGHT=="Y" && model.HXHEIGHTWC!=null ? model.HXHEIGHTWC:"/"),
                     new ReportParameter("parameterZhpd",model.PDJG=="合格"?"通过":"未通过"),
                     new ReportParameter("parameterZs","-"),
                     
@@ -1014,7 +1014,7 @@ namespace vehicleContour
                     new ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/" : model.YL4.Split(';')[0].Split('/')[1]),
                     new ReportParameter("parameterZJ3",model.YL4.Split(';')[0].Split('/')[2]==""?"/" : model.YL4.Split(';')[0].Split('/')[2]),
                     new ReportParameter("parameterZJ4",model.YL4.Split(';')[0].Split('/')[3]==""?"/" : model.YL4.Split(';')[0].Split('/')[3]),
-                    new ReportParameter("parameterZJ5",model.YL4.Split(';')[0].Split('/')[4]==""?"/" : model.YL4.Split(';')[0].Split('/')[3]),
+                    new ReportParameter("parameterZJ5",model.YL4.Split(';')[0].Split('/')[4]==""?"/" : model.YL4.Split(';')[0].Split('/')[4]),
                     new ReportParameter("parameterTOTALZJBZ",model.YL4.Split(';')[1].Split('/')[5]==""?"/":model.YL4.Split(';')[1].Split('/')[5]),
                     new ReportParameter("parameterTOTALZJ",model.YL4.Split(';')[0].Split('/')[5]==""?"/":model.YL4.Split(';')[0].Split('/')[5]),
                     new ReportParameter("parameterZJXZ",model.YL4.Split(';')[1].Split('/')[5]==""?"/":strResult[2]),
@@ -1092,7 +1092,7 @@ namespace vehicleContour
             h_reason = "";
             for (int i = 1; i <= 19; i++)
             {
-                if (prereason.Contains("项目" + i.ToString()))
+                if (Regex.IsMatch(prereason, "项目" + i.ToString() + "(?!\\d)"))
                 {
                     switch (i)
                     {
