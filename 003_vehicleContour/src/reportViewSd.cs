@@ -809,7 +809,7 @@ namespace vehicleContour
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHCR", (modifySD && h_reason != "") ? h_reason + ";修正量：" + premodify.Split('×')[2] : "/"),
 
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength", model.HXLENGTH==""?"/":model.HXLENGTH),
-                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz", model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz", model.HXLENGTH==""?"/":model.HXLENGTHBZ),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz", (model.LWH&&cllxmodel.HXLENGTH=="Y")?strfinaloffset[0]:"/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd", (model.LWH&&cllxmodel.HXLENGTH=="Y")?model.HXLENGTHPD:"/"),
 
@@ -837,7 +837,7 @@ namespace vehicleContour
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc", model.HEIGHTWC.Contains("(") ? model.HEIGHTWC.Split('(')[0] : "/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", (cllxmodel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null)?model.HXLENGTHWC:"/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",(cllxmodel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null)?model.HXWIDTHWC:"/"),
-                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",(cllxmodel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null)?model.HXWIDTHWC:"/"),
+                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",(cllxmodel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null)?model.HXHEIGHTWC:"/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd", model.PDJG=="合格"?"通过":"未通过"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZs","-"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
@@ -936,7 +936,7 @@ namespace vehicleContour
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHCR", (modifySD && h_reason != "") ? h_reason + ";修正量：" + premodify.Split('×')[2] : "/"),
 
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLength", model.HXLENGTH==""?"/":model.HXLENGTH),
-                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz", model.HXLENGTH==""?model.HXLENGTHBZ:"/"),
+                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthBz", model.HXLENGTH==""?"/":model.HXLENGTHBZ),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthXz", (model.LWH&&cllxmodel.HXLENGTH=="Y")?strfinaloffset[0]:"/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthPd", (model.LWH&&cllxmodel.HXLENGTH=="Y")?model.HXLENGTHPD:"/"),
 
@@ -964,14 +964,14 @@ namespace vehicleContour
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHeightWc", model.HEIGHTWC.Contains("(") ? model.HEIGHTWC.Split('(')[0] : "/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxLengthWc", (cllxmodel.HXLENGTH=="Y"&&model.HXLENGTHWC!=null)?model.HXLENGTHWC:"/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterHxWidthWc",(cllxmodel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null)?model.HXWIDTHWC:"/"),
-                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",(cllxmodel.HXWIDTH=="Y"&&model.HXWIDTHWC!=null)?model.HXWIDTHWC:"/"),
+                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterHxHeightWc",(cllxmodel.HXHEIGHT=="Y"&&model.HXHEIGHTWC!=null)?model.HXHEIGHTWC:"/"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZhpd",model.PDJG=="合格"?"通过":"未通过"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZs","-"),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ1",model.YL4.Split(';')[0].Split('/')[0]==""?"/":model.YL4.Split(';')[0].Split('/')[0]),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ2",model.YL4.Split(';')[0].Split('/')[1]==""?"/":model.YL4.Split(';')[0].Split('/')[1]),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ3",model.YL4.Split(';')[0].Split('/')[2]==""?"/":model.YL4.Split(';')[0].Split('/')[2]),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ4",model.YL4.Split(';')[0].Split('/')[3]==""?"/":model.YL4.Split(';')[0].Split('/')[3]),
-                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ5",model.YL4.Split(';')[0].Split('/')[4]==""?"/":model.YL4.Split(';')[0].Split('/')[3]),
+                                                                                           new Microsoft.Reporting.WinForms.ReportParameter("parameterZJ5",model.YL4.Split(';')[0].Split('/')[4]==""?"/":model.YL4.Split(';')[0].Split('/')[4]),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterTOTALZJBZ",model.YL4.Split(';')[1].Split('/')[5]==""?"/":model.YL4.Split(';')[1].Split('/')[5]),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterTOTALZJ",model.YL4.Split(';')[0].Split('/')[5]==""?"/":model.YL4.Split(';')[0].Split('/')[5]),
                                                                                            new Microsoft.Reporting.WinForms.ReportParameter("parameterZJXZ",model.YL4.Split(';')[1].Split('/')[5]==""?"/":strfinaloffset[2]),
@@ -1044,7 +1044,7 @@ namespace vehicleContour
             h_reason = "";
             for (int i = 1; i <20;i++ )
             {
-                if (prereason.Contains("项目"+i.ToString()))
+                if (Regex.IsMatch(prereason, "项目" + i.ToString() + "(?!\\d)"))
                 {
                     switch (i)
                     {
