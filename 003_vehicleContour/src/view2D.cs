@@ -51,8 +51,7 @@ namespace vehicleContour
             // Returns false without reading when the file does not exist.
             if (File.Exists(filename))
             {
-                readData(filename);
-                return true;
+                return readData(filename);
             }
             else
             {
