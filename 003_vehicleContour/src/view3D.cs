@@ -643,6 +643,7 @@ namespace vehicleContour
         {
             // Any exception raised during the frame, including from Present, is swallowed, and
             // that frame is skipped.
+            bool sceneBegun = false;
             try{
             if (device == null)
                 return;
@@ -650,6 +651,7 @@ namespace vehicleContour
             //设置背景色
             device.Clear(ClearFlags.Target | ClearFlags.ZBuffer, Color.LightSteelBlue, 1.0f, 0);
             device.BeginScene();
+            sceneBegun = true;
 
             // Culling is off so the ground also shows from below.
             device.RenderState.CullMode = Cull.None;//不剔除背面
@@ -681,6 +683,7 @@ namespace vehicleContour
                 device.DrawUserPrimitives(PrimitiveType.PointList, verticesRight.Count(), verticesRight);
             }
             device.EndScene();
+            sceneBegun = false;
 
             ////二维图片的显示
             sprite.Begin(SpriteFlags.AlphaBlend);
@@ -702,7 +705,12 @@ namespace vehicleContour
             sprite.End();
 
                 device.Present();
-        }catch{}
+        }catch{
+            if (sceneBegun)
+            {
+                try { device.EndScene(); } catch { }
+            }
+        }
         }
 
         #endregion
@@ -782,6 +790,8 @@ namespace vehicleContour
 
             FileStream fs = new FileStream(filename, FileMode.Open);
             StreamReader sw = new StreamReader(fs);
+            try
+            {
             sw.BaseStream.Seek(0, SeekOrigin.Begin);
             int a1xis_center_2_weld = 1;//默认为1
             // An empty file gives null here, and the Contains call below then throws
@@ -958,6 +968,12 @@ namespace vehicleContour
             fs.Close();
             fs.Dispose();
             return true;
+            }
+            finally
+            {
+                sw.Close();
+                fs.Close();
+            }
         }
 
 
