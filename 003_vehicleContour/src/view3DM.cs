@@ -245,7 +245,9 @@ namespace vehicleContour
                  );
                 // Flag colours take precedence over section colours, and width is checked before
                 // height.
-                if (dataLeftExcedWidth[i])
+                if (dataLeftExcedWidth[i] && dataLeftExcedHeight[i])
+                    verticesLeft[i].Color = System.Drawing.Color.Blue.ToArgb();
+                else if (dataLeftExcedWidth[i])
                     verticesLeft[i].Color = System.Drawing.Color.Yellow.ToArgb();
                 else if (dataLeftExcedHeight[i])
                     verticesLeft[i].Color = System.Drawing.Color.Red.ToArgb();
