@@ -13,6 +13,8 @@ namespace link
 		// 采集通道选择界面 保存按钮
 		private void buttonSaveChanel_Click(object sender, EventArgs e)
 		{
+			try
+			{
 			// 连接程序相关
 			CHANELdata chaneldata1 = chaneldata;
 			// Int32.Parse throws on empty or non-numeric text. So the save call at the end runs
@@ -59,6 +61,11 @@ namespace link
 				MessageBox.Show("保存成功");
 			else
 				MessageBox.Show("保存失败");
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("保存失败");
+			}
 		}
 
 
