@@ -3995,6 +3995,18 @@ namespace link
 
         private void button1_Click(object sender, EventArgs e)
         {
+            foreach (Control c in new Control[] { textBoxGzCountOfXiao, textBoxGzjjOfXiao, textBoxZeroHeightOfXiao, textBoxLowestOfXiao, textBoxHighestOfXiao, textBoxNotEffectivePointsOfXiao, textBoxMinPointsOfGuan, textBoxMostPointsOfQian, textBoxDistBtGmAndGd,
+                textBoxGm1Count, textBoxGm1Jj, textBoxGm1Offset, textBoxGm2Count, textBoxGm2Jj, textBoxGm2Offset, textBoxGm3Count, textBoxGm3Jj, textBoxGm3Offset, textBoxGm4Count, textBoxGm4Jj, textBoxGm4Offset,
+                textBoxGm5Count, textBoxGm5Jj, textBoxGm5Offset, textBoxGm6Count, textBoxGm6Jj, textBoxGm6Offset, textBoxGm7Count, textBoxGm7Jj, textBoxGm7Offset, textBoxGm8Count, textBoxGm8Jj, textBoxGm8Offset, textBoxLaserOffset })
+            {
+                int v;
+                if (!Int32.TryParse(c.Text, out v))
+                {
+                    MessageBox.Show("请输入整数");
+                    c.Focus();
+                    return;
+                }
+            }
             INIIO.WritePrivateProfileString("销轴距光幕配置信息", "串口", comboBoxXzj.Text, ".\\appConfig.ini");
             INIIO.WritePrivateProfileString("销轴距光幕配置信息", "是否使用", checkBoxXzj.Checked?"Y":"N", ".\\appConfig.ini");
             INIIO.WritePrivateProfileString("销轴距光幕配置信息", "配置字", comboBoxXzjBaudrate.Text + "," + comboBoxXzjCheckbit.Text + "," + comboBoxXzjDatabit.Text + "," + comboBoxXzjStopbit.Text, ".\\appConfig.ini");
