@@ -209,9 +209,9 @@ namespace rod4plus
             return SendData(socket, Encoding.Default.GetBytes(buffer));
         }
         /// <summary>
-        /// Static, so closing any instance stops the Resolve loop of every instance.
+        /// Per instance, so closing one instance stops only its own Resolve loop.
         /// </summary>
-        static bool _continue = false;
+        bool _continue = false;
         private void Proccess()
         {
             //发送线程 发送数据命令包
@@ -254,7 +254,7 @@ namespace rod4plus
                                     // A reply counts as complete when the last byte received so
                                     // far is 0x0A. Everything received up to there is then queued
                                     // for Resolve.
-                                    if (buffer[offsetCount - 1] == 0xa)
+                                    if (offsetCount > 0 && buffer[offsetCount - 1] == 0xa)
                                     {
                                         //发送完全
                                         state = 1;
@@ -328,8 +328,10 @@ namespace rod4plus
                     wrongfrecount = 0;
                     pretime = nowtime;
                 }
+                bool held = false;
                 try
                 {
+                    held = mt.WaitOne();
                     if (All_Content_byte == null)
                         continue;
                     if (All_Content_byte.Count > 0)
@@ -426,7 +428,11 @@ namespace rod4plus
                 }
                 catch (Exception ex)
                 {
-                    mt.ReleaseMutex();
+                }
+                finally
+                {
+                    if (held)
+                        mt.ReleaseMutex();
                 }
             }
         }
