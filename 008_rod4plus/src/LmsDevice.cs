@@ -84,13 +84,13 @@ namespace rod4plus
         /// Each value is the resolution in the name times 10000 (2500 = 0.25), the same scale
         /// setLMSscanCfg applies to the start and stop angles.
         /// </summary>
-        public enum lmsxxxAngleReso              //激光传感器角分辨率参数,LMS1xx的只有2500和5000两种,LMS5xx的有1667、3333、6670、10000四种
+        public enum lmsxxxAngleReso              //激光传感器角分辨率参数,LMS1xx的只有2500和5000两种,LMS5xx的有1667、3333、6667、10000四种
         {
             Resolution025 = 2500,
             Resolution050 = 5000,
             Resolution01667 = 1667,
             Resolution0333 = 3333,
-            Resolution0667 = 6670,
+            Resolution0667 = 6667,
             Resolution1 = 10000
         }
         /// <summary>
@@ -107,8 +107,8 @@ namespace rod4plus
         }
 
         /// <summary>
-        /// These values are never sent. loginLMS only uses them to pick which hash string to
-        /// append.
+        /// loginLMS sends these values as the access level and uses them to pick which hash
+        /// string to append.
         /// </summary>
         public enum loginType                 //LSM激光传感器登录需要输入的登录模式
         {
@@ -135,6 +135,7 @@ namespace rod4plus
         public bool receivedFlag = false;
 
         public List<byte> All_Content_byte = new List<byte>();
+        private readonly object contentLock = new object();
 
         /// <summary>
         /// Socket.Poll takes microseconds, so both values are multiplied by 1000 where they are
@@ -331,6 +332,11 @@ namespace rod4plus
                     if (socket.Poll(receiveOutTime*1000, SelectMode.SelectRead)) //Poll的时间一般比发送的长；
                     {
                         recvOnceLen = socket.Receive(buffer, recvLenCount, wantRecvLength, SocketFlags.None);//none表示堵塞，故上面会用Poll
+                        if (recvOnceLen == 0)
+                        {
+                            returnValue = -3;   //连接已关闭
+                            break;
+                        }
                         wantRecvLength = wantRecvLength - recvOnceLen;
                         recvLenCount = recvLenCount + recvOnceLen;
 
@@ -399,7 +405,8 @@ namespace rod4plus
                 // RecvData decoded the bytes as UTF-8, so any non-ASCII character comes back here
                 // as '?'. Bytes above 0x7F do not survive the round trip.
                 Byte[] recvData = System.Text.Encoding.ASCII.GetBytes(source);
-                All_Content_byte.AddRange( recvData);
+                lock (contentLock)
+                    All_Content_byte.AddRange( recvData);
             }
             catch 
             {
@@ -421,6 +428,7 @@ namespace rod4plus
                 { return; }
 
                 
+                lock (contentLock)
                 if (All_Content_byte.Count > 0)
                 {
                     int start = 0;
@@ -475,10 +483,9 @@ namespace rod4plus
             
             List<Byte> list = new List<byte>();
 
-            // 0x03 is an int here, so it is appended as the text "3", not as an end byte. The
-            // level sent is "03" for every loginType; only the hash after it changes. A loginType
-            // outside the three cases gets no hash.
-            string cmdStr = commandSetAccessMode + " 0" + 0x03 +" ";
+            // The level sent is "0" followed by the loginType value, and the hash after it matches
+            // that level. A loginType outside the three cases gets no hash.
+            string cmdStr = commandSetAccessMode + " 0" + (int)logintype +" ";
             
             //根据登录模式配套模式配的hash码
             switch (logintype)
@@ -749,6 +756,7 @@ namespace rod4plus
             
             List<Byte> list = new List<byte>();
             string cmdStr = commandSendTelegramStop;
+            isTestContinous = false;
 
             byte[] cmdBytes = Encoding.ASCII.GetBytes(cmdStr);//将字符以ASCII码的方式呈现出来
             int listLen = cmdBytes.Length;
