@@ -277,7 +277,7 @@ namespace rod4plus
                                     directionXs = 1;
 
                                 int tempcount = 0;
-                                for (int i = currentindex + 1; i <= currentindex + 6 + sizelength; i = i + 2)
+                                for (int i = currentindex + 1; i < temp_count + 6 + sizelength; i = i + 2)
                                 {
                                     tempcount++;
                                     int data = (All_Content_byte[i + 1] * 256 + All_Content_byte[i]);
@@ -416,6 +416,7 @@ namespace rod4plus
 
         public override bool startConfig()
         {
+            isConfigByteCaptured = false;
             SendData(switchMeasureToConfig);
             Thread.Sleep(10);
             if (isConfigByteCaptured == true)
