@@ -590,7 +590,7 @@ namespace vehicleContour
                         {
                             error4 = int.Parse(recmodel.LBLEFT) - int.Parse(recmodel.LBBZ);
                             relativeeError4 = Math.Round((error4 * 100) / (int.Parse(recmodel.LBBZ) * 1.0), 2);
-                            wg2 = judgeLbData((int)error4, relativeeError4, true, recmodel.CLLX);
+                            wg2 = judgeLbData((int)error4, relativeeError4, true, recmodel.YL1);
                             recmodel.LBWC = error4.ToString("0") + "(" + relativeeError4.ToString("0.00") + "%)" + "/" +
                                             error4.ToString("0") + "(" + relativeeError4.ToString("0.00") + "%)";
                             recmodel.LBPD = wg2;
@@ -612,8 +612,8 @@ namespace vehicleContour
                     int previousValue = 0;
                     if (recmodel.YL4.Split(';')[1].Split('/').Count()<= 5)
                     {
-                        // If the box still shows the reference text, YL4 is left as loaded.
-                        if (textBoxZj.Text != recmodel.YL4.Split(';')[1].Split('/')[0])
+                        // If the box still shows the measured value, YL4 is left as loaded.
+                        if (textBoxZj.Text != recmodel.YL4.Split(';')[0].Split('/')[0])
                         {
                             if (int.TryParse(recmodel.YL4.Split(';')[1].Split('/')[0], out previousValue))
                             {
@@ -636,7 +636,7 @@ namespace vehicleContour
                     }
                     else
                     {
-                        if (textBoxZj.Text != recmodel.YL4.Split(';')[1].Split('/')[5])
+                        if (textBoxZj.Text != recmodel.YL4.Split(';')[0].Split('/')[5])
                         {
                             if (int.TryParse(recmodel.YL4.Split(';')[1].Split('/')[5], out previousValue))
                             {
@@ -739,9 +739,12 @@ namespace vehicleContour
         {
             if (Form1.backdata.Area == 9)
             {
-                int manualLength = int.Parse(textBoxLength.Text);
-                int manualWidth = int.Parse(textBoxWidth.Text);
-                int manualHeight = int.Parse(textBoxHeight.Text);
+                int manualLength, manualWidth, manualHeight;
+                if (!int.TryParse(textBoxLength.Text, out manualLength) || !int.TryParse(textBoxWidth.Text, out manualWidth) || !int.TryParse(textBoxHeight.Text, out manualHeight))
+                {
+                    System.Windows.Forms.MessageBox.Show("保存失败,数据格式有误");
+                    return;
+                }
                 if (manualLength > prelength || manualWidth > prewidth || manualHeight > preheight)
                 {
                     System.Windows.Forms.MessageBox.Show("按要求修正数据不能大于原始测量数据，请返回重新修正！", "警告");
