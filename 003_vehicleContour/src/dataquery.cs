@@ -515,7 +515,7 @@ namespace vehicleContour
                 }
                 else if (this.dataGrid_waitcar.SelectedRows.Count > 1)
                 {
-                    selectID = new string[1024];
+                    selectID = new string[Math.Max(1024, this.dataGrid_waitcar.SelectedRows.Count)];
                     for (int i = 0; i < this.dataGrid_waitcar.SelectedRows.Count; i++)
                     {
                         selectID[i] = this.dataGrid_waitcar.SelectedRows[i].Cells["检验流水号"].Value.ToString();
