@@ -566,14 +566,14 @@ namespace rod4plus
         }
 
         /// <summary>
-        /// Sends SetAccessMode with the fixed level token "03" and the hash for the chosen login
-        /// type. Returns SendData's code.
+        /// Sends SetAccessMode with the level of the chosen login type and its hash. Returns
+        /// SendData's code.
         /// </summary>
         public int loginLMS(loginType logintype)
         {
             int r = 0;
             List<byte> data = new List<byte>();
-            string totalString = commandSetAccessMode + " " + "03" + " ";
+            string totalString = commandSetAccessMode + " 0" + (int)logintype + " ";
             switch (logintype)
             {
                 case loginType.maintenance:
