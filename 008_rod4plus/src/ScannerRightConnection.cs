@@ -400,7 +400,7 @@ namespace rod4plus
             Resolution050 = 5000,
             Resolution01667 = 1667,
             Resolution0333 = 3333,
-            Resolution0667 = 6670,
+            Resolution0667 = 6667,
             Resolution1 = 10000,
         }
         public enum loginType
@@ -515,7 +515,7 @@ namespace rod4plus
             int tag = 0;
             List<byte> receivedData = new List<byte>();
             // The hash is chosen by logintype. A value outside the three cases appends no hash.
-            string sendtemp = commandSetAccessMode + " 03 ";
+            string sendtemp = commandSetAccessMode + " 0" + (int)logintype + " ";
             switch (logintype)
             {
                 case loginType.maintenance:
@@ -731,6 +731,7 @@ namespace rod4plus
             int tag = 0;
             List<byte> receivedData = new List<byte>();
             string sendtemp = commandSendTelegramStop;
+            isTestContinous = false;
             byte[] arr = Encoding.ASCII.GetBytes(sendtemp);
             int lens = arr.Length;
             byte[] cmd = new byte[lens + 2];
