@@ -53,10 +53,9 @@ namespace rod4plus
         public bool receivedFlag = false;                  // 处理完数据为true
         public bool receivedflag = false;
         /// <summary>
-        /// Static, so it is shared by every Rod. Clearing it in one instance ends the receive and
-        /// resolve loops of all of them.
+        /// Per instance, so clearing it ends only this Rod's receive and resolve loops.
         /// </summary>
-        static bool _continue = false;
+        bool _continue = false;
         private bool isTestContinous = false;
         private Thread thread = null;
         private Thread readThread = null;
@@ -280,7 +279,7 @@ namespace rod4plus
                         #region 对参数的正确性进行判断
                         if (socket == null || socket.Connected == false)
                         {
-                            throw new ArgumentException("socket为null，或者未连接到远程计算机");
+                            return;
                         }
                         if (buffer == null || buffer.Length == 0)
                         {
@@ -411,8 +410,10 @@ namespace rod4plus
 
                         // These are the first 0x02 and the first 0x03 anywhere in the buffer.
                         // Until both exist, the pass does nothing and waits for more data.
+                        mt.WaitOne();
                         Index = All_Content_byte.IndexOf(2);
                         Index_end = All_Content_byte.IndexOf(3);
+                        mt.ReleaseMutex();
 
                         if (Index == -1)
                             continue;
@@ -425,14 +426,18 @@ namespace rod4plus
                         if (Index_end > Index)
                         {
                             //收到以02开头，03结尾的完整数据,转换成字符串
-                            receivedString = System.Text.Encoding.UTF8.GetString(All_Content_byte.GetRange(Index, Index_end - Index + 1).ToArray());
+                            mt.WaitOne();
+                            byte[] frameBytes = All_Content_byte.GetRange(Index, Index_end - Index + 1).ToArray();
+                            mt.ReleaseMutex();
+                            receivedString = System.Text.Encoding.UTF8.GetString(frameBytes);
 
                             // Strips the 0x02 and 0x03 markers. Only the text between the first
                             // and second '#' is kept.
                             receivedString = receivedString.Remove(0, 1);
                             receivedString = receivedString.Remove(receivedString.Length - 1, 1);
 
-                            receivedString = receivedString.Split('#')[1];
+                            string[] hashParts = receivedString.Split('#');
+                            receivedString = hashParts.Length > 1 ? hashParts[1] : "";
 
                             string[] parts = receivedString.Split(';');
                             // A full scan has a completion flag, 529 distances and trailing
@@ -442,7 +447,8 @@ namespace rod4plus
                             {
                                 // A first field of 1 means the scan is complete. Any other value
                                 // discards the frame.
-                                if (int.Parse(parts[0]) == 1)
+                                int scanFlag;
+                                if (int.TryParse(parts[0], out scanFlag) && scanFlag == 1)
                                 {
                                     #region 计算扫描距离点
                                     // A right-mounted scanner is mirrored by negating x, so both
@@ -507,8 +513,8 @@ namespace rod4plus
                         if (All_Content_byte.Count > 20000)
                         {
                             outofprocess = true;
-                            int i = All_Content_byte.LastIndexOf(2);
                             mt.WaitOne();
+                            int i = All_Content_byte.LastIndexOf(2);
                             All_Content_byte.RemoveRange(0, i);
                             mt.ReleaseMutex();
                         }

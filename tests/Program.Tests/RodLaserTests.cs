@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using configIni;
 using ini;
@@ -26,7 +29,7 @@ namespace Program.Tests
         {
             foreach (Rod rod in rods) rod.close_equipment();
             if (scanner != null && !scanner.HasExited) scanner.Kill();
-            Directory.Delete(dir, true);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -74,6 +77,51 @@ namespace Program.Tests
             Assert.Equal(2500, back.WIDTH - left.Min(p => p.X) - right.Min(p => p.X));
             Assert.Equal(2, back.StartPoints);
             Assert.Equal(6000, back.STARTLENGTH - (front[0] + front[1]) / 2);
+        }
+
+        /// <summary>
+        /// A Rod connected and measuring, with the test speaking for the scanner on the other end.
+        /// </summary>
+        Rod Measuring(out Socket scanner)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Rod rod = new Rod(0, Direction.DIR_LEFT);
+            rods.Add(rod);
+            Assert.True(rod.init_equipment("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString()));
+            scanner = listener.AcceptSocket();
+            listener.Stop();
+            rod.startTest();
+            return rod;
+        }
+
+        [Fact]
+        public void AFrameWithoutHashesDoesNotStopTheScansAfterIt()
+        {
+            Socket scanner;
+            Rod rod = Measuring(out scanner);
+            scanner.Send(Encoding.ASCII.GetBytes("\u0002M+\u0003"));
+            Thread.Sleep(100);
+            scanner.Send(Encoding.ASCII.GetBytes("\u0002#1;" + string.Join(";", Enumerable.Repeat(1000, 529)) + "#\u0003"));
+            for (int tries = 0; rod.MDILengthList.Count < rod.dataCount; tries++)
+            {
+                Assert.True(tries < 50, "the scan was not decoded");
+                Thread.Sleep(100);
+            }
+            scanner.Close();
+        }
+
+        [Fact]
+        public void AResetConnectionDoesNotEndTheProgram()
+        {
+            Socket scanner;
+            Rod rod = Measuring(out scanner);
+            scanner.LingerState = new LingerOption(true, 0);
+            scanner.Close();
+            // The receive thread sees the connection gone within this wait; a throw there would end
+            // the process.
+            Thread.Sleep(1000);
+            Assert.True(rod.close_equipment());
         }
 
         static List<LaserPoint> Window(Rod rod, LaserInfo info, int margin)
