@@ -32,6 +32,12 @@ namespace rod4plus
         #endregion   
         public bool Init_Com(string PortNAME,string LinkString,int Gz_Point)
         {
+            if(Port_Com != null)
+            {
+                _read_continue = false;
+                if(readThread != null && readThread.IsAlive) readThread.Join();
+                if(Port_Com.IsOpen) Port_Com.Close();
+            }
             Port_Com = new System.IO.Ports.SerialPort();
             // Gz_Point is a bit count, and the remainder after dividing by 8 is dropped. Example:
             // 64 gives 8 data bytes and a 14-byte frame, with data in bytes 5..12 and the checksum
