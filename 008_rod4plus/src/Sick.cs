@@ -327,7 +327,7 @@ namespace rod4plus
                         byte[] buffer = new byte[flag];
                         if (socket == null || !socket.Connected)
                         {
-                            throw new ArgumentException("socket为null，或者未连接到远程计算机");
+                            return;
                         }
 
 
