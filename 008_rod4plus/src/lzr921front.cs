@@ -15,10 +15,10 @@ namespace rod4plus
     public class lzr921front
     {
         /// <summary>
-        /// Static, so shared by every instance: one closeEquipment or Init_Comm changes the loop
-        /// condition for all of them.
+        /// Per instance: closeEquipment or Init_Comm changes the loop condition only for this
+        /// instance's reader.
         /// </summary>
-        private static bool _continue = false;
+        private bool _continue = false;
         public static Thread Th_Resolve = null;//protocol analysis thread
         public SerialPort ComPort;
         public string All_Content = "";
@@ -358,7 +358,7 @@ namespace rod4plus
                                     }
                                     if (isCTNEnable)
                                     {
-                                        for (int p = (i + 8 + 6); p < (i + 8 + 6 + 14); p++)
+                                        for (int p = bufferstore; p < (bufferstore + 14); p++)
                                             psum += All_Content_byte[p];
                                         bufferstore += 14;
                                     }
@@ -577,6 +577,7 @@ namespace rod4plus
                    Read_Buffer[2] == 0xFE && Read_Buffer[3] == 0xFF)
             {
                 // Turns the background parser back on; from here readThread also reads the port.
+                isConfigByteCaptured = false;
                 isMDIavailabel = true;//for check measurement thread
                 return true;
             }
