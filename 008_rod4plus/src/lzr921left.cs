@@ -67,7 +67,7 @@ namespace rod4plus
         private byte[] setRawDataHeartBeat = { 0x5c, 0xc3, 0x00 };
 
         /// <summary>
-        /// Only the decode loop sets this, when it sees the configuration reply.
+        /// Only the decode loop sets this, when it sees the configuration reply; SwitchConfigToMeasure clears it.
         /// </summary>
         private bool isConfigByteCaptured = false;
         /// <summary>
@@ -377,9 +377,9 @@ namespace rod4plus
                                                 }
                                                 if (isCTNEnable)
                                                 {
-                                                    // The CTN block is always taken from offset 14,
-                                                    // right after the 6-byte frame counter.
-                                                    for (int i = (splitindex + 14); i < (splitindex + 14 + 14); i++)
+                                                    // The CTN block follows the frame counter when
+                                                    // present, otherwise the command.
+                                                    for (int i = pn_cnt; i < (pn_cnt + 14); i++)
                                                     {
                                                         receive_sum = receive_sum + All_Content_byte[i];
                                                     }
@@ -410,7 +410,7 @@ namespace rod4plus
                                                 if (checksumL == All_Content_byte[splitindex + 8 + len - 2] && checksumT == All_Content_byte[splitindex + 8 + len - 1])
                                                 {
                                                     mdiLengthList.Clear();
-                                                    for (int i = pn_cnt + 1; i <= (pn_cnt + 6 + len); i = i + 2)
+                                                    for (int i = pn_cnt + 1; i < (splitindex + 6 + len); i = i + 2)
                                                     {
                                                         // Each value is 16-bit little endian: bytes 0x10
                                                         // 0x27 give 0x2710 = 10000.
@@ -600,6 +600,7 @@ namespace rod4plus
                 if (Read_Buffer[0] == 0xFC && Read_Buffer[1] == 0xFD && Read_Buffer[2] == 0xFE && Read_Buffer[3] == 0xFF)
                 {
                     // Hands the port back to the background decode loop.
+                    isConfigByteCaptured = false;
                     isMDIavailabel = true;
                     return true;
                 }
