@@ -475,7 +475,7 @@ namespace rod4plus
                                     }
                                     if (isCTNEnable)
                                     {
-                                        for (int j = start + 14; j < start + 28; j++)
+                                        for (int j = result; j < result + 14; j++)
                                         {
                                             sumresult += All_Content_byte[j];
                                         }
@@ -501,7 +501,7 @@ namespace rod4plus
                                     if ((rightbyte == All_Content_byte[start + 8 + bufferlength - 2]) && (rightbyte2 == All_Content_byte[start + 8 + bufferlength - 1]))
                                     {
                                         mdiLengthList.Clear();
-                                        for (int j = result + 1; j <= result + 6 + bufferlength; j = j + 2)
+                                        for (int j = result + 1; j < start + 6 + bufferlength; j = j + 2)
                                         {
                                             // Each value is high byte times 256 plus low byte; for
                                             // example, bytes 10 27 give 0x2710 = 10000.
@@ -668,6 +668,7 @@ namespace rod4plus
             if ((Read_Buffer[0] == 0xFC) && (Read_Buffer[1] == 0xFD) && (Read_Buffer[2] == 0xFE) && (Read_Buffer[3] == 0xFF))
             {
                 // Hands the port back to Resolve, so measurement frames are parsed again.
+                isConfigByteCaptured = false;
                 isMDIavailabel = true;
                 return true;
             }
