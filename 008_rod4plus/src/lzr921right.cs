@@ -353,7 +353,7 @@ namespace rod4plus
                                     if (isCTNEnable == true)
                                     {
                                         //计算第2段CTN包络数据校验
-                                        for (int i = indeximportant + 14; i < indeximportant + 28; i++)
+                                        for (int i = loc; i < loc + 14; i++)
                                         {
                                             checkcode += All_Content_byte[i];
                                         }
@@ -381,7 +381,7 @@ namespace rod4plus
                                         check1 == All_Content_byte[indeximportant + 8 + lenght - 1])
                                     {
                                         mdiLengthList.Clear();
-                                        for (int i = loc + 1; i <= loc + 6 + lenght; i += 2)
+                                        for (int i = loc + 1; i < indeximportant + 6 + lenght; i += 2)
                                         {
                                             mdiLengthList.Add(All_Content_byte[i + 1] * 256 + All_Content_byte[i]);
                                         }
@@ -544,6 +544,7 @@ namespace rod4plus
                 Read_Buffer[3] == 0xFF
                )
             {
+                isConfigByteCaptured = false;
                 isMDIavailabel = true;
                 return true;
             }
