@@ -350,9 +350,9 @@ namespace rod4plus
                                     }
                                     if (isCTNEnable)
                                     {
-                                        // CTN bytes are read at fixed offsets 14 to 27 from the
-                                        // header start, directly after the 6-byte counter block.
-                                        for (int m = startnum + 14; m < startnum + 28; m++)
+                                        // CTN bytes are the 14 bytes directly after the command
+                                        // word and the optional counter block.
+                                        for (int m = indicatestartfor_cksum; m < indicatestartfor_cksum + 14; m++)
                                         {
                                             cksum += All_Content_byte[m];
                                         }
@@ -378,7 +378,7 @@ namespace rod4plus
                                     if ((cksum_low == All_Content_byte[startnum + 8 + indicateMDISize - 2]) && (cksum_high == All_Content_byte[startnum + 8 + indicateMDISize - 1]))
                                     {
                                         mdiLengthList.Clear();
-                                        for (int i = indicatestartfor_cksum + 1; i <= indicatestartfor_cksum + 6 + indicateMDISize; i += 2)
+                                        for (int i = indicatestartfor_cksum + 1; i < startnum + 6 + indicateMDISize; i += 2)
                                         {
                                             // Each distance is little-endian: bytes 0x10, 0x27
                                             // give 0x27 * 256 + 0x10 = 10000.
@@ -546,6 +546,7 @@ namespace rod4plus
             // measurement frames.
             if (Read_Buffer[0] == 0xfc && Read_Buffer[1] == 0xfd && Read_Buffer[2] == 0xfe && Read_Buffer[3] == 0xff)
             {
+                isConfigByteCaptured = false;
                 isMDIavailabel = true;
                 return true;
             }
