@@ -61,6 +61,8 @@ namespace rod4plus
 
         public List<byte> All_Content_byte = new List<byte>();
 
+        private readonly object bufferLock = new object();
+
         /// <summary>
         /// An invalid ip throws FormatException to the caller, because it is parsed before the try.
         /// A bad port or a failed connect returns false. On success the receive thread starts, but
@@ -192,7 +194,8 @@ namespace rod4plus
         public static int RecvData(Socket socket, out string receivedMessage)
         {
             // Reads until a chunk ends with ETX, then returns 1 and the text decoded as UTF-8.
-            // Returns 0 if the 1 MiB buffer fills without an ETX, and -3 on a SocketException.
+            // Returns 0 if the 1 MiB buffer fills without an ETX, and -3 on a SocketException
+            // or when the remote side closes the connection.
             // There is no overall timeout: each Poll waits 25 ms, and the loop repeats while
             // nothing arrives.
             byte[] RecvdBytes = new byte[1048576]; //先定义1M的缓冲区
@@ -217,6 +220,11 @@ namespace rod4plus
                     if (socket.Poll(receiveOutTime * 1000, SelectMode.SelectRead))
                     {
                         recvDataCount = socket.Receive(RecvdBytes, recvOffset, nTotalCount, SocketFlags.None);
+                        if (recvDataCount == 0)
+                        {
+                            recvOut = -3;
+                            break;
+                        }
 
                         nTotalCount = nTotalCount - recvDataCount;
                         recvOffset = recvOffset + recvDataCount;
@@ -286,7 +294,7 @@ namespace rod4plus
                 // ASCII encoding turns every non-ASCII character into '?', so the buffer holds
                 // exactly one byte per character.
                 byte[] data = System.Text.Encoding.ASCII.GetBytes(source);
-                All_Content_byte.AddRange(data);
+                lock (bufferLock) All_Content_byte.AddRange(data);
             }
             catch { }
         }
@@ -298,6 +306,7 @@ namespace rod4plus
         /// </summary>
         public void resolve()
         {
+            lock (bufferLock)
             try
             {
                 if (All_Content_byte == null)
