@@ -275,7 +275,8 @@ namespace rod4plus
             {
                 // The ASCII re-encoding keeps 0x02/0x03 but turns non-ASCII characters into '?'.
                 byte[] array = Encoding.ASCII.GetBytes(source);
-                All_Content_byte.AddRange(array);
+                lock (contentLock)
+                    All_Content_byte.AddRange(array);
             }
             catch { }
 
@@ -304,6 +305,7 @@ namespace rod4plus
         public bool receivedflag = false;
         private bool isTestContinous = false;
         public List<byte> All_Content_byte = new List<byte>();
+        private readonly object contentLock = new object();
 
         /// <summary>
         /// 软件版本
@@ -459,6 +461,7 @@ namespace rod4plus
                 {
                     return;
                 }
+                lock (contentLock)
                 if (All_Content_byte.Count > 0)
                 {
                     int start = 0;
