@@ -302,6 +302,7 @@ namespace rod4plus
         public bool receivedflag = false;
         private bool isTestContinous = false;
         public List<byte> All_Content_byte = new List<byte>();
+        private readonly object contentLock = new object();
 
         /// <summary>
         /// Re-encodes the text as ASCII. The 0x02/0x03 markers survive unchanged, but any non-ASCII
@@ -312,7 +313,7 @@ namespace rod4plus
             try
             {
                 byte[] array = Encoding.ASCII.GetBytes(source);
-               All_Content_byte.AddRange(array);
+               lock (contentLock) All_Content_byte.AddRange(array);
             }
             catch { }
 
@@ -326,6 +327,7 @@ namespace rod4plus
         /// </summary>
         public void resolve()
         {
+            lock (contentLock)
             try
             {
                 if (All_Content_byte == null)
