@@ -32,6 +32,7 @@ namespace rod4plus
         /// </summary>
         public List<byte> All_Content_byte = new List<byte>();
         public List<int> receiveBeamLength = new List<int>();
+        private readonly object contentLock = new object();
         /// <summary>
         /// 特征参数变量
         /// </summary>
@@ -152,6 +153,7 @@ namespace rod4plus
                     EndPoint Remote = (EndPoint)senderr;
                     byte[] recData = new byte[1024 * 10]; // 10KB
                     int recLen1 = client.ReceiveFrom(recData, ref Remote);
+                    lock (contentLock)
                     if (recLen1 > 800)//若端口接收到的字节个数 大于800 执行 
                     {
                         //第一组数据
@@ -191,7 +193,7 @@ namespace rod4plus
                             if(recData[48] == 0xe8 && recData[49] == 0x03)
                             {
                                 All_Content_byte.Add((byte)0x5a);
-                                byte[] data__ = new byte[recLen1];
+                                byte[] data__ = new byte[1000];
 
 
                                 System.Array.Copy(
@@ -205,7 +207,7 @@ namespace rod4plus
                             else if (recData[48] == 0x4a && recData[49] == 0x03)
                             {
                                 All_Content_byte.Add((byte)0x5a);
-                                byte[] data__ = new byte[recLen1];
+                                byte[] data__ = new byte[1000 - 158];
 
 
                                 System.Array.Copy(
@@ -232,6 +234,7 @@ namespace rod4plus
         public bool resolve()
         {
           
+        lock (contentLock)
         try
             {
                 if (All_Content_byte == null)
