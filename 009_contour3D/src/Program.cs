@@ -125,7 +125,7 @@ namespace contour3D
             Gl.glMatrixMode(Gl.GL_MODELVIEW);
             Gl.glLoadIdentity();
 
-            Glu.gluLookAt(rotLx, rotLy, 2.0f+rotLz, 0, 0, 0, 0, 1, 0);
+            Glu.gluLookAt(rotLx, rotLy, 15.0f+rotLz, 0, 0, 0, 0, 1, 0);
         }
         public static void keyboard(byte key, int x, int y)
         {
