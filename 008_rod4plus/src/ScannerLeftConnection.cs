@@ -225,10 +225,15 @@ namespace rod4plus
                 while (true)
                 {
                     // Each turn waits up to 25 ms. A timeout just loops, so this returns only on a
-                    // read ending in byte 3, a full buffer, or a SocketException.
+                    // read ending in byte 3, a full buffer, a closed connection, or a SocketException.
                     if (socket.Poll(receiveOutTime * 1000, SelectMode.SelectRead))
                     {
                         rcved = socket.Receive(buffer, offset, surplus, SocketFlags.None);
+                        if (rcved == 0)
+                        {
+                            status = -3;
+                            break;
+                        }
                         surplus = surplus - rcved;
                         offset = offset + rcved;
 
@@ -298,6 +303,7 @@ namespace rod4plus
                     }
                     catch (Exception ex)
                     {
+                        Thread.Sleep(100);
                     }
                 }
             }
@@ -437,6 +443,7 @@ namespace rod4plus
                 // non-ASCII character into '?', while the 0x02 and 0x03 markers pass through
                 // unchanged.
                 byte[] arr = Encoding.ASCII.GetBytes(source);
+                lock (this.All_Content_byte)
                 foreach (byte item in arr)
                 {
                     this.All_Content_byte.Add(item);
@@ -460,6 +467,7 @@ namespace rod4plus
                 {
                     return;
                 }
+                lock (this.All_Content_byte)
                 if (All_Content_byte.Count > 0)
                 {
                     int startIndex = 0;
