@@ -16,7 +16,7 @@ namespace rod4plus
         private List<byte> All_Content_byte = new List<byte>();
         private String Msg = "";
         private String Msg_received = "";
-        private static bool _continue = false;
+        private bool _continue = false;
         private Thread readThread = null;
         public bool msg_back = false;
         private bool Read_Flag = false;

@@ -45,8 +45,7 @@ namespace rod4plus
         Socket acceptedSocket;
 
         /// <summary>
-        /// Static, so every instance shares this lock and the _continue flag below. Stopping one
-        /// instance also ends the loops of every other instance.
+        /// Static, so every instance shares this lock. The _continue flag below is per instance.
         /// </summary>
         static Mutex mt = new Mutex();
         /// <summary>
@@ -55,7 +54,7 @@ namespace rod4plus
         /// </summary>
         static int sendOutTime = 10; //milliseconds
         static int receiveOutTime = 25; //milliseconds
-        static bool _continue = false;
+        bool _continue = false;
 
         System.DateTime nowtime;
         System.DateTime pretime;

@@ -22,9 +22,9 @@ namespace rod4plus
         public bool msg_back = false;//串口初始化回传信息
         private bool Read_Flag = false;//声明读取数据的标志变量
         /// <summary>
-        /// This flag is static: all instances share it, and any closeEquipment clears it.
+        /// Per instance: closeEquipment clears it only for this instance.
         /// </summary>
-        private static bool _continue = false;//声明线程循环条件
+        private bool _continue = false;//声明线程循环条件
         private Thread Th_Lifter_Up = null;//声明举升线程
         public static Thread Th_Resolve = null;//声明解析线程
 

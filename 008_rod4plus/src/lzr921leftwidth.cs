@@ -68,10 +68,9 @@ namespace rod4plus
         public string Msg = "";
         public string Msg_received = "";
         /// <summary>
-        /// This flag is static, so it starts or stops the Resolve loop of every instance in the
-        /// process.
+        /// Per instance: it starts or stops only this instance's Resolve loop.
         /// </summary>
-        private static bool _continue = false;//线程启停标志；
+        private bool _continue = false;//线程启停标志；
         public static Thread Th_Resolve = null;//解析线程
         public Thread readThread = null;//读串口线程
         public bool msg_back = false;

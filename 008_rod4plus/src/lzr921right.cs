@@ -23,7 +23,7 @@ namespace rod4plus
         //接收消息
         public string Msg_received = "";
         //线程流动指针
-        private static bool _continue = false;
+        private bool _continue = false;
         public Thread readThread = null;
  
         //读端口及接收数据内存中数据指针

@@ -14,10 +14,9 @@ namespace rod4plus
     public class lzr921rightwidth
     {
         /// <summary>
-        /// Static, so it is shared by all instances: closing one instance stops the Resolve loop of
-        /// every instance.
+        /// Per instance: closing one instance stops only its own Resolve loop.
         /// </summary>
-        private static bool _continue = false;              //串口工作标志    
+        private bool _continue = false;              //串口工作标志    
         public SerialPort ComPort;                          //串口之类
         public String All_Content = "";                     //串口返回内容
         public List<Byte> All_Content_byte = new List<Byte>();                //串口返回内容 
