@@ -249,7 +249,7 @@ namespace rod4plus
 
                             if (isCTNEnable == true)
                             {
-                                for (int i = temp_count + 14; i < temp_count + 28; i++)
+                                for (int i = currentindex; i < currentindex + 14; i++)
                                 {
                                     sumresult = sumresult + All_Content_byte[i];
                                 }
