@@ -227,7 +227,7 @@ namespace rod4plus
 
                         if (socket == null || !socket.Connected)
                         {
-                            throw new ArgumentException("socket为null，或者未连接到远程计算机");
+                            return;
                         }
                         if (buffer == null || buffer.Length == 0)
                         {
