@@ -11,8 +11,8 @@ x=(); [ -n "${DISPLAY:-}" ] || x=(xvfb-run -a -s "-screen 0 1600x1000x24")
 program=${1:-vehicleContour}; shift || true
 case "$program" in
   vehicleContour)
-    bash 003_vehicleContour/sql/start-db.sh
-    bash 003_vehicleContour/start-printer.sh
+    bash vehicleContour/sql/start-db.sh
+    bash vehicleContour/start-printer.sh
     (cd bin && exec mono LaserScanner.exe "${1:-6000}" "${2:-2500}" "${3:-3000}" "${4:-5}") &
     laser=$!
     trap 'kill $laser 2>/dev/null' EXIT

@@ -37,7 +37,7 @@ namespace Program.Tests
         {
             Directory.CreateDirectory(dir);
             string ini = Path.Combine(dir, "appConfig.ini");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "003_vehicleContour", "appConfig.ini"), ini);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "vehicleContour", "appConfig.ini"), ini);
             string[] positions = { "LEFT", "RIGHT", "FRONT" };
             for (int i = 0; i < 3; i++)
                 INIIO.WritePrivateProfileString("laserdata", positions[i] + "PORT", (15101 + i).ToString(), ini);

@@ -9,7 +9,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// The data layer as the program calls it, against the MariaDB that
-    /// 003_vehicleContour/sql/start-db.sh starts. Every row a test writes carries a unique key and
+    /// vehicleContour/sql/start-db.sh starts. Every row a test writes carries a unique key and
     /// is removed again; the line counter is put back.
     /// </summary>
     public class VcmLoginTests

@@ -4,7 +4,7 @@ using System;
 namespace LaserScanner
 {
     /// <summary>
-    /// The station as 003_vehicleContour/appConfig.ini describes it, all in mm. Both side lasers
+    /// The station as vehicleContour/appConfig.ini describes it, all in mm. Both side lasers
     /// hang HEIGHT above the ground, WIDTH apart, and scan the plane across the lane; the front
     /// laser stands STARTLENGTH ahead of that plane, FRONTHEIGHT above the ground, and scans along
     /// the lane. In each laser's own frame x runs toward the lane (toward the vehicle for the

@@ -15,7 +15,7 @@ namespace Program.Tests.MainProgram
 {
     /// <summary>
     /// The main window as Program.Main makes it, driven through its own buttons, against the
-    /// MariaDB that 003_vehicleContour/sql/start-db.sh starts. Form1 reads appConfig.ini beside
+    /// MariaDB that vehicleContour/sql/start-db.sh starts. Form1 reads appConfig.ini beside
     /// the running program (bin/): the test points its lasers at ports 15111-15113 and puts the
     /// file back afterwards. Each login counts a use of the 100-use trial in the registry
     /// (HKLM\SOFTWARE\LWH25B UseTimes, Mono keeps it in /etc/mono/registry); the test starts

@@ -11,7 +11,7 @@ namespace Program.Tests.MainProgram
 {
     /// <summary>
     /// The record query screen (dataquery) over records of one past day, saved in the MariaDB
-    /// that 003_vehicleContour/sql/start-db.sh starts and removed again. Message boxes the screen
+    /// that vehicleContour/sql/start-db.sh starts and removed again. Message boxes the screen
     /// shows are answered with OK.
     /// </summary>
     public class RecordQueryTests

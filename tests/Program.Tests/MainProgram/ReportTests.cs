@@ -11,8 +11,8 @@ namespace Program.Tests.MainProgram
 {
     /// <summary>
     /// The report print of a saved record, against the MariaDB that
-    /// 003_vehicleContour/sql/start-db.sh starts, to the printer that appConfig.ini names (the
-    /// PDF queue of 003_vehicleContour/start-printer.sh, which writes each job to ~/PDF/); the
+    /// vehicleContour/sql/start-db.sh starts, to the printer that appConfig.ini names (the
+    /// PDF queue of vehicleContour/start-printer.sh, which writes each job to ~/PDF/); the
     /// record is removed again.
     /// </summary>
     public class ReportTests
