@@ -121,7 +121,7 @@ namespace vehicleContour
         public const int netmode_安车V60              = 19;   
         public const int netmode_新力源联网           = 20; 
         public const int netmode_海成四川联网             = 21; 
-        enum netmode { nanhai = 22, zhongshan = 23 }   // net modes named in Form1.29.cs, numbered after the netmode_ constants
+        enum netmode { nanhai = 22, zhongshan = 23 }   // net modes named in Form1.ManualCorrection.cs, numbered after the netmode_ constants
         
 
         //大雷网络地区
