@@ -92,7 +92,7 @@ namespace Dynamometer
             }
             catch (Exception ex)
             {
-                error_info = ex.Message.ToString();
+                error_info = ex.Message;
                 return false;
             }
         }
@@ -196,7 +196,7 @@ namespace Dynamometer
             }
             catch (Exception ex)
             {
-                error_info = ex.Message.ToString();
+                error_info = ex.Message;
                 return false;
             }
 
@@ -246,7 +246,7 @@ namespace Dynamometer
                     for (int i = 0; i < ready_to_send.Split(',').Length; i++)
                     {
                         //ready_to_send传进来的配置参数，以逗号隔开
-                        cmd_P[i + 2] = (byte)Convert.ToByte(ready_to_send.Split(',').GetValue(i));
+                        cmd_P[i + 2] = Convert.ToByte(ready_to_send.Split(',').GetValue(i));
                     }
                     short HeHe = 0;
                     // The sum covers all 11 bytes, but bytes 9 and 10 are still zero at this
@@ -309,7 +309,7 @@ namespace Dynamometer
                         byte[] cmd_P = { 0x35, 0x3A, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 }; //命令：35 3A 配置字数据 和量累加低位 和量累加高位
                         for (int i = 0; i < ready_to_send.Split(',').Length; i++)
                         {
-                            cmd_P[i + 2] = (byte)Convert.ToByte(ready_to_send.Split(',').GetValue(i));
+                            cmd_P[i + 2] = Convert.ToByte(ready_to_send.Split(',').GetValue(i));
                         }
                         short HeHe = 0;
                         // This gives the same sum and byte layout as the TCP version.
@@ -387,10 +387,10 @@ namespace Dynamometer
                     {
                         if (Port_Com.BytesToRead > 0)
                         {
-                            int Long = Port_Com.BytesToRead;
-                            byte[] Read_buffer = new byte[Long];  //创建缓冲区，长度为“n”
+                            int available = Port_Com.BytesToRead;
+                            byte[] Read_buffer = new byte[available];  //创建缓冲区，长度为“n”
                             //循环读取，并返回缓冲区
-                            Port_Com.Read(Read_buffer, 0, Long);
+                            Port_Com.Read(Read_buffer, 0, available);
 
                             All_Content_Byte.AddRange(Read_buffer.ToList());  //将新读到的数据加入到接收数据集合中
                         }
@@ -399,9 +399,9 @@ namespace Dynamometer
                     {
                         if (Client_socket.Available > 0)
                         {
-                            int Long = Client_socket.Available;
-                            byte[] Read_buffer = new byte[Long];  //创建缓冲区，长度为“n”
-                            Client_socket.Receive(Read_buffer, 0, Long, SocketFlags.None);
+                            int available = Client_socket.Available;
+                            byte[] Read_buffer = new byte[available];  //创建缓冲区，长度为“n”
+                            Client_socket.Receive(Read_buffer, 0, available, SocketFlags.None);
 
                             All_Content_Byte.AddRange(Read_buffer.ToList());  //将新读到的数据加入到接收数据集合中
                         }
@@ -418,11 +418,11 @@ namespace Dynamometer
                             // whole buffer is discarded. A 0x95 inside beam data can be taken for
                             // a header, but such a start then fails the 0x9A or checksum test and
                             // is skipped below.
-                            int IIII = All_Content_Byte.IndexOf(0x95);  //取出帧头位置
-                            if (IIII < 0)   //没有帧头，清空接收到的所有字节
+                            int headerIndex = All_Content_Byte.IndexOf(0x95);  //取出帧头位置
+                            if (headerIndex < 0)   //没有帧头，清空接收到的所有字节
                                 All_Content_Byte.Clear();
-                            else if (IIII > 0)  //如果帧头在一定位置（即有乱码在前）则去除帧头前乱码
-                                All_Content_Byte.RemoveRange(0, IIII);
+                            else if (headerIndex > 0)  //如果帧头在一定位置（即有乱码在前）则去除帧头前乱码
+                                All_Content_Byte.RemoveRange(0, headerIndex);
 
                             if (All_Content_Byte.Count >= Frame_Long)  //接收到的数据够一帧长才处理
                             {
@@ -493,9 +493,9 @@ namespace Dynamometer
                     {
                         if (All_Content_Byte.Count >= Frame_Long)
                         {
-                            int IIII = All_Content_Byte.IndexOf(0x65);  //取出帧头位置
-                            if (IIII < 0) All_Content_Byte.Clear();
-                            else if (IIII > 0) All_Content_Byte.RemoveRange(0, IIII);
+                            int headerIndex = All_Content_Byte.IndexOf(0x65);  //取出帧头位置
+                            if (headerIndex < 0) All_Content_Byte.Clear();
+                            else if (headerIndex > 0) All_Content_Byte.RemoveRange(0, headerIndex);
                             if (All_Content_Byte.Count >= Frame_Long && All_Content_Byte[1] == 0x6A && Data_Check(All_Content_Byte, Frame_Long))  //数据效验是否合格，合格执行
                             {
                                 // Self-test replies use the same frame length as measurements. The
@@ -525,9 +525,9 @@ namespace Dynamometer
                         // one full frame is present.
                         if (All_Content_Byte.Count > 10)
                         {
-                            int IIII = All_Content_Byte.IndexOf(0x55);  //取出帧头位置
-                            if (IIII < 0) All_Content_Byte.Clear();
-                            else if (IIII > 0) All_Content_Byte.RemoveRange(0, IIII);
+                            int headerIndex = All_Content_Byte.IndexOf(0x55);  //取出帧头位置
+                            if (headerIndex < 0) All_Content_Byte.Clear();
+                            else if (headerIndex > 0) All_Content_Byte.RemoveRange(0, headerIndex);
                             if (All_Content_Byte.Count > 10 && All_Content_Byte[1] == 0x5A && Data_Check(All_Content_Byte, 11))  //数据效验是否合格，合格执行
                             {
                                 // Bytes 2 to 8 are the seven config values, the same positions
@@ -552,9 +552,9 @@ namespace Dynamometer
                         // header. Both append to the same Msg_config list.
                         if (All_Content_Byte.Count > 10)
                         {
-                            int IIII = All_Content_Byte.IndexOf(0x35);  //取出帧头位置
-                            if (IIII < 0) All_Content_Byte.Clear();
-                            else if (IIII > 0) All_Content_Byte.RemoveRange(0, IIII);
+                            int headerIndex = All_Content_Byte.IndexOf(0x35);  //取出帧头位置
+                            if (headerIndex < 0) All_Content_Byte.Clear();
+                            else if (headerIndex > 0) All_Content_Byte.RemoveRange(0, headerIndex);
                             if (All_Content_Byte.Count > 10 && All_Content_Byte[1] == 0x3A && Data_Check(All_Content_Byte, 11))  //数据效验是否合格，合格执行
                             {
                                 for (int i = 0 ;i< 7;i++)
@@ -572,7 +572,7 @@ namespace Dynamometer
                         }
                     }
                 }
-                catch(Exception er){ error_info = er.Message.ToString();}
+                catch(Exception er){ error_info = er.Message;}
                 // An error in one pass is kept in error_info and the loop carries on. The 1 ms
                 // sleep keeps the polling loop from spinning.
                 Thread.Sleep(1);
@@ -637,7 +637,7 @@ namespace Dynamometer
             }
             catch (Exception ex)
             {
-                error_info = ex.Message.ToString();
+                error_info = ex.Message;
                 return false;
             }
         }
@@ -878,10 +878,10 @@ namespace Dynamometer
 
                             if (Msg_recevied.Count >= GuangMu_GuangZhouShu)   //将这一次收集的值进行分析
                             {
-                                List<int> Ttttttt = new List<int>();
-                                // Ttttttt has N × 8 entries; entry k is bit k % 8 of beam byte k /
+                                List<int> beamBits = new List<int>();
+                                // beamBits has N × 8 entries; entry k is bit k % 8 of beam byte k /
                                 // 8.
-                                for (int j = 0; j < GuangMu_GuangZhouShu; j++) Ttttttt.AddRange(transformation(Msg_recevied[j]));
+                                for (int j = 0; j < GuangMu_GuangZhouShu; j++) beamBits.AddRange(transformation(Msg_recevied[j]));
                                 Msg_recevied.RemoveRange(0, GuangMu_GuangZhouShu);  //去除已经分析完成的匹配数据  
                                 #region 处理情况
                                 int A = 0;  //前银硝
@@ -889,7 +889,7 @@ namespace Dynamometer
                                 // high_point.
                                 for (int i = low_point; i < high_point; i++)
                                 {
-                                    if (Ttttttt[i] == 0)
+                                    if (beamBits[i] == 0)
                                         A++;
                                 }
 
@@ -897,7 +897,7 @@ namespace Dynamometer
                                 // B counts beams reading 1 below low_point.
                                 for (int i = 0; i < low_point; i++)
                                 {
-                                    if (Ttttttt[i] == 1)
+                                    if (beamBits[i] == 1)
                                         B++;
                                 }
 
@@ -908,7 +908,7 @@ namespace Dynamometer
                                 {
                                     if (i < gc_high_point)  //只看车高度内，超高返回值
                                     {
-                                        if (Ttttttt[i] == 1)
+                                        if (beamBits[i] == 1)
                                             C++;
                                     }
                                 }
@@ -992,14 +992,13 @@ namespace Dynamometer
         /// <returns></returns>
         private byte Jiaoyan(byte[] DataToCheck)
         {
-            byte data = 0;
             Int32 iCheckSum = 0;
             // The sum is kept in Int32 so nothing overflows before the low byte is taken. For
             // SERIES with N = 12: 0x95 + 0x9A + 0x0C = 315, and 315 % 256 = 59 (0x3B).
             foreach (byte Temp in DataToCheck) iCheckSum += Temp;
             iCheckSum %= 256;  //低8位
-            data = Convert.ToByte(iCheckSum);
-            return data;
+            return Convert.ToByte(iCheckSum);
+
         }
 
         /// <summary>
