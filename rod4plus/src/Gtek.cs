@@ -373,13 +373,13 @@ namespace rod4plus
                             else
                                 directionXs = 1;
                             //数据处理
-                            int aaa = 0;
+                            int beamNumber = 0;
                             
                             for (int i = 0; i <= 528; i++) //小于0向上偏移  大于0相反
                             {
                                 // AngIndex runs 1-529, so the first point lies one step past -5.04
                                 // degrees.
-                                int AngIndex = ++aaa;
+                                int AngIndex = ++beamNumber;
                                 // Distances are big-endian: bytes 11 and 12 for the first reading,
                                 // 1067 and 1068 for the last.
                                 int gtklength = resolvebyte[11 + i * 2] * 0x100 + resolvebyte[12 + i * 2];
@@ -442,20 +442,17 @@ namespace rod4plus
         /// </summary>
         public int getVersonNumber(out string receivedMessage)
         {
-            int result = 0;
             receivedMessage = "";
-            string indexcommandall = softwareVersonNumber;
-            var indexType = Encoding.UTF8.GetBytes(indexcommandall);
-            int index = indexType.Length;
-            byte[] command = new byte[index + 2];
+            var commandBytes = Encoding.UTF8.GetBytes(softwareVersonNumber);
+            int length = commandBytes.Length;
+            byte[] command = new byte[length + 2];
             command[0] = 0x02;
-            command[index + 1] = 0x03;
-            for (int i = 0; i < index; i++)
+            command[length + 1] = 0x03;
+            for (int i = 0; i < length; i++)
             {                
-                command[i + 1] = indexType[i];
+                command[i + 1] = commandBytes[i];
             }
-            result = SendData(socket, command);
-            return result;
+            return SendData(socket, command);
         }
      
         /// <summary>
@@ -482,7 +479,6 @@ namespace rod4plus
         /// <returns></returns>
         public int setMeasurementSegment(string startangular,string endangular,string segment)
         {
-            int result = 0;
             // int.Parse throws FormatException on non-numeric text.
             int startangle = int.Parse(startangular);
             int endangle = int.Parse(endangular);
@@ -500,8 +496,8 @@ namespace rod4plus
             command[gtk_index_stop + 1] = (byte)(endangle);
             // Only the low byte of the step is sent.
             command[gtk_index_resolve ] = (byte)(segmentangle);
-            result = SendData(socket, command);
-            return result;
+            return SendData(socket, command);
+
         }
         /// <summary>
         /// 开始测量--连续测量并接受返回的数据包

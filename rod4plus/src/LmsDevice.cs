@@ -202,8 +202,7 @@ namespace rod4plus
         //作用：将字符串转换为ASCII码字符
         private static byte[] ConvertStringToByteArray(string newstring)
         {
-            byte[] byteArray = System.Text.Encoding.ASCII.GetBytes(newstring);
-            return byteArray;
+            return System.Text.Encoding.ASCII.GetBytes(newstring);
         }
 
 
@@ -212,8 +211,8 @@ namespace rod4plus
         {
             // Decodes as UTF-8. For replies made only of ASCII bytes this gives the same text as
             // ASCII decoding.
-            string stringArray = System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
-            return stringArray;
+            return System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
+
         }
         
         //发送给定的数据
@@ -343,8 +342,8 @@ namespace rod4plus
                         // Only the last byte received so far is tested. If a 0x03 arrives in the
                         // middle of a chunk, reading continues, so one message can hold several
                         // frames or a frame plus the start of the next.
-                        bool receiveStringFirst = (buffer[recvLenCount - 1] == 0x03);  //判断是不是上位机要读入的结束符号
-                        if (receiveStringFirst)
+                        bool endsWithEtx = (buffer[recvLenCount - 1] == 0x03);  //判断是不是上位机要读入的结束符号
+                        if (endsWithEtx)
                         {
                             returnValue = 1;  //接收到结束符，接收完毕，返回正常接收
                             receivedMessage = System.Text.Encoding.UTF8.GetString(buffer, 0, recvLenCount);
@@ -525,8 +524,8 @@ namespace rod4plus
             // Returns only the SendData code. The reply is read and discarded, so a rejected login
             // is not reported.
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
 
@@ -595,8 +594,8 @@ namespace rod4plus
             }
 
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
 
@@ -623,8 +622,8 @@ namespace rod4plus
                 buffer[i + 1] = cmdBytes[i];
             }
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
         /// <summary>
@@ -651,8 +650,8 @@ namespace rod4plus
                 buffer[i + 1] = cmdBytes[i];
             }
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
         //保存当前修改后的扫描参数，包括扫描频率，角度分辨率，扫描角度范围
@@ -677,8 +676,8 @@ namespace rod4plus
             }
             
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
 
@@ -704,8 +703,8 @@ namespace rod4plus
             }
 
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
 
@@ -715,8 +714,8 @@ namespace rod4plus
             int returnValue = 0;
             // The array is sent byte for byte, with no framing added here.
             returnValue = SendData(socket, commandTestOnce);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             return returnValue;
         }
 
@@ -740,8 +739,8 @@ namespace rod4plus
                 buffer[i + 1] = cmdBytes[i];
             }
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
             // The flag is set only after the acknowledgement has been read on this thread.
             // Otherwise the reader thread could take that reply into All_Content_byte.
             isTestContinous = true;
@@ -770,8 +769,8 @@ namespace rod4plus
                 buffer[i + 1] = cmdBytes[i];
             }
             returnValue = SendData(socket, buffer);
-            string null1 = "";
-            RecvData(socket, out null1);
+            string ignoredReply = "";
+            RecvData(socket, out ignoredReply);
 
             return returnValue;
         }

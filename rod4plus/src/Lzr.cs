@@ -195,22 +195,22 @@ namespace rod4plus
 
                 
 
-                int temp_count = 0;
+                int frameStart = 0;
 
                 try
                 {
 
-                    temp_count = All_Content_byte.IndexOf(0xfc);
-                    if (temp_count == -1)
+                    frameStart = All_Content_byte.IndexOf(0xfc);
+                    if (frameStart == -1)
                     {
                         continue;
                     }
-                    if (All_Content_byte.Count < temp_count + 11)
+                    if (All_Content_byte.Count < frameStart + 11)
                         continue;
 
-                    if ((All_Content_byte[temp_count + 1] == 0xfd) && (All_Content_byte[temp_count + 2] == 0xfe) && (All_Content_byte[temp_count + 3] == 0xff))
+                    if ((All_Content_byte[frameStart + 1] == 0xfd) && (All_Content_byte[frameStart + 2] == 0xfe) && (All_Content_byte[frameStart + 3] == 0xff))
                     {
-                        if ((All_Content_byte[temp_count + 6] == 0x52) && (All_Content_byte[temp_count + 7] == 0xc3) && (All_Content_byte[temp_count + 8] == 0x02))
+                        if ((All_Content_byte[frameStart + 6] == 0x52) && (All_Content_byte[frameStart + 7] == 0xc3) && (All_Content_byte[frameStart + 8] == 0x02))
                         {
                             isConfigByteCaptured = true;
                             isMDIavailabel = false;
@@ -218,20 +218,20 @@ namespace rod4plus
                             
                             wrongfrecount++;
                         }
-                        else if ((All_Content_byte[temp_count + 6] == 0x5b) && (All_Content_byte[temp_count + 7] == 0xc3))
+                        else if ((All_Content_byte[frameStart + 6] == 0x5b) && (All_Content_byte[frameStart + 7] == 0xc3))
                         {//判断是否是通过GetSingleMeasure请求获取数据
                             long sumresult = 0;
                             sumresult = sumresult + 0x5b;
                             sumresult = sumresult + 0xc3;
-                            int sizelength = All_Content_byte[temp_count + 5] * 256 + All_Content_byte[temp_count + 4];
-                            if (All_Content_byte.Count < temp_count + 8 + sizelength)
+                            int sizelength = All_Content_byte[frameStart + 5] * 256 + All_Content_byte[frameStart + 4];
+                            if (All_Content_byte.Count < frameStart + 8 + sizelength)
                                 continue;
-                            int currentindex = temp_count + 8;
+                            int currentindex = frameStart + 8;
                             if (isFrameCounterEnable == true)//如果使能
                             {//如果解析对象未被初始化且尝试解析次数小于5(防止死机)
                                 if (_IsAuthorizated == false && authorizate_fail_count < 5)
                                 {
-                                    int tempid = (All_Content_byte[temp_count + 11] << 24) | (All_Content_byte[temp_count + 10] << 16) | (All_Content_byte[temp_count + 9] << 8) | All_Content_byte[temp_count + 8];
+                                    int tempid = (All_Content_byte[frameStart + 11] << 24) | (All_Content_byte[frameStart + 10] << 16) | (All_Content_byte[frameStart + 9] << 8) | All_Content_byte[frameStart + 8];
                                     ID = tempid.ToString();
                                     string result = GetMd5Str(ID + "LICENSE_SALT_PLACEHOLDER");
 
@@ -240,7 +240,7 @@ namespace rod4plus
                                     else
                                         authorizate_fail_count++;
                                 }
-                                for (int i = temp_count + 8; i < temp_count + 14; i++)
+                                for (int i = frameStart + 8; i < frameStart + 14; i++)
                                 {
                                     sumresult = sumresult + All_Content_byte[i];
                                 }
@@ -259,7 +259,7 @@ namespace rod4plus
                             
                             planeNumber = All_Content_byte[currentindex];
                             sumresult = sumresult + All_Content_byte[currentindex];
-                            for (int j = currentindex + 1; j < temp_count + sizelength + 6; j = j + 2)
+                            for (int j = currentindex + 1; j < frameStart + sizelength + 6; j = j + 2)
                             {
                                 sumresult = sumresult + All_Content_byte[j] + All_Content_byte[j + 1];
                             }
@@ -267,8 +267,8 @@ namespace rod4plus
                             byte[] num1 = new byte[1];
                             num[0] = (byte)(sumresult % 256);
                             num1[0] = (byte)(((short)(sumresult % 65536)) >> 8);
-                            if ((num[0] == All_Content_byte[temp_count + 8 + sizelength - 2])
-                                && (num1[0] == All_Content_byte[temp_count + 8 + sizelength - 1]))
+                            if ((num[0] == All_Content_byte[frameStart + 8 + sizelength - 2])
+                                && (num1[0] == All_Content_byte[frameStart + 8 + sizelength - 1]))
                             {
                                 mdiLengthList.Clear();
                                 if (_LaserDirection == Direction.DIR_RIGHT)
@@ -277,7 +277,7 @@ namespace rod4plus
                                     directionXs = 1;
 
                                 int tempcount = 0;
-                                for (int i = currentindex + 1; i < temp_count + 6 + sizelength; i = i + 2)
+                                for (int i = currentindex + 1; i < frameStart + 6 + sizelength; i = i + 2)
                                 {
                                     tempcount++;
                                     int data = (All_Content_byte[i + 1] * 256 + All_Content_byte[i]);
@@ -288,24 +288,24 @@ namespace rod4plus
                                 MDILengthList.Clear();
                                 MDILengthList.AddRange(mdiLengthList);
                                 frecount++;
-                                All_Content_byte.RemoveRange(0, temp_count + 8 + sizelength);
+                                All_Content_byte.RemoveRange(0, frameStart + 8 + sizelength);
                             }
                             else
                             {
                                 wrongfrecount++;
-                                All_Content_byte.RemoveRange(0, temp_count + 8 + sizelength);
+                                All_Content_byte.RemoveRange(0, frameStart + 8 + sizelength);
                             }
                         }
                         else
                         {
-                            int sizelength = All_Content_byte[temp_count + 5] * 256 + All_Content_byte[temp_count + 4];
-                            All_Content_byte.RemoveRange(0, temp_count + 8 + sizelength);
+                            int sizelength = All_Content_byte[frameStart + 5] * 256 + All_Content_byte[frameStart + 4];
+                            All_Content_byte.RemoveRange(0, frameStart + 8 + sizelength);
                             wrongfrecount++;
                         }
                     }
                     else
                     {
-                        All_Content_byte.RemoveRange(0, temp_count + 1);
+                        All_Content_byte.RemoveRange(0, frameStart + 1);
                         wrongfrecount++;
                     }
 
@@ -397,9 +397,9 @@ namespace rod4plus
             {
                 if (ComPort_2.BytesToRead > 0)
                 {
-                    int temp_count = ComPort_2.BytesToRead;
-                    Read_Buffer = new byte[temp_count];
-                    ComPort_2.Read(Read_Buffer, 0, temp_count);
+                    int frameStart = ComPort_2.BytesToRead;
+                    Read_Buffer = new byte[frameStart];
+                    ComPort_2.Read(Read_Buffer, 0, frameStart);
                     List<byte> temp_buffer = Read_Buffer.ToList<byte>();
                     All_Content_byte.AddRange(temp_buffer.ToList<byte>());
 

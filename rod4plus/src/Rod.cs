@@ -535,7 +535,6 @@ namespace rod4plus
         /// <returns></returns>
         public int getVersonNumber(out string receivedMessage)
         {
-            int ret = 0; ;
             receivedMessage = "";
 
             // 获取版本号
@@ -553,10 +552,7 @@ namespace rod4plus
                 data2[i + 1] = data[i];
             }
 
-            ret = SendData(socket, data2);
-
-
-            return ret;
+            return SendData(socket, data2);
         }
 
         /// <summary>
@@ -568,7 +564,6 @@ namespace rod4plus
         /// <returns></returns>
         public int setMeasurementSegment(string startangular, string endangular, string segment)    // 能用
         {
-            int ret = 0;
             receivedString = "";
 
             string configuration = segmentConfiguration;
@@ -587,8 +582,7 @@ namespace rod4plus
                 data2[i + 1] = data[i];
             }
 
-            ret = SendData(socket, data2);
-            return ret;
+            return SendData(socket, data2);
         }
 
         /// <summary>

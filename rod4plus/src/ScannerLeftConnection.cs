@@ -240,8 +240,8 @@ namespace rod4plus
                         // Only the last byte of the latest read is tested. A 3 in the middle of a
                         // read does not end the loop, and one call may return several telegrams
                         // joined together.
-                        bool okie = buffer[offset - 1] == 3;//接收到正常信号 收到最后的3 才算完成
-                        if (okie)
+                        bool endsWithEtx = buffer[offset - 1] == 3;//接收到正常信号 收到最后的3 才算完成
+                        if (endsWithEtx)
                         {
                             status = 1;
                             receivedMessage = Encoding.UTF8.GetString(buffer, 0, offset);

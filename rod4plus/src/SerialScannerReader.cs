@@ -150,7 +150,7 @@ namespace rod4plus
            }
            catch (System.Exception ex)
            {
-               error_info = ex.Message.ToString();
+               error_info = ex.Message;
                return false;
            }
         }

@@ -517,7 +517,7 @@ namespace rod4plus
                                                 // × 0.5 = ±100°.
                                                 int X_i = (int)(directionXs * mdi * Math.Cos((-45 + leanindex * resolution + j * resolution) * 3.1415926 / 180));
                                                 int Z_i = (int)(mdi * Math.Sin((-45 + leanindex * resolution + j * resolution) * 3.1415926 / 180));
-                                                mdiLengthList.Add(new LaserPoint((int)X_i, (int)Z_i));
+                                                mdiLengthList.Add(new LaserPoint(X_i, Z_i));
                                             }
                                             // The public list is replaced as a whole, one scan at
                                             // a time.
@@ -570,7 +570,6 @@ namespace rod4plus
         /// </summary>
         public int loginLMS(loginType logintype)
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             string totalString = commandSetAccessMode + " 0" + (int)logintype + " ";
             switch (logintype)
@@ -602,10 +601,7 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = Sick.SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return Sick.SendData(socket, byteData);
         }
 
         /// <summary>
@@ -635,7 +631,6 @@ namespace rod4plus
 
         public int setLMSscanCfg(lmsxxxSacnFreq scanFre, lmsxxxAngleReso angularResolution, double startAngle, double stopAngle)
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             // Angles go out in 1/10000 degree. The cast truncates, so 0.00005° and below is lost.
             string totalString = commandSetSanCfg + " " + intToString((int)scanFre, 4) + " " + "+1" +" "
@@ -650,15 +645,11 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = Sick.SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return Sick.SendData(socket, byteData);
         }
 
         public int setLMSOutputCfg(lmsxxxAngleReso angularResolution, double startAngle, double stopAngle)
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             // This command takes uppercase hex. Resolution 5000 becomes "1388", and a negative
             // angle becomes 32-bit two's complement, so -45° (-450000) becomes "FFF92230".
@@ -673,15 +664,11 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = Sick.SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return Sick.SendData(socket, byteData);
         }
 
         public int checkLMSstatus()
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             string totalString = commandReadStatus;
             byte[] byteDataPartOne = System.Text.Encoding.ASCII.GetBytes(totalString);
@@ -693,15 +680,11 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = Sick.SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return Sick.SendData(socket, byteData);
         }
 
         public int saveLMScfg()
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             string totalString = commandSaveCfg;
             byte[] byteDataPartOne = System.Text.Encoding.ASCII.GetBytes(totalString);
@@ -713,15 +696,11 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = Sick.SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return Sick.SendData(socket, byteData);
         }
 
         public int loginLMSoutAndRun()
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             string totalString = commandRun;
             byte[] byteDataPartOne = System.Text.Encoding.ASCII.GetBytes(totalString);
@@ -733,19 +712,12 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return SendData(socket, byteData);
         }
 
         public int setLMStestSingle()
         {
-            int r = 0;
-            r = SendData(socket, commandTestOnce);
-            string a = "";
-
-            return r;
+            return SendData(socket, commandTestOnce);
         }
 
         public int setLMStestContinuous()
@@ -763,7 +735,6 @@ namespace rod4plus
                 byteData[i + 1] = byteDataPartOne[i];
             }
             r = Sick.SendData(socket, byteData);
-            string a = "";
             // Set only after the send, so the reader thread starts collecting once the request is
             // out. stopLMStestContinuous leaves it set.
             isTestContinous = true;
@@ -773,7 +744,6 @@ namespace rod4plus
 
         public int stopLMStestContinuous()
         {
-            int r = 0;
             List<byte> data = new List<byte>();
             string totalString = commandSendTelegramStop;
             byte[] byteDataPartOne = System.Text.Encoding.ASCII.GetBytes(totalString);
@@ -785,10 +755,7 @@ namespace rod4plus
             {
                 byteData[i + 1] = byteDataPartOne[i];
             }
-            r = Sick.SendData(socket, byteData);
-            string a = "";
-
-            return r;
+            return Sick.SendData(socket, byteData);
         }
 
         //以下为LaserParent的抽象方法//

@@ -310,7 +310,7 @@ namespace rod4plus
                     ReadData();
                     // 11 bytes is 8 bytes of framing plus a 3-byte payload such as 52 C3 02, the
                     // shortest frame handled here.
-                    if (All_Content_byte.Count >= (int)11)
+                    if (All_Content_byte.Count >= 11)
                     {
                         int splitindex = 0;
                         // Any exception in the decode, including an index past the buffer end, is

@@ -294,37 +294,37 @@ namespace rod4plus
 
                     if (All_Content_byte.Count >= 11)
                     {
-                        int indeximportant = 0;
+                        int frameStart = 0;
                         try
                         {
 
-                            indeximportant = All_Content_byte.IndexOf(0xfc);
-                            if (indeximportant == -1)
+                            frameStart = All_Content_byte.IndexOf(0xfc);
+                            if (frameStart == -1)
                             {
                                 continue;
                             }
-                            if (All_Content_byte.Count < (indeximportant + 11))
+                            if (All_Content_byte.Count < (frameStart + 11))
                             {
                                 continue;
                             }
 
                             //报文头判断
-                            if (All_Content_byte[indeximportant + 1] == 0xfd && All_Content_byte[indeximportant + 2] == 0xfe && All_Content_byte[indeximportant + 3] == 0xff)
+                            if (All_Content_byte[frameStart + 1] == 0xfd && All_Content_byte[frameStart + 2] == 0xfe && All_Content_byte[frameStart + 3] == 0xff)
                             {
                                 //模式判断
-                                if (All_Content_byte[indeximportant + 6] == 0x52 && All_Content_byte[indeximportant + 7] == 0xc3 && All_Content_byte[indeximportant + 8] == 0x02)
+                                if (All_Content_byte[frameStart + 6] == 0x52 && All_Content_byte[frameStart + 7] == 0xc3 && All_Content_byte[frameStart + 8] == 0x02)
                                 {
                                     isConfigByteCaptured = true;
                                     isMDIavailabel = false;
                                     All_Content_byte.Clear();
                                     wrongfrecount++;
                                 }
-                                else if (All_Content_byte[indeximportant + 6] == 0x5b && All_Content_byte[indeximportant + 7] == 0xc3)
+                                else if (All_Content_byte[frameStart + 6] == 0x5b && All_Content_byte[frameStart + 7] == 0xc3)
                                 {
                                     //长度判断
-                                    int lenght = (All_Content_byte[indeximportant + 5] * 256 + All_Content_byte[indeximportant + 4]);
+                                    int lenght = (All_Content_byte[frameStart + 5] * 256 + All_Content_byte[frameStart + 4]);
 
-                                    if (All_Content_byte.Count < (indeximportant + 8 + lenght))
+                                    if (All_Content_byte.Count < (frameStart + 8 + lenght))
                                     {
                                         continue;
                                     }
@@ -334,7 +334,7 @@ namespace rod4plus
                                     long checkcode = 0;
                                     checkcode += 0x5b;
                                     checkcode += 0xc3;
-                                    int loc = indeximportant + 8;
+                                    int loc = frameStart + 8;
 
                                     //以下部分计算校验值,因为存在元素选择,需要根据元素选择情况分段来进行。
 
@@ -342,7 +342,7 @@ namespace rod4plus
                                     if (isFrameCounterEnable == true)
                                     {
                                         //计算第1段时间计数器校验
-                                        for (int i = indeximportant + 8; i < indeximportant + 14; i++)
+                                        for (int i = frameStart + 8; i < frameStart + 14; i++)
                                         {
                                             checkcode += All_Content_byte[i];
                                         }
@@ -368,7 +368,7 @@ namespace rod4plus
                                     //MDI数据长度
                                     checkcode += All_Content_byte[loc];
 
-                                    for (int i = loc + 1; i < indeximportant + 6 + lenght; i += 2)
+                                    for (int i = loc + 1; i < frameStart + 6 + lenght; i += 2)
                                     {
                                         checkcode += All_Content_byte[i] + All_Content_byte[i + 1];
                                     }
@@ -377,11 +377,11 @@ namespace rod4plus
                                     byte check1 = (byte)(((short)(checkcode % 65536)) >> 8);
 
                                     //如果校验正确,解析后发送到进入区
-                                    if (check0 == All_Content_byte[indeximportant + 8 + lenght - 2] &&
-                                        check1 == All_Content_byte[indeximportant + 8 + lenght - 1])
+                                    if (check0 == All_Content_byte[frameStart + 8 + lenght - 2] &&
+                                        check1 == All_Content_byte[frameStart + 8 + lenght - 1])
                                     {
                                         mdiLengthList.Clear();
-                                        for (int i = loc + 1; i < indeximportant + 6 + lenght; i += 2)
+                                        for (int i = loc + 1; i < frameStart + 6 + lenght; i += 2)
                                         {
                                             mdiLengthList.Add(All_Content_byte[i + 1] * 256 + All_Content_byte[i]);
                                         }
@@ -390,14 +390,14 @@ namespace rod4plus
                                         frecount++;
 
                                         //删除当前的数据
-                                        All_Content_byte.RemoveRange(0, indeximportant + 8 + lenght);
+                                        All_Content_byte.RemoveRange(0, frameStart + 8 + lenght);
 
                                     }
 
                                     else
                                     {
                                         wrongfrecount++;
-                                        All_Content_byte.RemoveRange(0, indeximportant + 8 + lenght);
+                                        All_Content_byte.RemoveRange(0, frameStart + 8 + lenght);
                                     }
 
 
@@ -405,14 +405,14 @@ namespace rod4plus
 
                                 else
                                 {
-                                    int lenght = (All_Content_byte[indeximportant + 5] * 256 + All_Content_byte[indeximportant + 4]);
-                                    All_Content_byte.RemoveRange(0, indeximportant + 8 + lenght);
+                                    int lenght = (All_Content_byte[frameStart + 5] * 256 + All_Content_byte[frameStart + 4]);
+                                    All_Content_byte.RemoveRange(0, frameStart + 8 + lenght);
                                     wrongfrecount++;
                                 }
                             }
                             else
                             {
-                                All_Content_byte.RemoveRange(0, indeximportant + 1);
+                                All_Content_byte.RemoveRange(0, frameStart + 1);
                                 wrongfrecount++;
                             }
 

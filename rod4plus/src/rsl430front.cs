@@ -14,7 +14,7 @@ namespace rod4plus
     /// </summary>
     public class Rsl : LaserParent
     {
-        public int datacount = 0;
+        public int resolveStatus = 0;
 
         public Rsl(int leanindex, Direction dir)
         {
@@ -239,37 +239,37 @@ namespace rod4plus
             {
                 if (All_Content_byte == null)
                 {
-                    datacount = -1;
+                    resolveStatus = -1;
                     return false;
                 }
                 if (All_Content_byte.Count >= 1846)
                 {
-                    int indeximportant = 0;
+                    int frameStart = 0;
                     int i = 0;
                     //找出位置
-                    indeximportant = All_Content_byte.IndexOf(0x5a);
-                    if (indeximportant == -1)
+                    frameStart = All_Content_byte.IndexOf(0x5a);
+                    if (frameStart == -1)
                     {
-                        datacount = 1;
+                        resolveStatus = 1;
                         return false;
                     }
-                    if (All_Content_byte.Count < (indeximportant + 2 + 20))
+                    if (All_Content_byte.Count < (frameStart + 2 + 20))
                     {
-                        datacount = 2;
+                        resolveStatus = 2;
                         return false;
                     }
                     //帧长度
-                    uint lenght = (uint) ((uint)(All_Content_byte[indeximportant + 4] << 24) | ((uint)(All_Content_byte[indeximportant + 3] << 16)) | ((uint)(All_Content_byte[indeximportant + 2] << 8)) | All_Content_byte[indeximportant + 1]);
-                    i =(int)( indeximportant + 1 + lenght);
-                    if (All_Content_byte.Count < (indeximportant + 2 + lenght))
+                    uint lenght = (uint)(All_Content_byte[frameStart + 4] << 24) | ((uint)(All_Content_byte[frameStart + 3] << 16)) | ((uint)(All_Content_byte[frameStart + 2] << 8)) | All_Content_byte[frameStart + 1];
+                    i =(int)( frameStart + 1 + lenght);
+                    if (All_Content_byte.Count < (frameStart + 2 + lenght))
                     {
-                        datacount = 4;
+                        resolveStatus = 4;
                         return false;
                     }
 
-                    if (All_Content_byte[indeximportant + 2 + 8 + 4] != 0)
+                    if (All_Content_byte[frameStart + 2 + 8 + 4] != 0)
                     {
-                        datacount = 5;
+                        resolveStatus = 5;
                         All_Content_byte.RemoveRange(0, i + 1);
                         return false;
                     }
@@ -277,12 +277,12 @@ namespace rod4plus
 
                     if (!(All_Content_byte[i] == 0XA5))
                     {
-                        datacount = 6;
+                        resolveStatus = 6;
                         All_Content_byte.RemoveRange(0, i + 1);
                         return false;
                     }
 
-                    for (int i1 = indeximportant + 1 + 20; i1 < indeximportant + 1 + lenght; i1 += 2)
+                    for (int i1 = frameStart + 1 + 20; i1 < frameStart + 1 + lenght; i1 += 2)
                     {
                         receiveBeamLength.Add((int)(UInt16)(All_Content_byte[i1] | All_Content_byte[i1 + 1] << 8));
                     }
@@ -291,53 +291,53 @@ namespace rod4plus
                     All_Content_byte.RemoveRange(0, i+1);
                     if (All_Content_byte.Count > 0)
                     {
-                        indeximportant = 0;
+                        frameStart = 0;
                         i = 0;
                         //找出位置
-                        indeximportant = All_Content_byte.IndexOf(0x5a);
-                        if (indeximportant == -1)
+                        frameStart = All_Content_byte.IndexOf(0x5a);
+                        if (frameStart == -1)
                         {
-                            datacount = 7;
+                            resolveStatus = 7;
                             return false;
                         }
-                        if (All_Content_byte.Count < (indeximportant + 2 + 20))
+                        if (All_Content_byte.Count < (frameStart + 2 + 20))
                         {
-                            datacount = 8;
+                            resolveStatus = 8;
                             return false;
                         }
                         //帧长度
-                        lenght = (uint)((((uint)(All_Content_byte[indeximportant + 4])) << 24) |
-                                     (All_Content_byte[indeximportant + 3] << 16) |
-                                      (All_Content_byte[indeximportant + 2] << 8) |
-                                      All_Content_byte[indeximportant + 1]);
+                        lenght = (uint)((((uint)(All_Content_byte[frameStart + 4])) << 24) |
+                                     (All_Content_byte[frameStart + 3] << 16) |
+                                      (All_Content_byte[frameStart + 2] << 8) |
+                                      All_Content_byte[frameStart + 1]);
 
 
-                        i = (int)(indeximportant + 1 + lenght);
-                        if (All_Content_byte.Count < (indeximportant + 2 + lenght))
+                        i = (int)(frameStart + 1 + lenght);
+                        if (All_Content_byte.Count < (frameStart + 2 + lenght))
                         {
-                            datacount = 10;
+                            resolveStatus = 10;
                             return false;
                         }
 
-                        for (int i1 = indeximportant + 1 + 20; i1 < indeximportant + 1 + lenght; i1 += 2)
+                        for (int i1 = frameStart + 1 + 20; i1 < frameStart + 1 + lenght; i1 += 2)
                         {
                             receiveBeamLength.Add((int)(UInt16)(All_Content_byte[i1] | All_Content_byte[i1 + 1] << 8));
                         }
 
                         All_Content_byte.RemoveRange(0, i+1);
                         
-                        datacount = 13;
+                        resolveStatus = 13;
                         return true;
                     }
-                    datacount = -2;
+                    resolveStatus = -2;
                     return false;
                 }
-                datacount = -3;
+                resolveStatus = -3;
                 return false;
             }
             catch (Exception)
             {
-                datacount = -4;
+                resolveStatus = -4;
                 return false;
             }
         }
