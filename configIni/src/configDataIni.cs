@@ -130,7 +130,7 @@ namespace configIni
             // laserPositionString followed by a suffix. It has no try; every numeric key uses
             // TryParse with a fallback.
             int ivalue;
-            int laserXh,sickrevolution, rule;
+            int laserXh,sickrevolution, direction;
             StringBuilder strBuilder = new StringBuilder();
             strBuilder.Length = 2048;
             LaserInfo laserinfo = new LaserInfo();
@@ -145,8 +145,8 @@ namespace configIni
             // The cast rule is the same as for XH. A missing key gives the Direction value 0, and
             // only non-numeric text gives DIR_LEFT.
             INIIO.GetPrivateProfileString("laserdata", string.Format("{0}DIR", strposition), "0", strBuilder, 2048, startuppath + "\\appConfig.ini");
-            if (int.TryParse(strBuilder.ToString(), out rule))
-                laserinfo.laserDir = (Direction)rule;
+            if (int.TryParse(strBuilder.ToString(), out direction))
+                laserinfo.laserDir = (Direction)direction;
             else
                 laserinfo.laserDir = Direction.DIR_LEFT;
             // A missing key gives the SICKREVOLUTION value 0. Only non-numeric text gives

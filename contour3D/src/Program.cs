@@ -264,13 +264,13 @@ namespace contour3D
             Glut.glutPostRedisplay();
         }
 
-        private static void processMouseActiveMotion(int button, int state, int x, int y)
+        private static void processMouseButton(int button, int state, int x, int y)
         {
             // This runs on both press and release and stores the button and position. Drag offsets
             // are measured from it.
             mousePressed = button; old_x = x; old_y = y;
         }
-        private static void processMouse(int x, int y)
+        private static void processMouseActiveMotion(int x, int y)
         {
             if (mousePressed == Glut.GLUT_LEFT_BUTTON)
             {
@@ -326,8 +326,8 @@ namespace contour3D
             Glut.glutDisplayFunc(new Glut.DisplayCallback(drawings));
             Glut.glutKeyboardFunc(new Glut.KeyboardCallback(keyboard));
             Glut.glutSpecialFunc(new Glut.SpecialCallback(specialKey));
-            Glut.glutMouseFunc(new Glut.MouseCallback(processMouseActiveMotion));
-            Glut.glutMotionFunc(new Glut.MotionCallback(processMouse));
+            Glut.glutMouseFunc(new Glut.MouseCallback(processMouseButton));
+            Glut.glutMotionFunc(new Glut.MotionCallback(processMouseActiveMotion));
             Glut.glutMouseWheelFunc(new Glut.MouseWheelCallback(processMouseWheel));
 
             Glut.glutMainLoop();

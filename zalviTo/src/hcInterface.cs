@@ -110,8 +110,7 @@ namespace zalviTo
                     binaryreader.Read(imagebyte, 0, filelength);
                     // Base64 turns every 3 bytes into 4 characters, so a 30,000-byte photo becomes
                     // 40,000 characters in the request.
-                    string imgstr = Convert.ToBase64String(imagebyte);
-                    return imgstr;
+                    return Convert.ToBase64String(imagebyte);
                 }
                 catch { return ""; }
             }
@@ -135,8 +134,7 @@ namespace zalviTo
                     byte[] imagebyte = new byte[filelength];
                     BinaryReader binaryreader = new BinaryReader(s);
                     binaryreader.Read(imagebyte, 0, filelength);
-                    string imgstr = Convert.ToBase64String(imagebyte);
-                    return imgstr;
+                    return Convert.ToBase64String(imagebyte);
                 }
                 catch { return ""; }
             }
@@ -1037,8 +1035,8 @@ namespace zalviTo
             // The +7 is the length of "</body>", so the slice runs from the first "<body>" through
             // the end of the first "</body>". Example: for "<head/><body>x</body>", startnum is 7
             // and endnum is 14, so the length is 14 - 7 + 7 = 14, which yields "<body>x</body>".
-            string xinf = sbxmlstring.ToString().Substring(startnum, endnum - startnum + 7);
-            return xinf;
+            return sbxmlstring.ToString().Substring(startnum, endnum - startnum + 7);
+
         }
 
         /// <summary>
