@@ -78,7 +78,7 @@ namespace vehicleContour
                             //激光激光线
                             filename = Application.StartupPath + upload.YL3.Remove(0, 1);
                             //上传测量结果
-                            if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷成都联网) 
+                            if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷成都联网) 
                             {
                                 // This block serves NetMode 1, NetMode 5 and netmode_海成大雷成都联网, and
                                 // any NetMode when carinf is 5. Area 5 uses the Jx message, which
@@ -123,7 +123,7 @@ namespace vehicleContour
                             }
                             // NetMode 5 also matched the daleiinterface block above, so it sends
                             // both that detail message and this CHK02.
-                            if (backdata.NetMode == 5)
+                            if (backdata.NetMode == netmode_成都联网)
                             {
                                 try
                                 {
@@ -143,7 +143,7 @@ namespace vehicleContour
                             }
                             // NetMode 10 and netmode_海成大雷新疆联网 send CHK02 through HCwriteCHK02.
                             // Unlike the NetMode 5 call, they fill ZC and TC and report the reply.
-                            if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网)
+                            if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网)
                             {
                                 try
                                 {
@@ -221,7 +221,7 @@ namespace vehicleContour
                                     INIIO.saveLogInf("上传数据发生异常:" + er.Message + "\r\n");
                                 }
                             }
-                            if (backdata.NetMode == 4)
+                            if (backdata.NetMode == netmode_新盾联网)
                             {
                                 try
                                 {
@@ -253,7 +253,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 2)
+                            if (backdata.NetMode == netmode_中航联网)
                             {
                                 try
                                 {
@@ -272,7 +272,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 3)
+                            if (backdata.NetMode == netmode_安车联网)
                             {
                                 try
                                 {
@@ -342,7 +342,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 9)
+                            if (backdata.NetMode == netmode_广西联网)
                             {
                                 try
                                 {
@@ -358,7 +358,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 8)
+                            if (backdata.NetMode == netmode_维柯联网)
                             {
                                 try
                                 {
@@ -379,7 +379,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 7)
+                            if (backdata.NetMode == netmode_万国联网)
                             {
                                 // Area 3 uses the hn variant of the write call. The payload is
                                 // identical to the other branch.
@@ -474,7 +474,7 @@ namespace vehicleContour
                             }
                             // Only the first ';' field of YL5 and the stored overall verdict PDJG
                             // are sent. code and message are not checked afterwards.
-                            if (backdata.NetMode == 16)
+                            if (backdata.NetMode == netmode_宝辉联网)
                             {
                                 int code = -3;
                                 string message = "";
@@ -493,7 +493,7 @@ namespace vehicleContour
                             // Weight results go out only when the record has the ZBZL flag and a
                             // non-empty ZCZBZL. An empty weight skips every platform's weight
                             // detail even when ZBZL is set.
-                            if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷成都联网)
+                            if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷成都联网)
                             {
                                 try
                                 {
@@ -511,7 +511,7 @@ namespace vehicleContour
                             }
                             // NetMode 10 and netmode_海成大雷新疆联网 already sent ZCZBZL inside CHK02.
                             // CHK04 sends it again as its own message.
-                            if (backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == 10)
+                            if (backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == netmode_海成联网)
                             {
                                 try
                                 {
@@ -558,7 +558,7 @@ namespace vehicleContour
                             }
 
 
-                            if (backdata.NetMode == 3)
+                            if (backdata.NetMode == netmode_安车联网)
                             {
                                 try
                                 {
@@ -607,7 +607,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 9)
+                            if (backdata.NetMode == netmode_广西联网)
                             {
                                 try
                                 {
@@ -682,7 +682,7 @@ namespace vehicleContour
                                     catch { }
                                 }
                             }
-                            if (backdata.NetMode == 16)
+                            if (backdata.NetMode == netmode_宝辉联网)
                             {
                                 INIIO.saveLogInf("整备质量上传");
                                 int code = -3;
@@ -716,7 +716,7 @@ namespace vehicleContour
                             else filenamefront = Application.StartupPath + "\\tempjpeg\\errorimage.jpg";
                             // NetMode 1 with Area 8 pairs the front photo with a "Zbzl.jpg"
                             // sibling. Every other mode pairs it with "Laser.jpg".
-                            if (backdata.NetMode == 1 && backdata.Area == 8)
+                            if (backdata.NetMode == netmode_大雷联网 && backdata.Area == 8)
                             {
                                 // Remove(Length - 4, 4) drops a four-character extension.
                                 // ".\pic\A01.jpg" becomes ".\pic\A01", then the leading character
@@ -755,7 +755,7 @@ namespace vehicleContour
                                 filenameright = Application.StartupPath + upimagemodel.IMAGEBACKDIR.Remove(0, 1);
                             }
                             else filenameright = Application.StartupPath + "\\tempjpeg\\errorimage.jpg";
-                            if (backdata.NetMode == 1 && backdata.Area == 8)
+                            if (backdata.NetMode == netmode_大雷联网 && backdata.Area == 8)
                             {
                                 if (File.Exists(Application.StartupPath + upimagemodel.IMAGEBACKDIR.Remove(upimagemodel.IMAGEBACKDIR.Length - 4, 4).Remove(0, 1) + "Zbzl.jpg"))
                                 {
@@ -847,7 +847,7 @@ namespace vehicleContour
                             saveAcResultToFile(upload);
                         }
                         //大雷平台组站对接写检测数据
-                        if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == netmode_海成大雷成都联网)
+                        if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == netmode_海成大雷成都联网)
                         {
                             // This site-level write also covers netmode_海成大雷新疆联网, which the
                             // daleiinterface detail block above did not include.
@@ -1101,7 +1101,7 @@ namespace vehicleContour
                             }
                         }
                         //海成平台上传
-                        if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网)
+                        if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网)
                         {
                             // The hc photo numbers come from station settings, one per image. The
                             // order is front, back, then the two scans under the
@@ -1242,7 +1242,7 @@ namespace vehicleContour
                         }
                         #region
                         //信鼎照片上传
-                        if (backdata.NetMode == 4)
+                        if (backdata.NetMode == netmode_新盾联网)
                         {
                             //前位图
                             try
@@ -1377,7 +1377,7 @@ namespace vehicleContour
                             catch { }
                         }
                         //威科
-                        if (backdata.NetMode == 8)
+                        if (backdata.NetMode == netmode_维柯联网)
                         {
                             try
                             {
@@ -1401,7 +1401,7 @@ namespace vehicleContour
                         // bhinterface picture codes 0001 to 0004 carry the front photo, back
                         // photo, side scan and top scan in that order. Its reply is an integer,
                         // and 1 means success.
-                        if (backdata.NetMode == 16)
+                        if (backdata.NetMode == netmode_宝辉联网)
                         {
                             INIIO.saveLogInf("Start Send Picture");
                             try//前图
@@ -1474,7 +1474,7 @@ namespace vehicleContour
                         // photos, once per tested item. This block closes the outline item "M1".
                         if (upload.LWH)
                         {
-                            if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷成都联网)
+                            if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷成都联网)
                             {
                                 try
                                 {
@@ -1496,7 +1496,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 2)
+                            if (backdata.NetMode == netmode_中航联网)
                             {
                                 try
                                 {
@@ -1509,7 +1509,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 3)
+                            if (backdata.NetMode == netmode_安车联网)
                             {
                                 try
                                 {
@@ -1564,7 +1564,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 7)
+                            if (backdata.NetMode == netmode_万国联网)
                             {
                                 if (backdata.Area == 3)
                                 {
@@ -1597,7 +1597,7 @@ namespace vehicleContour
                             }
                             // xdinterface closes the outline item with 18J12, status "1" and the
                             // full CLID. It has no projectFinish message.
-                            if (backdata.NetMode == 4)
+                            if (backdata.NetMode == netmode_新盾联网)
                             {
                                 try
                                 {
@@ -1620,7 +1620,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 6)
+                            if (backdata.NetMode == netmode_上饶源丰)
                             {
                                 try
                                 {
@@ -1636,7 +1636,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 8)
+                            if (backdata.NetMode == netmode_维柯联网)
                             {
                                 try
                                 {
@@ -1649,7 +1649,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 9)
+                            if (backdata.NetMode == netmode_广西联网)
                             {
                                 try
                                 {
@@ -1662,7 +1662,7 @@ namespace vehicleContour
                             }
                             // NetMode 10 and netmode_海成大雷新疆联网 close with HCCHK11, which carries no
                             // item code.
-                            if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网)
+                            if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网)
                             {
                                 try
                                 {
@@ -1676,7 +1676,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 16)
+                            if (backdata.NetMode == netmode_宝辉联网)
                             {
                                 try
                                 {
@@ -1691,7 +1691,7 @@ namespace vehicleContour
                         }
                         if (upload.ZBZL)
                         {
-                            if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷成都联网)
+                            if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷成都联网)
                             {
                                 // For daleiinterface, Area 10 closes the weight test as item "M2".
                                 // All other areas use "Z1".
@@ -1721,7 +1721,7 @@ namespace vehicleContour
                                 }
                             }
 
-                            if (backdata.NetMode == 3)
+                            if (backdata.NetMode == netmode_安车联网)
                             {
                                 try
                                 {
@@ -1776,7 +1776,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 16)
+                            if (backdata.NetMode == netmode_宝辉联网)
                             {
                                 try
                                 {
@@ -1788,7 +1788,7 @@ namespace vehicleContour
                                 }
                                 catch { }
                             }
-                            if (backdata.NetMode == 4)
+                            if (backdata.NetMode == netmode_新盾联网)
                             {
                                 try
                                 {
@@ -1817,7 +1817,7 @@ namespace vehicleContour
                         //检测结果数据上传
                         #endregion
                         #region
-                        if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == netmode_海成大雷成都联网 || backdata.NetMode == netmode_海成成都联网)
+                        if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == netmode_海成大雷成都联网 || backdata.NetMode == netmode_海成成都联网)
                         {
                             // Read-back: after uploading, the four hc modes fetch the platform's
                             // verdict by the CLID cut at '_' and overwrite the local judgements
@@ -2232,7 +2232,7 @@ namespace vehicleContour
                                         if (upload.LWH && !upload.ZBZL)
                                         {
                                             // NetMode 7 also shows each judgement after its value.
-                                            if (backdata.NetMode == 7)
+                                            if (backdata.NetMode == netmode_万国联网)
                                                 ledcontrol.led_display("长度:" + upload.LENGTH + "mm" + upload.LENGTHPD + "，宽度:" + upload.WIDTH + "mm" + upload.WIDTHPD + "，高度:" + upload.HEIGHT + "mm" + upload.HEIGHTPD, 0x00, 32, 32, 32, 0, 0, 0, 0, 0x03, 0x00, 0x04);
                                             else
                                                 ledcontrol.led_display("长度:" + upload.LENGTH + "mm" + "宽度:" + upload.WIDTH + "mm " + "高度:" + upload.HEIGHT + "mm", 0x00, 32, 32, 32, 0, 0, 0, 0, 0x03, 0x00, 0x04);
@@ -2241,7 +2241,7 @@ namespace vehicleContour
                                         {
                                             // GCZBZL.Split(';')[1] throws when GCZBZL has no ';'.
                                             // That ends the method before the upload flag is set.
-                                            if (backdata.NetMode == 7)
+                                            if (backdata.NetMode == netmode_万国联网)
                                                 ledcontrol.led_display("长度:" + upload.LENGTH + "mm" + upload.LENGTHPD + "，宽度:" + upload.WIDTH + "mm" + upload.WIDTHPD + "，高度:" + upload.HEIGHT + "mm"+ upload.HEIGHTPD+"，整备:"+upload.ZCZBZL+"kg"+upload.GCZBZL.Split(new char[]{';'})[1].ToString(), 0x00, 32, 32, 32, 0, 0, 0, 0, 0x03, 0x00, 0x04);
                                             else
                                                 ledcontrol.led_display("长度:" + upload.LENGTH + "mm" + "宽度:" + upload.WIDTH + "mm " + "高度:" + upload.HEIGHT + "mm 整备:" + upload.ZCZBZL + "kg", 0x00, 32, 32, 32, 0, 0, 0, 0, 0x03, 0x00, 0x04);

@@ -100,7 +100,7 @@ namespace vehicleContour
         }
         private void timer6_Tick(object sender, EventArgs e)
         {
-            if ((dltmq != null) && (backdata.NetMode == 1))
+            if ((dltmq != null) && (backdata.NetMode == netmode_大雷联网))
             {
                 if (dltmq.iseffective)
                 {

@@ -314,7 +314,7 @@ namespace vehicleContour
                 // 4000 with RelativeErrorValue 1 gives 40, which is not above an AbsErrorValue of
                 // 50, so the band is 3950 to 4050. With RelativeErrorValue 2 the share is 80 and
                 // the band becomes 3920 to 4080.
-                if (backdata.NetMode == 8)
+                if (backdata.NetMode == netmode_维柯联网)
                 {
                     // YL1 "0" uses the base error settings. Every other YL1 value uses the xc
                     // settings.
@@ -414,7 +414,7 @@ namespace vehicleContour
                 {
                     // With NetMode 1 on a non-trailer, daleiqyczl is subtracted from the measured
                     // zbzl before judging. The reduced value is the one shown, judged and saved.
-                    if (backdata.NetMode == 1 && isThisGc == false)
+                    if (backdata.NetMode == netmode_大雷联网 && isThisGc == false)
                     {
                         ini.INIIO.saveLogInf(carTested.CLHP + "_外廓尺寸数据计算：大雷联网，zbzl：" + vehicleprofile.zbzl.ToString());
                         ini.INIIO.saveLogInf(carTested.CLHP + "_外廓尺寸数据计算：大雷联网，daleiqyczl：" + daleiqyczl.ToString());
@@ -896,7 +896,7 @@ namespace vehicleContour
                         {
                             // With NetMode 2, zhzs is passed as the axle count instead of the
                             // process-data split.
-                            if (backdata.NetMode == 2)
+                            if (backdata.NetMode == netmode_中航联网)
                             {
 
                                 zjresultStirng = caculateZj(zjLengthProcessData, zj1ProcessData, zhzs);
@@ -945,7 +945,7 @@ namespace vehicleContour
                             // Merge mode passes zhzs for NetMode 2, the entered axle count when
                             // more than one axle was entered, and otherwise calls the overload
                             // with no arguments.
-                            if (backdata.NetMode == 2)
+                            if (backdata.NetMode == netmode_中航联网)
                             {
                                 zjresultStirng = caculateZj(zhzs);
                             }

@@ -332,7 +332,7 @@ namespace vehicleContour
                 // absolute value of 50 gives 50, so the band is 2950..3050. A relative value of 2
                 // gives 60, so the band is 2940..3060. When the two are equal, the absolute branch
                 // gives the same band.
-                if (backdata.NetMode == 8)
+                if (backdata.NetMode == netmode_维柯联网)
                 {
                     // YL1 "0" selects the plain settings. Any other value selects the xc-prefixed
                     // settings in the else branch.
@@ -427,7 +427,7 @@ namespace vehicleContour
                 {
                     // With NetMode 1 and no trailer, daleiqyczl is taken off the stored zbzl
                     // itself. Running this block twice on the same value would subtract it twice.
-                    if (backdata.NetMode == 1 && !isThisGc)
+                    if (backdata.NetMode == netmode_大雷联网 && !isThisGc)
                     {
                         ini.INIIO.saveLogInf(carTested.CLHP + "_外廓尺寸数据计算：大雷联网，zbzl：" + vehicleprofile.zbzl.ToString());
                         ini.INIIO.saveLogInf(carTested.CLHP + "_外廓尺寸数据计算：大雷联网，daleiqyczl：" + daleiqyczl.ToString());
@@ -833,7 +833,7 @@ namespace vehicleContour
                         List<int> wbList = new List<int>();
                         if (chanelconfigdata.Zjtestmode == 0 || chanelconfigdata.ZjGdCount == 1)
                         {
-                            if (backdata.NetMode == 2)
+                            if (backdata.NetMode == netmode_中航联网)
                             {
                                 wbList = caculateZj(zjLengthProcessData, zj1ProcessData, zhzs);
                             }
@@ -876,7 +876,7 @@ namespace vehicleContour
                         }
                         else if (chanelconfigdata.Zjtestmode == 1)
                         {
-                            if (backdata.NetMode == 2)
+                            if (backdata.NetMode == netmode_中航联网)
                             {
                                 wbList = caculateZj(zhzs);
                             }

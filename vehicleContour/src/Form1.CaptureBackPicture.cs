@@ -91,7 +91,7 @@ namespace vehicleContour
                 // With isSendFrontCapAtEnd, the front photo command is sent here, after the rear
                 // photo is taken. It goes out ahead of the rear command in the NetMode 1 block
                 // below, so the platform receives front before rear.
-                if (backdata.NetMode == 1 && backdata.isSendFrontCapAtEnd)//大雷删除18J11下面红灯
+                if (backdata.NetMode == netmode_大雷联网 && backdata.isSendFrontCapAtEnd)//大雷删除18J11下面红灯
                 {
                     try
                     {
@@ -163,7 +163,7 @@ namespace vehicleContour
 
                 // In NetMode 1 the rear photo command is sent on every outline test, whether or
                 // not the front command was sent above.
-                if (backdata.NetMode == 1)
+                if (backdata.NetMode == netmode_大雷联网)
                 {
                     if (backdata.Area == 2)  //环测线大雷模式  18H05
                     {
@@ -215,7 +215,7 @@ namespace vehicleContour
                     }
                 }
 
-                if (backdata.NetMode == 3)//安车模式
+                if (backdata.NetMode == netmode_安车联网)//安车模式
                 {
                     try
                     {
@@ -336,7 +336,7 @@ namespace vehicleContour
                 // front and rear photos with "02". Area 3 uses writeOutlineCapturePicturehn, and
                 // every other area uses writeOutlineCapturePicture. Each send has its own try, so
                 // a failing send does not stop the ones after it.
-                if (backdata.NetMode == 7)//南通模式
+                if (backdata.NetMode == netmode_万国联网)//南通模式
                 {
                     if (backdata.Area == 3)
                     {
@@ -470,7 +470,7 @@ namespace vehicleContour
                     }
                 }
 
-                if (backdata.NetMode == 6)//上饶模式
+                if (backdata.NetMode == netmode_上饶源丰)//上饶模式
                 {
                     try
                     {
@@ -645,7 +645,7 @@ namespace vehicleContour
             }
 
             //向联网平台发送整备质量前照拍摄指令
-            if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷成都联网)
+            if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷成都联网)
             {
                 // Only the first matching Area branch runs. Areas 1 and 5 send no command in this
                 // block.
@@ -718,7 +718,7 @@ namespace vehicleContour
 
 
             // Sent once with item "Z1". The return code is not read.
-            if (backdata.NetMode == 3)//安车模式
+            if (backdata.NetMode == netmode_安车联网)//安车模式
             {
                 acInter.AccapturePicture carDataWrite = new acInter.AccapturePicture(
                     carTested.CLID.Split('_')[0],

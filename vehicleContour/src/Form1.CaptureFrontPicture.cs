@@ -97,7 +97,7 @@ namespace vehicleContour
             {
                 // When isSendFrontCapAtEnd is set, nothing in this block is sent from here,
                 // including the Area-specific picture notices.
-                if (backdata.NetMode == 1 && !backdata.isSendFrontCapAtEnd)    //大蕾接口
+                if (backdata.NetMode == netmode_大雷联网 && !backdata.isSendFrontCapAtEnd)    //大蕾接口
                 {
                     try
                     {
@@ -171,7 +171,7 @@ namespace vehicleContour
                         }
                     }
                 }
-                if (backdata.NetMode == 3)          //安车接口
+                if (backdata.NetMode == netmode_安车联网)          //安车接口
                 {
                     try
                     {
@@ -258,7 +258,7 @@ namespace vehicleContour
                 }
                 // Sends only project start, with no picture notice. The NetMode 2, 4 and 21
                 // branches below do the same.
-                if (backdata.NetMode == 9)          //贵州接口
+                if (backdata.NetMode == netmode_广西联网)          //贵州接口
                 {
                     try
                     {
@@ -270,7 +270,7 @@ namespace vehicleContour
                     {
                     }
                 }
-                if (backdata.NetMode == 8)//唯科
+                if (backdata.NetMode == netmode_维柯联网)//唯科
                 {
                     try
                     {
@@ -306,7 +306,7 @@ namespace vehicleContour
                     }
 
                 }
-                if (backdata.NetMode == 7)     //外廓尺寸接口
+                if (backdata.NetMode == netmode_万国联网)     //外廓尺寸接口
                 {
                     if (backdata.Area == 3)
                     {
@@ -392,7 +392,7 @@ namespace vehicleContour
                         }
                     }
                 }
-                if (backdata.NetMode == 2)          //兆和接口
+                if (backdata.NetMode == netmode_中航联网)          //兆和接口
                 {
                     try
                     {
@@ -404,7 +404,7 @@ namespace vehicleContour
                     {
                     }
                 }
-                if (backdata.NetMode == 4)          //鑫炖联网
+                if (backdata.NetMode == netmode_新盾联网)          //鑫炖联网
                 {
                     try
                     {
@@ -416,7 +416,7 @@ namespace vehicleContour
                     {
                     }
                 }
-                if (backdata.NetMode == 21)         //海成四川联网
+                if (backdata.NetMode == netmode_海成四川联网)         //海成四川联网
                 {
                     try
                     {
@@ -428,7 +428,7 @@ namespace vehicleContour
                     {
                     }
                 }
-                if (backdata.NetMode == 6)          //尚饶联网
+                if (backdata.NetMode == netmode_上饶源丰)          //尚饶联网
                 {
                     try
                     {
@@ -515,7 +515,7 @@ namespace vehicleContour
 
                 }
 
-                if (backdata.NetMode == 16)          //百恒安接口
+                if (backdata.NetMode == netmode_宝辉联网)          //百恒安接口
                 {
                     // Preset to -3 so code still holds a value if the call throws before assigning
                     // it.

@@ -58,7 +58,7 @@ namespace vehicleContour
 
             // The daLei photo requests apply to NetMode 1, NetMode 5, the Chengdu mode, or carinf
             // 5, regardless of NetMode.
-            if (backdata.NetMode == 1 || backdata.carinf == 5 || backdata.NetMode == 5 || backdata.NetMode == netmode_海成大雷成都联网)   //发送大雷 多次发送拍照指令
+            if (backdata.NetMode == netmode_大雷联网 || backdata.carinf == 5 || backdata.NetMode == netmode_成都联网 || backdata.NetMode == netmode_海成大雷成都联网)   //发送大雷 多次发送拍照指令
             {
                 if (backdata.Area == 2)//地面推出区域发送拍照指令
                 {
@@ -167,7 +167,7 @@ namespace vehicleContour
             }
             // These NetMode checks are independent ifs, not else-ifs. Each sends one request with
             // no retry, and the return code is not examined.
-            if (backdata.NetMode == 3)
+            if (backdata.NetMode == netmode_安车联网)
             {
                 // Only the part of CLID before the first '_' is sent; "123_2" becomes "123". A
                 // CLID without '_' is sent whole.

@@ -94,7 +94,7 @@ namespace vehicleContour
             // The network mode checks below are separate ifs, not an else-if chain, so one NetMode
             // value can run more than one block. Mode 5 builds the interface here and then also
             // runs the time sync further down.
-            if (backdata.NetMode == 5)
+            if (backdata.NetMode == netmode_成都联网)
             {
                 textBox1.AppendText("初始化海成接口...\r\n");
                 try
@@ -113,7 +113,7 @@ namespace vehicleContour
                     textBox1.AppendText("站点服务器连接失败,请检查网络配置及服务器是否开启!\r\n");
                 }
             }
-            if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网)
+            if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网)
             {
                 textBox1.AppendText("初始化海成接口...\r\n");
                 try
@@ -170,9 +170,9 @@ namespace vehicleContour
             // The time sync runs for NetMode 1, 5 and the two listed 海成 modes, and also whenever
             // carinf is 5, whatever the NetMode. daleiinterface created here is reused by the
             // carinf 5 panel setup below.
-            if (backdata.NetMode == 1 ||
+            if (backdata.NetMode == netmode_大雷联网 ||
                 backdata.carinf == 5 ||
-                backdata.NetMode == 5 ||
+                backdata.NetMode == netmode_成都联网 ||
                 backdata.NetMode == netmode_海成大雷新疆联网 ||
                 backdata.NetMode == netmode_海成大雷成都联网)
             {
@@ -218,7 +218,7 @@ namespace vehicleContour
                 }
                 #endregion
             }
-            if (backdata.NetMode == 3)
+            if (backdata.NetMode == netmode_安车联网)
             {
                 #region 服务器时间同步（安车新接口）
 
@@ -339,7 +339,7 @@ namespace vehicleContour
 
             // For modes 2, 7, 6, 4, 8 and 9, a failure also opens a modal message box, which halts
             // startup until it is dismissed. The other modes only write to the log.
-            if (backdata.NetMode == 2)
+            if (backdata.NetMode == netmode_中航联网)
             {
                 textBox1.AppendText("连接站点服务器...\r\n");
                 try
@@ -355,7 +355,7 @@ namespace vehicleContour
                     System.Windows.Forms.MessageBox.Show("站点服务器连接失败,请检查网络配置及服务器是否开启!", "提示");
                 }
             }
-            if (backdata.NetMode == 7)
+            if (backdata.NetMode == netmode_万国联网)
             {
                 textBox1.AppendText("连接站点服务器...\r\n");
                 try
@@ -380,7 +380,7 @@ namespace vehicleContour
                     System.Windows.Forms.MessageBox.Show("站点服务器连接失败,请检查网络配置及服务器是否开启!", "提示");
                 }
             }
-            if (backdata.NetMode == 6)
+            if (backdata.NetMode == netmode_上饶源丰)
             {
                 textBox1.AppendText("连接站点服务器...\r\n");
                 try
@@ -395,7 +395,7 @@ namespace vehicleContour
                     System.Windows.Forms.MessageBox.Show("站点服务器连接失败,请检查网络配置及服务器是否开启!", "提示");
                 }
             }
-            if (backdata.NetMode == 4)
+            if (backdata.NetMode == netmode_新盾联网)
             {
                 textBox1.AppendText("连接站点服务器...\r\n");
                 try
@@ -411,7 +411,7 @@ namespace vehicleContour
                     System.Windows.Forms.MessageBox.Show("站点服务器连接失败,请检查网络配置及服务器是否开启!", "提示");
                 }
             }
-            if (backdata.NetMode == 8)
+            if (backdata.NetMode == netmode_维柯联网)
             {
                 textBox1.AppendText("连接站点服务器...\r\n");
                 try
@@ -427,7 +427,7 @@ namespace vehicleContour
                     System.Windows.Forms.MessageBox.Show("站点服务器连接失败,请检查网络配置及服务器是否开启!", "提示");
                 }
             }
-            if (backdata.NetMode == 9)
+            if (backdata.NetMode == netmode_广西联网)
             {
                 textBox1.AppendText("连接站点服务器...\r\n");
                 try
@@ -496,7 +496,7 @@ namespace vehicleContour
                     textBox1.AppendText("接口初始化失败,请检查网络配置及服务器是否开启!\r\n");
                 }
             }
-            if (backdata.NetMode == 16)
+            if (backdata.NetMode == netmode_宝辉联网)
             {
                 textBox1.AppendText("连接宝辉联网接口...\r\n");
                 // Like the block above, construction sits outside the try. Only getSystemTime is

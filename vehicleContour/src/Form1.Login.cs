@@ -15,7 +15,7 @@ namespace vehicleContour
             if (radioButtonSQL.Checked)
             {
                 backdata.carinf = 0;
-                backdata.NetMode = 0;
+                backdata.NetMode = netmode_单机检测;
                 panelLocal.Location = panelLocalLocation;
                 panelLocal.Visible = true;
                 panelDaleiNet.Visible = false;

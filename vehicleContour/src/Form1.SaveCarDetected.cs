@@ -632,7 +632,7 @@ namespace vehicleContour
 
                 // The mass result goes to the separate store only in a network mode other than 0,
                 // with a non-empty mass text and saveResultToCd on.
-                if (carTested.ZBZL && backdata.NetMode != 0)
+                if (carTested.ZBZL && backdata.NetMode != netmode_单机检测)
                 {
                     if (recordData.ZCZBZL != "" && zbzlconfigdata.saveResultToCd==true)
                     {

@@ -31,7 +31,7 @@ namespace vehicleContour
             // NetMode 2 queries by plate, Hpzl code, VIN and the station's Jyjgbh. Jccs, CLID,
             // plate, VIN, owner and the dimension standards all come from the reply row, and every
             // column read here must be present.
-            if (backdata.NetMode == 2)
+            if (backdata.NetMode == netmode_中航联网)
             {
 
                 try
@@ -222,7 +222,7 @@ namespace vehicleContour
                 #region   点击运行查询按钮 大雷
                 // In NetMode 5 the query path depends on comboBoxJylb. Jccs is always "1", CLID
                 // comes from jclsh, zs is fixed at 2, and most dimension columns are optional.
-                if (backdata.NetMode == 5)
+                if (backdata.NetMode == netmode_成都联网)
                 {
 
                     try
@@ -515,7 +515,7 @@ namespace vehicleContour
                 // NetMode 10 and netmode_海成大雷新疆联网 use the same interface call and the same mapping
                 // as NetMode 5: Jccs "1", CLID from jclsh, optional dimensions with zero rejected,
                 // and zs fixed at 2.
-                if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网)
+                if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网)
                 {
 
                     try
@@ -1060,7 +1060,7 @@ namespace vehicleContour
             #region   点击运行查询按钮 18J52
             // NetMode 4 sends usernow.realname and usernow.sfzh with the plate, Hpzl code and VIN.
             // The dimension and zbzl columns are optional, and zj is not used.
-            if (backdata.NetMode == 4)
+            if (backdata.NetMode == netmode_新盾联网)
             {
 
                 try
@@ -1396,7 +1396,7 @@ namespace vehicleContour
             #region   点击运行查询按钮 GXLZ
             // NetMode 9 queries by plate and Hpzl only. CLID comes from jcbh, and Fdjhm is left
             // empty.
-            if (backdata.NetMode ==9 )
+            if (backdata.NetMode ==netmode_广西联网 )
             {
 
                 try
@@ -1552,7 +1552,7 @@ namespace vehicleContour
             #region   点击运行查询按钮 安车9.4.1与安车V6.0
             // NetMode 3 and netmode_安车V60 share one mapping and differ only in the interface
             // object called. LB comes from the operator's checkbox instead of being forced false.
-            if (backdata.NetMode == 3 || backdata.NetMode == netmode_安车V60)
+            if (backdata.NetMode == netmode_安车联网 || backdata.NetMode == netmode_安车V60)
             {
 
                 try
@@ -1565,7 +1565,7 @@ namespace vehicleContour
                     // NetMode 3 uses acinterface, and the other mode uses acnewinterface. Both
                     // take plate, Hpzl, VIN and Jyjgbh, and the columns read below must exist in
                     // either reply.
-                    if (backdata.NetMode == 3)
+                    if (backdata.NetMode == netmode_安车联网)
                         dtTemp = acinterface.GetVehicleInf
                         (
                         textBoxZhhphm.Text.ToUpper(),
@@ -1876,7 +1876,7 @@ namespace vehicleContour
             #region   点击运行查询按钮 微科
             // NetMode 8 queries by plate and Hpzl only. It fills no Fdjhm, Ppxh or owner, and it
             // falls back to 2 axles instead of rejecting.
-            if (backdata.NetMode == 8)
+            if (backdata.NetMode == netmode_维柯联网)
             {
 
                 try
@@ -2023,7 +2023,7 @@ namespace vehicleContour
             #region   点击运行查询按钮 武功
             // NetMode 7 picks its call by backdata.Area. LB follows checkBoxLB, LBBZ comes from
             // hxnbgd, and the catch reports the exception text.
-            if (backdata.NetMode == 7)
+            if (backdata.NetMode == netmode_万国联网)
             {
 
                 try

@@ -587,7 +587,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if(backdata.NetMode == 5)
+                        else if(backdata.NetMode == netmode_成都联网)
                         {
                             // The whole branch is wrapped, so any exception ends with the plain
                             // "not found" box. That includes a plate-type combo text without '(',
@@ -926,7 +926,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if (backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == 10)
+                        else if (backdata.NetMode == netmode_海成大雷新疆联网 || backdata.NetMode == netmode_海成联网)
                         {
                             try
                             {
@@ -1759,7 +1759,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if (backdata.NetMode == 2)
+                        else if (backdata.NetMode == netmode_中航联网)
                         {
                             try
                             {
@@ -2024,7 +2024,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if (backdata.NetMode == 3 || backdata.NetMode == netmode_安车V60)
+                        else if (backdata.NetMode == netmode_安车联网 || backdata.NetMode == netmode_安车V60)
                         {
                             // File and queue records (carinf 3/4) are used as loaded, with no
                             // lookup, item check or dimension validation in this branch. Only Hpzl
@@ -2307,7 +2307,7 @@ namespace vehicleContour
                                 }
                             }
                         }
-                        else if (backdata.NetMode == 9)
+                        else if (backdata.NetMode == netmode_广西联网)
                         {
                             try
                             {
@@ -2574,7 +2574,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if (backdata.NetMode == 8)
+                        else if (backdata.NetMode == netmode_维柯联网)
                         {
                             try
                             {
@@ -2823,7 +2823,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if (backdata.NetMode == 7)
+                        else if (backdata.NetMode == netmode_万国联网)
                         {
                             try
                             {
@@ -3092,7 +3092,7 @@ namespace vehicleContour
                                 return;
                             }
                         }
-                        else if (backdata.NetMode == 4)
+                        else if (backdata.NetMode == netmode_新盾联网)
                         {
                            
                             try

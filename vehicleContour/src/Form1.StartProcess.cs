@@ -177,7 +177,7 @@ namespace vehicleContour
                         // By De Morgan this is true when NetMode is 1, carinf is 5 or NetMode is
                         // 5, or when NetMode is the Chengdu mode. Area 10 sends item code "M2";
                         // every other area sends "Z1".
-                        if (!(backdata.NetMode != 1 && backdata.carinf != 5 && backdata.NetMode != 5) || backdata.NetMode == netmode_海成大雷成都联网)
+                        if (!(backdata.NetMode != netmode_大雷联网 && backdata.carinf != 5 && backdata.NetMode != netmode_成都联网) || backdata.NetMode == netmode_海成大雷成都联网)
                         {
                             if (backdata.Area == 10)
                             {
@@ -206,7 +206,7 @@ namespace vehicleContour
 
 
                         }
-                        if (backdata.NetMode == 2)
+                        if (backdata.NetMode == netmode_中航联网)
                         {
                             try
                             {
@@ -218,7 +218,7 @@ namespace vehicleContour
                             }
                             catch { }
                         }
-                        if (backdata.NetMode == 3)
+                        if (backdata.NetMode == netmode_安车联网)
                         {
                             try
                             {
@@ -304,7 +304,7 @@ namespace vehicleContour
                             }
                             catch { }
                         }
-                        if (backdata.NetMode == 16 && !checkBoxLWH.Checked && checkBoxZBZL.Checked)
+                        if (backdata.NetMode == netmode_宝辉联网 && !checkBoxLWH.Checked && checkBoxZBZL.Checked)
                         {
                             try
                             {
@@ -434,7 +434,7 @@ namespace vehicleContour
                         // Front and back pictures are requested with millisecond timestamps. Area
                         // 10 uses "M2", areas 5 and 1 send no pictures, and all other areas use
                         // "Z1".
-                        if (!(backdata.NetMode != 1 && backdata.carinf != 5 && backdata.NetMode != 5) || backdata.NetMode == netmode_海成大雷成都联网)
+                        if (!(backdata.NetMode != netmode_大雷联网 && backdata.carinf != 5 && backdata.NetMode != netmode_成都联网) || backdata.NetMode == netmode_海成大雷成都联网)
                         {
                             #region
                             if (backdata.Area == 10)
@@ -867,7 +867,7 @@ namespace vehicleContour
                         }
                         // This is the same De Morgan test as for curb weight, but it sends item
                         // "M1" with the outline station number.
-                        if (!(backdata.NetMode != 1 && backdata.carinf != 5 && backdata.NetMode != 5) || backdata.NetMode == netmode_海成大雷成都联网)
+                        if (!(backdata.NetMode != netmode_大雷联网 && backdata.carinf != 5 && backdata.NetMode != netmode_成都联网) || backdata.NetMode == netmode_海成大雷成都联网)
                         {
                             try
                             {
@@ -879,7 +879,7 @@ namespace vehicleContour
                         }
                         // NetMode 10 and the Xinjiang mode share the CHK10 start message, which
                         // has no item code.
-                        if (backdata.NetMode == 10 || backdata.NetMode == netmode_海成大雷新疆联网)
+                        if (backdata.NetMode == netmode_海成联网 || backdata.NetMode == netmode_海成大雷新疆联网)
                         {
                             try
                             {
@@ -889,7 +889,7 @@ namespace vehicleContour
                             }
                             catch { }
                         }
-                        if (backdata.NetMode == 3)
+                        if (backdata.NetMode == netmode_安车联网)
                         {
                             try
                             {

@@ -295,7 +295,7 @@ namespace vehicleContour
                         // With NetMode 1 and Area 8 the first group is photographed as
                         // tempFrontZbzl.jpeg. Any other Area uses tempFront.jpeg below. Area 8
                         // without NetMode 1 takes no front photo.
-                        if (backdata.NetMode == 1 && backdata.Area == 8 && ctstr=="一组:")
+                        if (backdata.NetMode == netmode_大雷联网 && backdata.Area == 8 && ctstr=="一组:")
                         {
                             startCaptureZbzlFrontThread("tempFrontZbzl.jpeg");
                             INIIO.saveLogInf("自贡联网已拍整备质量前照");
@@ -361,7 +361,7 @@ namespace vehicleContour
                         {
                             startCaptureZbzlBackThread("tempBack.jpeg");
                         }
-                        if (backdata.NetMode == 1 && backdata.Area == 8)
+                        if (backdata.NetMode == netmode_大雷联网 && backdata.Area == 8)
                         {
                             startCaptureZbzlBackThread("tempBackZbzl.jpeg");
                             INIIO.saveLogInf("已拍整备质量后照");
@@ -380,7 +380,7 @@ namespace vehicleContour
                     if ((this.gab_mcu.keynumber == 4) || monitorkey == 4)
                     {
                         axisLoadList.Add(currentaxisLoad);
-                        if (backdata.NetMode == 1 && backdata.Area == 8 && ctstr == "一组:")
+                        if (backdata.NetMode == netmode_大雷联网 && backdata.Area == 8 && ctstr == "一组:")
                         {
                             startCaptureZbzlFrontThread("tempFrontZbzl.jpeg");
                             INIIO.saveLogInf("已拍整备质量前照");
@@ -430,7 +430,7 @@ namespace vehicleContour
                         monitorkey = 0;
                         if (backdata.Area != 8)
                             startCaptureZbzlBackThread("tempBack.jpeg");
-                        if (backdata.NetMode == 1 && backdata.Area == 8)
+                        if (backdata.NetMode == netmode_大雷联网 && backdata.Area == 8)
                         {
                             startCaptureZbzlBackThread("tempBackZbzl.jpeg");
                             INIIO.saveLogInf("自贡联网已拍整备质量后照");

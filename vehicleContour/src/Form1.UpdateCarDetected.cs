@@ -468,7 +468,7 @@ namespace vehicleContour
 
                 // Curb weight goes to the partner database only in network mode (NetMode not 0),
                 // with saveResultToCd set and a non-empty ZCZBZL.
-                if(carTested.ZBZL&&backdata.NetMode!=0)
+                if(carTested.ZBZL&&backdata.NetMode!=netmode_单机检测)
                 {
                     if(detectedModel.ZCZBZL!=""&&zbzlconfigdata.saveResultToCd)
                     {

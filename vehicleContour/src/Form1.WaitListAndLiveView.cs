@@ -480,7 +480,7 @@ namespace vehicleContour
                     }
 
                 }
-                else if (backdata.NetMode == 2)
+                else if (backdata.NetMode == netmode_中航联网)
                 {
                     string stmErr = "";
                     string ret = "";
