@@ -2200,7 +2200,7 @@ namespace vehicleContour
                             // thread.
                             if (ledcontrol != null)
                             {
-                                if (backdata.Ledxh == 1)
+                                if (backdata.Ledxh == LED_yangbang)
                                 {
                                     if (backdata.IsDisplayResult == 1)
                                     {

@@ -26,7 +26,7 @@ namespace vehicleContour
                 // below is shown.
                 if (ledcontrol!=null)
                 {
-                    if (backdata.Ledxh==1)
+                    if (backdata.Ledxh==LED_yangbang)
                     {
                         ledcontrol.led_display("车辆外廓尺寸测量", 0x00, 0x00, 0x20, 0x20, 0, 0, 0, 0x00, 1, 4, 10);
                         // The pause separates two writes to the same board. It runs on the UI
@@ -77,7 +77,7 @@ namespace vehicleContour
                 speakVoice("检测中止");
                 if (ledcontrol!=null)
                 {
-                    if (backdata.Ledxh == 1)
+                    if (backdata.Ledxh == LED_yangbang)
                     {
                         ledcontrol.led_clear(0x00, 0x20, 0x20, 0x20, 0x08);
                         Thread.Sleep(200);

@@ -1581,7 +1581,7 @@ namespace vehicleContour
                                 // Only the first signboard found in this order is used. Ledxh 1 is
                                 // cleared first, and the 200 ms pauses come between successive
                                 // board commands.
-                                if (backdata.Ledxh == 1)
+                                if (backdata.Ledxh == LED_yangbang)
                                 {
                                     ledcontrol.led_clear(0, 32, 32, 32, 8);
                                     Thread.Sleep(200);
@@ -2600,7 +2600,7 @@ namespace vehicleContour
                 {
                     if (ledcontrol != null)
                     {
-                        if (backdata.Ledxh == 1)
+                        if (backdata.Ledxh == LED_yangbang)
                         {
                             if (backdata.IsDisplayResult == 1)
                             {

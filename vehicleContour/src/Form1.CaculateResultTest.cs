@@ -1522,7 +1522,7 @@ namespace vehicleContour
                             //长度小于100，说明测量有问题，不再计算
                             if (ledcontrol != null)
                             {
-                                if (backdata.Ledxh == 1)
+                                if (backdata.Ledxh == LED_yangbang)
                                 {
                                     ledcontrol.led_clear(0, 32, 32, 32, 8);
                                     Thread.Sleep(200);
@@ -2564,7 +2564,7 @@ namespace vehicleContour
                     // Only the first LED driver that is not null is used, in this order.
                     if (ledcontrol != null)
                     {
-                        if (backdata.Ledxh == 1)
+                        if (backdata.Ledxh == LED_yangbang)
                         {
                             if (backdata.IsDisplayResult == 1)
                             {

@@ -444,7 +444,7 @@ namespace vehicleContour
                         // ledOfTongji, ledoffst, ledyw.
                         if (ledcontrol != null)
                         {
-                            if (backdata.Ledxh == 1)
+                            if (backdata.Ledxh == LED_yangbang)
                             {
                                 ledcontrol.led_clear(0, 32, 32, 32, 8);
                                 Thread.Sleep(200);
@@ -562,7 +562,7 @@ namespace vehicleContour
 
                      if (ledcontrol != null)
                     {
-                          if (backdata.Ledxh == 1)
+                          if (backdata.Ledxh == LED_yangbang)
                             {
                                 ledcontrol.led_clear(0, 32, 32, 32, 8);
                                 Thread.Sleep(200);

@@ -700,7 +700,7 @@ namespace vehicleContour
                             // top and the instruction below. Other models get one 16-pixel line.
                             // Each Sleep blocks the UI thread for 200 ms, so this branch holds it
                             // about 400 ms.
-                            if(backdata.Ledxh==1)
+                            if(backdata.Ledxh==LED_yangbang)
                             {
                                 ledcontrol.led_clear(0, 32, 32, 32, 8);
                                 System.Threading.Thread.Sleep(200);
@@ -769,7 +769,7 @@ namespace vehicleContour
                     widthStart = false; isStartTest = false;
                     if(ledcontrol != null)
                     {
-                        if (backdata.Ledxh == 1)
+                        if (backdata.Ledxh == LED_yangbang)
                         {
                             ledcontrol.led_clear(0, 32, 32, 32, 8);
                            

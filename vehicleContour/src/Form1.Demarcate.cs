@@ -653,7 +653,7 @@ namespace vehicleContour
             Thread.Sleep(200);
             if (this.ledcontrol != null)
             {
-                if (backdata.Ledxh == 1)
+                if (backdata.Ledxh == LED_yangbang)
                 {
                     this.ledcontrol.led_display("车辆外廓尺寸测量", 0, 0, 32, 32, 0, 0, 0, 0, 1, 4, 10);
                     // The pauses space out consecutive writes to the LED board.

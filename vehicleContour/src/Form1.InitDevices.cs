@@ -627,7 +627,7 @@ namespace vehicleContour
                 // and 4 uses led_yw. Any other value opens nothing and leaves isLedReady as it
                 // was. A LEDTYPE of "COM", in any letter case, selects the port and settings
                 // string; any other value selects IP and port.
-                if (backdata.Ledxh == 1)
+                if (backdata.Ledxh == LED_yangbang)
                 {
                     this.ledcontrol = new BX5k1(ledconfigdata.LEDTYPE);
                     string arg_1, arg_2;
@@ -662,7 +662,7 @@ namespace vehicleContour
                         Form1.isLedReady = false;
                     }
                 }
-                else if (backdata.Ledxh == 3)
+                else if (backdata.Ledxh == LED_WK)
                 {
                     this.ledcontrol = new BX5k1(ledconfigdata.LEDTYPE);
                     string arg_1, arg_2;
@@ -691,7 +691,7 @@ namespace vehicleContour
                         Form1.isLedReady = false;
                     }
                 }
-                else if (backdata.Ledxh == 0)
+                else if (backdata.Ledxh == LED_tongji)
                 {
                     try
                     {
@@ -731,7 +731,7 @@ namespace vehicleContour
                         this.ledOfTongji = null;
                     }
                 }
-                else if (backdata.Ledxh == 2)
+                else if (backdata.Ledxh == LED_fst)
                 {
                     try
                     {
@@ -769,7 +769,7 @@ namespace vehicleContour
                         this.ledoffst = null;
                     }
                 }
-                else if (backdata.Ledxh == 4)
+                else if (backdata.Ledxh == LED_YW)
                 {
                     this.ledyw = new led_yw();
                     string arg_1, arg_2;

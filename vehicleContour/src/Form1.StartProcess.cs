@@ -60,7 +60,7 @@ namespace vehicleContour
                             // Ledxh 1 is a two-row board: it is cleared, the plate goes on the top
                             // row and the message on the bottom row. The other ledcontrol models
                             // get a single 16-pixel line.
-                            if (backdata.Ledxh == 1)
+                            if (backdata.Ledxh == LED_yangbang)
                             {
                                 ledcontrol.led_clear(0, 32, 32, 32, 8);
                                 Thread.Sleep(200); 
@@ -117,7 +117,7 @@ namespace vehicleContour
                     {
                         if (ledcontrol != null)
                         {
-                            if (backdata.Ledxh == 1)
+                            if (backdata.Ledxh == LED_yangbang)
                             {
                                 ledcontrol.led_clear(0, 32, 32, 32, 8);
                                 Thread.Sleep(200);
@@ -156,7 +156,7 @@ namespace vehicleContour
                     {
                         if (ledcontrol != null)
                         {
-                            if (backdata.Ledxh == 1)
+                            if (backdata.Ledxh == LED_yangbang)
                             {
                                 ledcontrol.led_clear(0, 32, 32, 32, 8);
                                 Thread.Sleep(200);
@@ -320,7 +320,7 @@ namespace vehicleContour
                     }
                     // TestMethod 3 with Loadometer 0 weighs inline on this thread before the
                     // outline measurement is set up.
-                    if ((carTested.ZBZL == true && zbzlconfigdata.TestMethod == 3 && zbzlconfigdata.Loadometer == 0))
+                    if ((carTested.ZBZL == true && zbzlconfigdata.TestMethod == ZZ_TESTTYPE.ZZTEST_METHOD_BADB && zbzlconfigdata.Loadometer == 0))
                     {
                         if (ledcontrol != null)
                         {
@@ -642,7 +642,7 @@ namespace vehicleContour
                     }
 
 
-                    else if (backdata.Zz == "Y" && (carTested.ZBZL == true || daleizzbz == true) && zbzlconfigdata.TestMethod != 3 && zbzlconfigdata.TestMethod != 4)
+                    else if (backdata.Zz == "Y" && (carTested.ZBZL == true || daleizzbz == true) && zbzlconfigdata.TestMethod != ZZ_TESTTYPE.ZZTEST_METHOD_BADB && zbzlconfigdata.TestMethod != 4)
                     {
                         #region
                         // Weighing here runs on testThread alongside the outline measurement. When

@@ -632,7 +632,7 @@ namespace vehicleContour
                 {
                     // Ledxh 1 uses the two-line led_display layout. Any other value uses
                     // led_displayOfWk.
-                    if (backdata.Ledxh == 1)
+                    if (backdata.Ledxh == LED_yangbang)
                     {
                         ledcontrol.led_display("车辆外廓尺寸测量", 0, 0, 32, 32, 0, 0, 0, 0, 1, 4, 10);
                         Thread.Sleep(400);
@@ -682,7 +682,7 @@ namespace vehicleContour
 
                 if (ledcontrol != null)
                 {
-                    if (backdata.Ledxh == 1)
+                    if (backdata.Ledxh == LED_yangbang)
                     {
                         ledcontrol.led_clear(0, 32, 32, 32, 8);
                         Thread.Sleep(200);

@@ -1063,7 +1063,7 @@ namespace vehicleContour
                                 // vehicle is first seen, unless TestMethod is 3 or 4.
                                 widthStart = true;
                                 //震动测量点触发
-                                if (backdata.Zz == "Y" && (carTested.ZBZL || daleizzbz) && zbzlconfigdata.TestMethod != 3 && zbzlconfigdata.TestMethod != 4)
+                                if (backdata.Zz == "Y" && (carTested.ZBZL || daleizzbz) && zbzlconfigdata.TestMethod != ZZ_TESTTYPE.ZZTEST_METHOD_BADB && zbzlconfigdata.TestMethod != 4)
                                 {
                                     if (zbzlconfigdata.Loadometer == 1)
                                     {
@@ -1260,7 +1260,7 @@ namespace vehicleContour
                             if (!widthStart)
                             {
                                 //震动测量点触发
-                                if (backdata.Zz == "Y" && (carTested.ZBZL || daleizzbz) && zbzlconfigdata.TestMethod != 3 && zbzlconfigdata.TestMethod != 4)
+                                if (backdata.Zz == "Y" && (carTested.ZBZL || daleizzbz) && zbzlconfigdata.TestMethod != ZZ_TESTTYPE.ZZTEST_METHOD_BADB && zbzlconfigdata.TestMethod != 4)
                                 {
                                     if (zbzlconfigdata.Loadometer == 1)
                                     {
@@ -1443,7 +1443,7 @@ namespace vehicleContour
                             // Method 3 samples the loadometer only after the vehicle has passed.
                             // isLoadmeterThreadStart keeps this to one thread per test, because
                             // the block runs on every tick after the vehicle has left.
-                            if (carTested.ZBZL && zbzlconfigdata.TestMethod == 3 && zbzlconfigdata.Loadometer == 1)//加载仪采样并计算重量
+                            if (carTested.ZBZL && zbzlconfigdata.TestMethod == ZZ_TESTTYPE.ZZTEST_METHOD_BADB && zbzlconfigdata.Loadometer == 1)//加载仪采样并计算重量
                             {
                                 if (!isLoadmeterThreadStart)
                                 {
@@ -1506,7 +1506,7 @@ namespace vehicleContour
                             // sensor data is read.
                             if (ledcontrol != null)
                             {
-                                if (backdata.Ledxh == 1)
+                                if (backdata.Ledxh == LED_yangbang)
                                 {
                                     if (backdata.IsDisplayResult == 1)
                                     {

@@ -35,7 +35,7 @@ namespace vehicleContour
                 // non-null displays are still closed further down.
                 if (ledcontrol != null)
                 {
-                    if (backdata.Ledxh == 1)//退出软件要把屏幕上的内容清空
+                    if (backdata.Ledxh == LED_yangbang)//退出软件要把屏幕上的内容清空
                     {
                         // The two clears cover areas offset by 32 from each other. The pauses
                         // space out successive writes to the same screen.
