@@ -529,7 +529,7 @@ namespace vehicleContour
                         // so the threshold counts every gap sample after the first one, not one
                         // unbroken run.
                         processCount++;
-                        if (processCount > netmode_新力源联网)//超出20次就认为找到了起始点
+                        if (processCount > 20)//超出20次就认为找到了起始点
                         {
                             findStartDistance = true;
                             processCount = 0;
@@ -573,7 +573,8 @@ namespace vehicleContour
                     else if (findQianEndDistanceProcess && !vehicleQianAfterProcess[i])
                     {
                         // Same pattern as the trailer scan but with the thresholds swapped. More
-                        // than 50 gap samples start the search, and more than netmode_新力源联网
+                        // than 50 gap samples start the search, and more than 20
+
                         // covered samples in a row stop it.
                         processCount2++;
                         if (processCount2 > 50)//超出50次就认为找到了起始点
@@ -588,7 +589,7 @@ namespace vehicleContour
                     if (vehicleQianAfterProcess[i])
                     {
                         processCount2++;
-                        if (processCount2 > netmode_新力源联网) break;
+                        if (processCount2 > 20) break;
                     }
                     else
                     {

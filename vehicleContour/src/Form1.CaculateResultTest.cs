@@ -1563,7 +1563,7 @@ namespace vehicleContour
                         ini.INIIO.saveLogInf(carTested.CLHP + "_外廓尺寸数据计算：长度计算（标定状态）");
                         if (backdata.LengthCalculateStyle == 1)
                         {
-                            vehicleprofile.length = backdata.STARTLENGTH - vehicleLeftJsd.Min() + jsdlr * netmode_安徽联网;
+                            vehicleprofile.length = backdata.STARTLENGTH - vehicleLeftJsd.Min() + jsdlr * 12;
                         }
                         else
                         {

@@ -293,7 +293,7 @@ namespace vehicleContour
          // 
          this.radioButtonRight.AutoSize = true;
          this.radioButtonRight.ForeColor = System.Drawing.Color.White;
-         this.radioButtonRight.Location = new System.Drawing.Point(3, netmode_安车V60);
+         this.radioButtonRight.Location = new System.Drawing.Point(3, 19);
          this.radioButtonRight.Name = "radioButtonRight";
          this.radioButtonRight.Size = new System.Drawing.Size(123, 22);
          this.radioButtonRight.TabIndex = 1;
@@ -354,7 +354,7 @@ namespace vehicleContour
          this.radioButtonRightLaser.AutoSize = true;
          this.radioButtonRightLaser.Font = new System.Drawing.Font("宋体", 11F);
          this.radioButtonRightLaser.ForeColor = System.Drawing.Color.White;
-         this.radioButtonRightLaser.Location = new System.Drawing.Point(45, netmode_安车V60);
+         this.radioButtonRightLaser.Location = new System.Drawing.Point(45, 19);
          this.radioButtonRightLaser.Name = "radioButtonRightLaser";
          this.radioButtonRightLaser.Size = new System.Drawing.Size(123, 26);
          this.radioButtonRightLaser.TabIndex = 1;
@@ -503,7 +503,7 @@ namespace vehicleContour
          this.label36.AutoSize = true;
          this.label36.Location = new System.Drawing.Point(9, -130);
          this.label36.Name = "label36";
-         this.label36.Size = new System.Drawing.Size(44, netmode_海成成都联网);
+         this.label36.Size = new System.Drawing.Size(44, 18);
          this.label36.TabIndex = 36;
          this.label36.Text = "标定";
          // 
@@ -583,7 +583,7 @@ namespace vehicleContour
          this.label46.ForeColor = System.Drawing.Color.LightGray;
          this.label46.Location = new System.Drawing.Point(103, 49);
          this.label46.Name = "label46";
-         this.label46.Size = new System.Drawing.Size(WM_COPYDATA, netmode_海成四川联网);
+         this.label46.Size = new System.Drawing.Size(WM_COPYDATA, 21);
          this.label46.TabIndex = 9;
          this.label46.Text = "密  码";
          // 
@@ -592,9 +592,9 @@ namespace vehicleContour
          this.label17.AutoSize = true;
          this.label17.Font = new System.Drawing.Font("宋体", 10.5F);
          this.label17.ForeColor = System.Drawing.Color.LightGray;
-         this.label17.Location = new System.Drawing.Point(103, netmode_海成成都联网);
+         this.label17.Location = new System.Drawing.Point(103, 18);
          this.label17.Name = "label17";
-         this.label17.Size = new System.Drawing.Size(WM_COPYDATA, netmode_海成四川联网);
+         this.label17.Size = new System.Drawing.Size(WM_COPYDATA, 21);
          this.label17.TabIndex = 8;
          this.label17.Text = "用  户";
          // 
@@ -607,7 +607,7 @@ namespace vehicleContour
          this.labelSoftwareVersion.ForeColor = System.Drawing.Color.White;
          this.labelSoftwareVersion.Location = new System.Drawing.Point(170, 146);
          this.labelSoftwareVersion.Name = "labelSoftwareVersion";
-         this.labelSoftwareVersion.Size = new System.Drawing.Size(0, netmode_海成成都联网);
+         this.labelSoftwareVersion.Size = new System.Drawing.Size(0, 18);
          this.labelSoftwareVersion.TabIndex = 7;
          // 
          // labelTechSurport
@@ -619,7 +619,7 @@ namespace vehicleContour
          this.labelTechSurport.ForeColor = System.Drawing.Color.White;
          this.labelTechSurport.Location = new System.Drawing.Point(170, 128);
          this.labelTechSurport.Name = "labelTechSurport";
-         this.labelTechSurport.Size = new System.Drawing.Size(0, netmode_海成成都联网);
+         this.labelTechSurport.Size = new System.Drawing.Size(0, 18);
          this.labelTechSurport.TabIndex = 6;
          // 
          // labelCopyRight
@@ -631,7 +631,7 @@ namespace vehicleContour
          this.labelCopyRight.ForeColor = System.Drawing.Color.White;
          this.labelCopyRight.Location = new System.Drawing.Point(170, 110);
          this.labelCopyRight.Name = "labelCopyRight";
-         this.labelCopyRight.Size = new System.Drawing.Size(0, netmode_海成成都联网);
+         this.labelCopyRight.Size = new System.Drawing.Size(0, 18);
          this.labelCopyRight.TabIndex = 5;
          // 
          // button2
@@ -682,7 +682,7 @@ namespace vehicleContour
          this.textBoxUserName.BorderStyle = System.Windows.Forms.BorderStyle.None;
          this.textBoxUserName.Font = new System.Drawing.Font("Verdana", 10.25F);
          this.textBoxUserName.ForeColor = System.Drawing.Color.OliveDrab;
-         this.textBoxUserName.Location = new System.Drawing.Point(171, netmode_海成大雷成都联网);
+         this.textBoxUserName.Location = new System.Drawing.Point(171, 17);
          this.textBoxUserName.Name = "textBoxUserName";
          this.textBoxUserName.Size = new System.Drawing.Size(193, 25);
          this.textBoxUserName.TabIndex = 0;
@@ -913,7 +913,7 @@ namespace vehicleContour
          this.panelButton.Controls.Add(this.buttonCreateBackGround);
          this.panelButton.Controls.Add(this.buttonRadar);
          this.panelButton.Controls.Add(this.buttonWeight);
-         this.panelButton.Location = new System.Drawing.Point(28, netmode_海成四川联网);
+         this.panelButton.Location = new System.Drawing.Point(28, 21);
          this.panelButton.Name = "panelButton";
          this.panelButton.Size = new System.Drawing.Size(1091, 35);
          this.panelButton.TabIndex = 222;
@@ -952,7 +952,7 @@ namespace vehicleContour
          this.labelREGINF.ForeColor = System.Drawing.Color.Yellow;
          this.labelREGINF.Location = new System.Drawing.Point(434, 0);
          this.labelREGINF.Name = "labelREGINF";
-         this.labelREGINF.Size = new System.Drawing.Size(98, netmode_海成四川联网);
+         this.labelREGINF.Size = new System.Drawing.Size(98, 21);
          this.labelREGINF.TabIndex = 154;
          this.labelREGINF.Text = "注册信息";
          this.labelREGINF.Visible = false;
@@ -1022,7 +1022,7 @@ namespace vehicleContour
          this.panelBottom.Controls.Add(this.panelrh);
          this.panelBottom.Controls.Add(this.panellh);
          this.panelBottom.Controls.Add(this.panelfh);
-         this.panelBottom.Location = new System.Drawing.Point(netmode_康士柏联网new, 716);
+         this.panelBottom.Location = new System.Drawing.Point(15, 716);
          this.panelBottom.Name = "panelBottom";
          this.panelBottom.Size = new System.Drawing.Size(1233, 28);
          this.panelBottom.TabIndex = 220;
@@ -1068,7 +1068,7 @@ namespace vehicleContour
          this.panelZZC.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZZC.Location = new System.Drawing.Point(208, 3);
          this.panelZZC.Name = "panelZZC";
-         this.panelZZC.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZZC.Size = new System.Drawing.Size(20, 20);
          this.panelZZC.TabIndex = 260;
          // 
          // panelZZJ
@@ -1077,7 +1077,7 @@ namespace vehicleContour
          this.panelZZJ.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZZJ.Location = new System.Drawing.Point(178, 3);
          this.panelZZJ.Name = "panelZZJ";
-         this.panelZZJ.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZZJ.Size = new System.Drawing.Size(20, 20);
          this.panelZZJ.TabIndex = 259;
          // 
          // label10
@@ -1119,7 +1119,7 @@ namespace vehicleContour
          this.panelZJGD5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZJGD5.Location = new System.Drawing.Point(132, 3);
          this.panelZJGD5.Name = "panelZJGD5";
-         this.panelZJGD5.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZJGD5.Size = new System.Drawing.Size(20, 20);
          this.panelZJGD5.TabIndex = 253;
          // 
          // label5
@@ -1139,7 +1139,7 @@ namespace vehicleContour
          this.panelZJGD4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZJGD4.Location = new System.Drawing.Point(102, 3);
          this.panelZJGD4.Name = "panelZJGD4";
-         this.panelZJGD4.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZJGD4.Size = new System.Drawing.Size(20, 20);
          this.panelZJGD4.TabIndex = 252;
          // 
          // label4
@@ -1159,7 +1159,7 @@ namespace vehicleContour
          this.panelZJGD3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZJGD3.Location = new System.Drawing.Point(71, 3);
          this.panelZJGD3.Name = "panelZJGD3";
-         this.panelZJGD3.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZJGD3.Size = new System.Drawing.Size(20, 20);
          this.panelZJGD3.TabIndex = 251;
          // 
          // label3
@@ -1179,7 +1179,7 @@ namespace vehicleContour
          this.panelZJGD2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZJGD2.Location = new System.Drawing.Point(39, 3);
          this.panelZJGD2.Name = "panelZJGD2";
-         this.panelZJGD2.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZJGD2.Size = new System.Drawing.Size(20, 20);
          this.panelZJGD2.TabIndex = 250;
          // 
          // panelfrontfrequency
@@ -1210,7 +1210,7 @@ namespace vehicleContour
          this.panelZJGD1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
          this.panelZJGD1.Location = new System.Drawing.Point(9, 3);
          this.panelZJGD1.Name = "panelZJGD1";
-         this.panelZJGD1.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+         this.panelZJGD1.Size = new System.Drawing.Size(20, 20);
          this.panelZJGD1.TabIndex = 249;
          // 
          // panelrightfrequency
@@ -1273,7 +1273,7 @@ namespace vehicleContour
          this.labelrh.BackColor = System.Drawing.Color.Transparent;
          this.labelrh.Font = new System.Drawing.Font("宋体", 12F);
          this.labelrh.ForeColor = System.Drawing.Color.Lime;
-         this.labelrh.Location = new System.Drawing.Point(netmode_海成大雷成都联网, 3);
+         this.labelrh.Location = new System.Drawing.Point(17, 3);
          this.labelrh.Name = "labelrh";
          this.labelrh.Size = new System.Drawing.Size(58, 24);
          this.labelrh.TabIndex = 37;
@@ -1295,7 +1295,7 @@ namespace vehicleContour
          this.labellh.BackColor = System.Drawing.Color.Transparent;
          this.labellh.Font = new System.Drawing.Font("宋体", 12F);
          this.labellh.ForeColor = System.Drawing.Color.Lime;
-         this.labellh.Location = new System.Drawing.Point(netmode_安车V60, 3);
+         this.labellh.Location = new System.Drawing.Point(19, 3);
          this.labellh.Name = "labellh";
          this.labellh.Size = new System.Drawing.Size(58, 24);
          this.labellh.TabIndex = 37;
@@ -1317,7 +1317,7 @@ namespace vehicleContour
          this.labelfh.BackColor = System.Drawing.Color.Transparent;
          this.labelfh.Font = new System.Drawing.Font("宋体", 12F);
          this.labelfh.ForeColor = System.Drawing.Color.Lime;
-         this.labelfh.Location = new System.Drawing.Point(netmode_康士柏联网, 3);
+         this.labelfh.Location = new System.Drawing.Point(14, 3);
          this.labelfh.Name = "labelfh";
          this.labelfh.Size = new System.Drawing.Size(58, 24);
          this.labelfh.TabIndex = 37;
@@ -1331,7 +1331,7 @@ namespace vehicleContour
          this.panelTest.Controls.Add(this.panel3D);
          this.panelTest.Controls.Add(this.panel14);
          this.panelTest.Controls.Add(this.panel4);
-         this.panelTest.Location = new System.Drawing.Point(netmode_康士柏联网new, 64);
+         this.panelTest.Location = new System.Drawing.Point(15, 64);
          this.panelTest.Name = "panelTest";
          this.panelTest.Size = new System.Drawing.Size(1222, 651);
          this.panelTest.TabIndex = 151;

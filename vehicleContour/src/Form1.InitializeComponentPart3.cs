@@ -38,7 +38,7 @@ namespace vehicleContour
             this.button4.FlatStyle = FlatStyle.Flat;
             this.button4.Font = new Font("宋体", 10f);
             this.button4.ForeColor = Color.White;
-            this.button4.Location = new Point(netmode_海成大雷成都联网, 0xc0);
+            this.button4.Location = new Point(17, 0xc0);
             this.button4.Name = "button4";
             this.button4.Size = new Size(0x76, 0x18);
             this.button4.TabIndex = 0xdf;
@@ -130,7 +130,7 @@ namespace vehicleContour
             this.labelWidthpd.ForeColor = Color.Yellow;
             this.labelWidthpd.Location = new Point(40, 3);
             this.labelWidthpd.Name = "labelWidthpd";
-            this.labelWidthpd.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelWidthpd.Size = new Size(21, 0x1d);
             this.labelWidthpd.TabIndex = 0x25;
             this.labelWidthpd.Text = "-";
             this.label111.AutoSize = true;
@@ -153,7 +153,7 @@ namespace vehicleContour
             this.labelHeightpd.ForeColor = Color.Yellow;
             this.labelHeightpd.Location = new Point(40, 3);
             this.labelHeightpd.Name = "labelHeightpd";
-            this.labelHeightpd.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelHeightpd.Size = new Size(21, 0x1d);
             this.labelHeightpd.TabIndex = 0x25;
             this.labelHeightpd.Text = "-";
             this.panelRM.BackColor = Color.DimGray;
@@ -168,7 +168,7 @@ namespace vehicleContour
             this.labelRM.ForeColor = Color.White;
             this.labelRM.Location = new Point(40, 4);
             this.labelRM.Name = "labelRM";
-            this.labelRM.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelRM.Size = new Size(21, 0x1d);
             this.labelRM.TabIndex = 0x25;
             this.labelRM.Text = "-";
             this.panelLength.BackColor = Color.DimGray;
@@ -183,7 +183,7 @@ namespace vehicleContour
             this.labelLength.ForeColor = Color.Yellow;
             this.labelLength.Location = new Point(40, 3);
             this.labelLength.Name = "labelLength";
-            this.labelLength.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelLength.Size = new Size(21, 0x1d);
             this.labelLength.TabIndex = 0x25;
             this.labelLength.Text = "-";
             this.panelRMpd.BackColor = Color.DimGray;
@@ -198,7 +198,7 @@ namespace vehicleContour
             this.labelRMpd.ForeColor = Color.White;
             this.labelRMpd.Location = new Point(40, 3);
             this.labelRMpd.Name = "labelRMpd";
-            this.labelRMpd.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelRMpd.Size = new Size(21, 0x1d);
             this.labelRMpd.TabIndex = 0x25;
             this.labelRMpd.Text = "-";
             this.panelTotalZj.BackColor = Color.DimGray;
@@ -213,7 +213,7 @@ namespace vehicleContour
             this.labelTotalZj.ForeColor = Color.White;
             this.labelTotalZj.Location = new Point(40, 3);
             this.labelTotalZj.Name = "labelTotalZj";
-            this.labelTotalZj.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelTotalZj.Size = new Size(21, 0x1d);
             this.labelTotalZj.TabIndex = 0x25;
             this.labelTotalZj.Text = "-";
             this.panelTotalZjpd.BackColor = Color.DimGray;
@@ -228,7 +228,7 @@ namespace vehicleContour
             this.labelTotalZjpd.ForeColor = Color.White;
             this.labelTotalZjpd.Location = new Point(40, 2);
             this.labelTotalZjpd.Name = "labelTotalZjpd";
-            this.labelTotalZjpd.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelTotalZjpd.Size = new Size(21, 0x1d);
             this.labelTotalZjpd.TabIndex = 0x25;
             this.labelTotalZjpd.Text = "-";
             this.panelVehicleHeight.BackColor = Color.DimGray;
@@ -243,7 +243,7 @@ namespace vehicleContour
             this.labelVehicleHeight.ForeColor = Color.Yellow;
             this.labelVehicleHeight.Location = new Point(40, 4);
             this.labelVehicleHeight.Name = "labelVehicleHeight";
-            this.labelVehicleHeight.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelVehicleHeight.Size = new Size(21, 0x1d);
             this.labelVehicleHeight.TabIndex = 0x25;
             this.labelVehicleHeight.Text = "-";
             this.panelVehicleWidth.BackColor = Color.DimGray;
@@ -258,7 +258,7 @@ namespace vehicleContour
             this.labelVehicleWidth.ForeColor = Color.Yellow;
             this.labelVehicleWidth.Location = new Point(40, 4);
             this.labelVehicleWidth.Name = "labelVehicleWidth";
-            this.labelVehicleWidth.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelVehicleWidth.Size = new Size(21, 0x1d);
             this.labelVehicleWidth.TabIndex = 0x25;
             this.labelVehicleWidth.Text = "-";
             this.button3Dcontour.BackColor = Color.Transparent;
@@ -287,7 +287,7 @@ namespace vehicleContour
             this.labelZJ.ForeColor = Color.Yellow;
             this.labelZJ.Location = new Point(0x49, 2);
             this.labelZJ.Name = "labelZJ";
-            this.labelZJ.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelZJ.Size = new Size(21, 0x1d);
             this.labelZJ.TabIndex = 0x25;
             this.labelZJ.Text = "-";
             this.buttonReportView.FlatAppearance.BorderSize = 0;
@@ -313,7 +313,7 @@ namespace vehicleContour
             this.labelhx.ForeColor = Color.White;
             this.labelhx.Location = new Point(70, 2);
             this.labelhx.Name = "labelhx";
-            this.labelhx.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelhx.Size = new Size(21, 0x1d);
             this.labelhx.TabIndex = 0x25;
             this.labelhx.Text = "-";
             this.panelLenthpd.BackColor = Color.DimGray;
@@ -328,7 +328,7 @@ namespace vehicleContour
             this.labelLenthpd.ForeColor = Color.Yellow;
             this.labelLenthpd.Location = new Point(40, 3);
             this.labelLenthpd.Name = "labelLenthpd";
-            this.labelLenthpd.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelLenthpd.Size = new Size(21, 0x1d);
             this.labelLenthpd.TabIndex = 0x25;
             this.labelLenthpd.Text = "-";
             this.panelLB.BackColor = Color.DimGray;
@@ -343,7 +343,7 @@ namespace vehicleContour
             this.labelLB.ForeColor = Color.White;
             this.labelLB.Location = new Point(0x2e, 4);
             this.labelLB.Name = "labelLB";
-            this.labelLB.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelLB.Size = new Size(21, 0x1d);
             this.labelLB.TabIndex = 0x25;
             this.labelLB.Text = "-";
             this.panelWidthbz.BackColor = Color.DimGray;
@@ -358,7 +358,7 @@ namespace vehicleContour
             this.labelWidthbz.ForeColor = Color.Yellow;
             this.labelWidthbz.Location = new Point(0x27, 1);
             this.labelWidthbz.Name = "labelWidthbz";
-            this.labelWidthbz.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelWidthbz.Size = new Size(21, 0x1d);
             this.labelWidthbz.TabIndex = 0x25;
             this.labelWidthbz.Text = "-";
             this.label2.AutoSize = true;
@@ -381,7 +381,7 @@ namespace vehicleContour
             this.labelHeightbz.ForeColor = Color.Yellow;
             this.labelHeightbz.Location = new Point(0x27, 2);
             this.labelHeightbz.Name = "labelHeightbz";
-            this.labelHeightbz.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelHeightbz.Size = new Size(21, 0x1d);
             this.labelHeightbz.TabIndex = 0x25;
             this.labelHeightbz.Text = "-";
             this.panelLengthbz.BackColor = Color.DimGray;
@@ -396,7 +396,7 @@ namespace vehicleContour
             this.labelLengthbz.ForeColor = Color.Yellow;
             this.labelLengthbz.Location = new Point(0x27, 2);
             this.labelLengthbz.Name = "labelLengthbz";
-            this.labelLengthbz.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelLengthbz.Size = new Size(21, 0x1d);
             this.labelLengthbz.TabIndex = 0x25;
             this.labelLengthbz.Text = "-";
             this.panelRMbz.BackColor = Color.DimGray;
@@ -411,7 +411,7 @@ namespace vehicleContour
             this.labelRMbz.ForeColor = Color.White;
             this.labelRMbz.Location = new Point(0x27, 2);
             this.labelRMbz.Name = "labelRMbz";
-            this.labelRMbz.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelRMbz.Size = new Size(21, 0x1d);
             this.labelRMbz.TabIndex = 0x25;
             this.labelRMbz.Text = "-";
             this.panelTotalZjbz.BackColor = Color.DimGray;
@@ -426,7 +426,7 @@ namespace vehicleContour
             this.labelTotalZjbz.ForeColor = Color.White;
             this.labelTotalZjbz.Location = new Point(0x27, 2);
             this.labelTotalZjbz.Name = "labelTotalZjbz";
-            this.labelTotalZjbz.Size = new Size(netmode_海成四川联网, 0x1d);
+            this.labelTotalZjbz.Size = new Size(21, 0x1d);
             this.labelTotalZjbz.TabIndex = 0x25;
             this.labelTotalZjbz.Text = "-";
             this.buttonPrint.BackgroundImageLayout = ImageLayout.None;
@@ -669,7 +669,7 @@ namespace vehicleContour
             this.label102.Location = new Point(0x1d7, 4);
             this.label102.Name = "label102";
             this.label102.Size = new Size(0x3a, 0x18);
-            this.label102.TabIndex = netmode_康士柏联网;
+            this.label102.TabIndex = 14;
             this.label102.Text = "轴数";
             this.label52.AutoSize = true;
             this.label52.Font = new Font("楷体", 12f);
@@ -946,7 +946,7 @@ namespace vehicleContour
             this.labelCllx.BackColor = Color.Transparent;
             this.labelCllx.Font = new Font("楷体", 14f);
             this.labelCllx.ForeColor = Color.Yellow;
-            this.labelCllx.Location = new Point(netmode_海成四川联网, 3);
+            this.labelCllx.Location = new Point(21, 3);
             this.labelCllx.Name = "labelCllx";
             this.labelCllx.Size = new Size(0x98, 0x1c);
             this.labelCllx.TabIndex = 0x26;
@@ -1057,7 +1057,7 @@ namespace vehicleContour
             this.label65.BorderStyle = BorderStyle.FixedSingle;
             this.label65.Font = new Font("楷体", 12f);
             this.label65.ForeColor = Color.Yellow;
-            this.label65.Location = new Point(50, netmode_海成四川联网);
+            this.label65.Location = new Point(50, 21);
             this.label65.Name = "label65";
             this.label65.Size = new Size(0x9c, 0x1a);
             this.label65.TabIndex = 8;

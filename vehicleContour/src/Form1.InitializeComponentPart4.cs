@@ -154,7 +154,7 @@ namespace vehicleContour
             this.panelXiao.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelXiao.Location = new System.Drawing.Point(227, 147);
             this.panelXiao.Name = "panelXiao";
-            this.panelXiao.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+            this.panelXiao.Size = new System.Drawing.Size(20, 20);
             this.panelXiao.TabIndex = 248;
             // 
             // panelQian
@@ -163,7 +163,7 @@ namespace vehicleContour
             this.panelQian.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelQian.Location = new System.Drawing.Point(201, 147);
             this.panelQian.Name = "panelQian";
-            this.panelQian.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+            this.panelQian.Size = new System.Drawing.Size(20, 20);
             this.panelQian.TabIndex = 248;
             // 
             // textBoxQYCPH
@@ -183,7 +183,7 @@ namespace vehicleContour
             this.panelGua.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelGua.Location = new System.Drawing.Point(174, 147);
             this.panelGua.Name = "panelGua";
-            this.panelGua.Size = new System.Drawing.Size(netmode_新力源联网, netmode_新力源联网);
+            this.panelGua.Size = new System.Drawing.Size(20, 20);
             this.panelGua.TabIndex = 247;
             // 
             // comboBoxStaff
@@ -308,7 +308,7 @@ namespace vehicleContour
             this.labelFrontLength.BackColor = System.Drawing.Color.Transparent;
             this.labelFrontLength.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.labelFrontLength.ForeColor = System.Drawing.Color.Black;
-            this.labelFrontLength.Location = new System.Drawing.Point(netmode_康士柏联网new, 2);
+            this.labelFrontLength.Location = new System.Drawing.Point(15, 2);
             this.labelFrontLength.Name = "labelFrontLength";
             this.labelFrontLength.Size = new System.Drawing.Size(79, 32);
             this.labelFrontLength.TabIndex = 37;
@@ -344,7 +344,7 @@ namespace vehicleContour
             this.labelweight.BackColor = System.Drawing.Color.Transparent;
             this.labelweight.Font = new System.Drawing.Font("Microsoft Sans Serif", 14F);
             this.labelweight.ForeColor = System.Drawing.Color.Lime;
-            this.labelweight.Location = new System.Drawing.Point(netmode_安徽联网, 3);
+            this.labelweight.Location = new System.Drawing.Point(12, 3);
             this.labelweight.Name = "labelweight";
             this.labelweight.Size = new System.Drawing.Size(79, 32);
             this.labelweight.TabIndex = 37;
@@ -372,7 +372,7 @@ namespace vehicleContour
             this.checkBoxDLLZ.AutoSize = true;
             this.checkBoxDLLZ.Font = new System.Drawing.Font("楷体", 12F);
             this.checkBoxDLLZ.ForeColor = System.Drawing.Color.White;
-            this.checkBoxDLLZ.Location = new System.Drawing.Point(218, netmode_海成大雷成都联网);
+            this.checkBoxDLLZ.Location = new System.Drawing.Point(218, 17);
             this.checkBoxDLLZ.Name = "checkBoxDLLZ";
             this.checkBoxDLLZ.Size = new System.Drawing.Size(84, 28);
             this.checkBoxDLLZ.TabIndex = 217;
@@ -409,7 +409,7 @@ namespace vehicleContour
             this.checkBoxReverseTest.AutoSize = true;
             this.checkBoxReverseTest.Font = new System.Drawing.Font("楷体", 12F);
             this.checkBoxReverseTest.ForeColor = System.Drawing.Color.White;
-            this.checkBoxReverseTest.Location = new System.Drawing.Point(8, netmode_海成大雷成都联网);
+            this.checkBoxReverseTest.Location = new System.Drawing.Point(8, 17);
             this.checkBoxReverseTest.Name = "checkBoxReverseTest";
             this.checkBoxReverseTest.Size = new System.Drawing.Size(132, 28);
             this.checkBoxReverseTest.TabIndex = 160;
@@ -421,7 +421,7 @@ namespace vehicleContour
             this.checkBoxZGLJC.AutoSize = true;
             this.checkBoxZGLJC.Font = new System.Drawing.Font("楷体", 12F);
             this.checkBoxZGLJC.ForeColor = System.Drawing.Color.White;
-            this.checkBoxZGLJC.Location = new System.Drawing.Point(101, netmode_海成大雷成都联网);
+            this.checkBoxZGLJC.Location = new System.Drawing.Point(101, 17);
             this.checkBoxZGLJC.Name = "checkBoxZGLJC";
             this.checkBoxZGLJC.Size = new System.Drawing.Size(252, 28);
             this.checkBoxZGLJC.TabIndex = 159;
@@ -458,7 +458,7 @@ namespace vehicleContour
             this.checkBoxQianWithGc.AutoSize = true;
             this.checkBoxQianWithGc.Font = new System.Drawing.Font("楷体", 12F);
             this.checkBoxQianWithGc.ForeColor = System.Drawing.Color.White;
-            this.checkBoxQianWithGc.Location = new System.Drawing.Point(287, netmode_海成大雷成都联网);
+            this.checkBoxQianWithGc.Location = new System.Drawing.Point(287, 17);
             this.checkBoxQianWithGc.Name = "checkBoxQianWithGc";
             this.checkBoxQianWithGc.Size = new System.Drawing.Size(132, 28);
             this.checkBoxQianWithGc.TabIndex = 156;
@@ -484,7 +484,7 @@ namespace vehicleContour
             this.checkBoxHX.AutoSize = true;
             this.checkBoxHX.Font = new System.Drawing.Font("楷体", 12F);
             this.checkBoxHX.ForeColor = System.Drawing.Color.White;
-            this.checkBoxHX.Location = new System.Drawing.Point(152, netmode_海成大雷成都联网);
+            this.checkBoxHX.Location = new System.Drawing.Point(152, 17);
             this.checkBoxHX.Name = "checkBoxHX";
             this.checkBoxHX.Size = new System.Drawing.Size(84, 28);
             this.checkBoxHX.TabIndex = 155;
@@ -509,7 +509,7 @@ namespace vehicleContour
             this.checkBoxLB.Enabled = false;
             this.checkBoxLB.Font = new System.Drawing.Font("楷体", 12F);
             this.checkBoxLB.ForeColor = System.Drawing.Color.White;
-            this.checkBoxLB.Location = new System.Drawing.Point(93, netmode_海成大雷成都联网);
+            this.checkBoxLB.Location = new System.Drawing.Point(93, 17);
             this.checkBoxLB.Name = "checkBoxLB";
             this.checkBoxLB.Size = new System.Drawing.Size(84, 28);
             this.checkBoxLB.TabIndex = 3;
@@ -955,7 +955,7 @@ namespace vehicleContour
             this.label66.BackColor = System.Drawing.Color.Transparent;
             this.label66.Font = new System.Drawing.Font("楷体", 12F);
             this.label66.ForeColor = System.Drawing.Color.White;
-            this.label66.Location = new System.Drawing.Point(278, netmode_海成大雷新疆联网);
+            this.label66.Location = new System.Drawing.Point(278, 11);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(106, 24);
             this.label66.TabIndex = 155;
@@ -1026,7 +1026,7 @@ namespace vehicleContour
             this.labelzhsearchresult.ForeColor = System.Drawing.Color.Lime;
             this.labelzhsearchresult.Location = new System.Drawing.Point(132, 3);
             this.labelzhsearchresult.Name = "labelzhsearchresult";
-            this.labelzhsearchresult.Size = new System.Drawing.Size(netmode_海成四川联网, 29);
+            this.labelzhsearchresult.Size = new System.Drawing.Size(21, 29);
             this.labelzhsearchresult.TabIndex = 37;
             this.labelzhsearchresult.Text = "-";
             // 
@@ -1078,7 +1078,7 @@ namespace vehicleContour
             this.label32.BackColor = System.Drawing.Color.Transparent;
             this.label32.Font = new System.Drawing.Font("楷体", 11F);
             this.label32.ForeColor = System.Drawing.Color.White;
-            this.label32.Location = new System.Drawing.Point(69, netmode_海成大雷新疆联网);
+            this.label32.Location = new System.Drawing.Point(69, 11);
             this.label32.Name = "label32";
             this.label32.Size = new System.Drawing.Size(76, 22);
             this.label32.TabIndex = 155;
@@ -1092,7 +1092,7 @@ namespace vehicleContour
             this.labelUserName.BackColor = System.Drawing.Color.Transparent;
             this.labelUserName.Font = new System.Drawing.Font("楷体", 11F);
             this.labelUserName.ForeColor = System.Drawing.Color.White;
-            this.labelUserName.Location = new System.Drawing.Point(120, netmode_海成大雷新疆联网);
+            this.labelUserName.Location = new System.Drawing.Point(120, 11);
             this.labelUserName.Name = "labelUserName";
             this.labelUserName.Size = new System.Drawing.Size(32, 22);
             this.labelUserName.TabIndex = 156;
@@ -1105,7 +1105,7 @@ namespace vehicleContour
             this.labelTime.BackColor = System.Drawing.Color.Transparent;
             this.labelTime.Font = new System.Drawing.Font("楷体", 11F);
             this.labelTime.ForeColor = System.Drawing.Color.White;
-            this.labelTime.Location = new System.Drawing.Point(329, netmode_海成大雷新疆联网);
+            this.labelTime.Location = new System.Drawing.Point(329, 11);
             this.labelTime.Name = "labelTime";
             this.labelTime.Size = new System.Drawing.Size(54, 22);
             this.labelTime.TabIndex = 2;
@@ -1125,7 +1125,7 @@ namespace vehicleContour
             // panelProcess
             // 
             this.panelProcess.Controls.Add(this.labelProcess);
-            this.panelProcess.Location = new System.Drawing.Point(485, netmode_海成大雷新疆联网);
+            this.panelProcess.Location = new System.Drawing.Point(485, 11);
             this.panelProcess.Name = "panelProcess";
             this.panelProcess.Size = new System.Drawing.Size(393, 42);
             this.panelProcess.TabIndex = 155;
@@ -1136,7 +1136,7 @@ namespace vehicleContour
             this.labelProcess.AutoSize = true;
             this.labelProcess.Font = new System.Drawing.Font("楷体", 14F);
             this.labelProcess.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
-            this.labelProcess.Location = new System.Drawing.Point(9, netmode_海成大雷新疆联网);
+            this.labelProcess.Location = new System.Drawing.Point(9, 11);
             this.labelProcess.Name = "labelProcess";
             this.labelProcess.Size = new System.Drawing.Size(250, 28);
             this.labelProcess.TabIndex = 0;

@@ -698,13 +698,13 @@ namespace vehicleContour
                     maxwidthleftlength = int.Parse(strLine.Split(';')[8].Split(':')[1]);
                     maxwidthrightlength = int.Parse(strLine.Split(';')[9].Split(':')[1]);
                     maxheightlength = int.Parse(strLine.Split(';')[10].Split(':')[1]);
-                    gstart = int.Parse(strLine.Split(';')[netmode_海成大雷新疆联网].Split(':')[1]);
-                    qend = int.Parse(strLine.Split(';')[netmode_安徽联网].Split(':')[1]);
-                    xstart = int.Parse(strLine.Split(';')[netmode_益中祥联网].Split(':')[1]);
-                    hxstart = int.Parse(strLine.Split(';')[netmode_康士柏联网].Split(':')[1]);
-                    clzl = int.Parse(strLine.Split(';')[netmode_康士柏联网new].Split(':')[1]);
+                    gstart = int.Parse(strLine.Split(';')[11].Split(':')[1]);
+                    qend = int.Parse(strLine.Split(';')[12].Split(':')[1]);
+                    xstart = int.Parse(strLine.Split(';')[13].Split(':')[1]);
+                    hxstart = int.Parse(strLine.Split(';')[14].Split(':')[1]);
+                    clzl = int.Parse(strLine.Split(';')[15].Split(':')[1]);
                     maxleftwidth = int.Parse(strLine.Split(';')[16]);
-                    maxrightwidth = int.Parse(strLine.Split(';')[netmode_海成大雷成都联网]);
+                    maxrightwidth = int.Parse(strLine.Split(';')[17]);
                 }
                 strLine = m_streamReader.ReadLine();
             }

@@ -2453,10 +2453,7 @@ namespace vehicleContour
                         carmodel.ZBZL = backdata.Zz == "Y";
                             if (carmodel.ZJ)
                             {
-                                // The field index for the axle count is the value of
-                                // netmode_益中祥联网, not a literal. Changing that constant moves which
-                                // '|' field is read here and in the zs parse further down.
-                                if (!int.TryParse(tempInData.Split('|').GetValue(netmode_益中祥联网).ToString(), out zhzs))
+                                if (!int.TryParse(tempInData.Split('|').GetValue(13).ToString(), out zhzs))
                                 {
                                     carmodel.ZJ = false;
                                     zhzs = 1;
@@ -2473,9 +2470,8 @@ namespace vehicleContour
                         carmodel.HXHEIGHTBZ = "";
                         carmodel.YL4 = tempInData.Split('|').GetValue(5).ToString();
                         carmodel.DLSJ = DateTime.Now;
-                        // The field index is the value of netmode_康士柏联网. A field equal to "00"
-                        // sets YL1 to "1"; anything else gives "0".
-                        if (tempInData.Split('|').GetValue(netmode_康士柏联网).ToString() == "00") carmodel.YL1 = "1"; else carmodel.YL1 = "0";
+                        // A field equal to "00" sets YL1 to "1"; anything else gives "0".
+                        if (tempInData.Split('|').GetValue(14).ToString() == "00") carmodel.YL1 = "1"; else carmodel.YL1 = "0";
 
                         // YL6 is fixed at "1000" in this mode; no total mass is read from the
                         // reply.
@@ -2493,7 +2489,7 @@ namespace vehicleContour
                         {
                             // The axle count comes from the same positional field as the ZJ check
                             // above. A non-numeric value stops the query before any label is set.
-                            carmodel.zs = int.Parse(tempInData.Split('|').GetValue(netmode_益中祥联网).ToString()); ;
+                            carmodel.zs = int.Parse(tempInData.Split('|').GetValue(13).ToString()); ;
                         }
                         catch
                         {

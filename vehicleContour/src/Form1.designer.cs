@@ -627,7 +627,7 @@ namespace vehicleContour
             // pictureBox1
             // 
             this.pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
-            this.pictureBox1.Location = new System.Drawing.Point(netmode_安徽联网, 7);
+            this.pictureBox1.Location = new System.Drawing.Point(12, 7);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(209, 103);
             this.pictureBox1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
@@ -767,7 +767,7 @@ namespace vehicleContour
             this.comboBoxUserName.FormattingEnabled = true;
             this.comboBoxUserName.Location = new System.Drawing.Point(724, 385);
             this.comboBoxUserName.Name = "comboBoxUserName";
-            this.comboBoxUserName.Size = new System.Drawing.Size(103, netmode_新力源联网);
+            this.comboBoxUserName.Size = new System.Drawing.Size(103, 20);
             this.comboBoxUserName.TabIndex = 30;
             // 
             // label67
@@ -786,7 +786,7 @@ namespace vehicleContour
             this.label69.AutoSize = true;
             this.label69.Font = new System.Drawing.Font("宋体", 12F);
             this.label69.ForeColor = System.Drawing.Color.White;
-            this.label69.Location = new System.Drawing.Point(netmode_海成大雷成都联网, 388);
+            this.label69.Location = new System.Drawing.Point(17, 388);
             this.label69.Name = "label69";
             this.label69.Size = new System.Drawing.Size(106, 24);
             this.label69.TabIndex = 28;
@@ -830,7 +830,7 @@ namespace vehicleContour
             this.label71.Location = new System.Drawing.Point(1002, 202);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(58, 48);
-            this.label71.TabIndex = netmode_海成四川联网;
+            this.label71.TabIndex = 21;
             this.label71.Text = "整备\r\n质量";
             // 
             // textBoxZBZLMAU
@@ -841,7 +841,7 @@ namespace vehicleContour
             this.textBoxZBZLMAU.Location = new System.Drawing.Point(1064, 204);
             this.textBoxZBZLMAU.Name = "textBoxZBZLMAU";
             this.textBoxZBZLMAU.Size = new System.Drawing.Size(82, 35);
-            this.textBoxZBZLMAU.TabIndex = netmode_新力源联网;
+            this.textBoxZBZLMAU.TabIndex = 20;
             this.textBoxZBZLMAU.Text = "0";
             this.textBoxZBZLMAU.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
@@ -855,7 +855,7 @@ namespace vehicleContour
             this.groupBox4.Location = new System.Drawing.Point(1006, 2);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(140, 100);
-            this.groupBox4.TabIndex = netmode_海成大雷成都联网;
+            this.groupBox4.TabIndex = 17;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "项目";
             // 
@@ -911,7 +911,7 @@ namespace vehicleContour
             this.buttonUpManual.Location = new System.Drawing.Point(535, 4);
             this.buttonUpManual.Name = "buttonUpManual";
             this.buttonUpManual.Size = new System.Drawing.Size(75, 23);
-            this.buttonUpManual.TabIndex = netmode_康士柏联网new;
+            this.buttonUpManual.TabIndex = 15;
             this.buttonUpManual.Text = "上";
             this.buttonUpManual.UseVisualStyleBackColor = true;
             this.buttonUpManual.Click += new System.EventHandler(this.buttonUpManual_Click);
@@ -921,7 +921,7 @@ namespace vehicleContour
             this.buttonRightManual.Location = new System.Drawing.Point(155, 4);
             this.buttonRightManual.Name = "buttonRightManual";
             this.buttonRightManual.Size = new System.Drawing.Size(75, 23);
-            this.buttonRightManual.TabIndex = netmode_安徽联网;
+            this.buttonRightManual.TabIndex = 12;
             this.buttonRightManual.Text = "右";
             this.buttonRightManual.UseVisualStyleBackColor = true;
             this.buttonRightManual.Click += new System.EventHandler(this.buttonRightManual_Click);
@@ -931,7 +931,7 @@ namespace vehicleContour
             this.buttonLeftManual.Location = new System.Drawing.Point(WM_COPYDATA, 4);
             this.buttonLeftManual.Name = "buttonLeftManual";
             this.buttonLeftManual.Size = new System.Drawing.Size(75, 23);
-            this.buttonLeftManual.TabIndex = netmode_海成大雷新疆联网;
+            this.buttonLeftManual.TabIndex = 11;
             this.buttonLeftManual.Text = "左";
             this.buttonLeftManual.UseVisualStyleBackColor = true;
             this.buttonLeftManual.Click += new System.EventHandler(this.buttonLeftManual_Click);

@@ -215,10 +215,7 @@ namespace vehicleContour
                             if (carOnNetTemp.LWH)
                             {
                                 carOnNetTemp.LB = msgParts[10] == "Y" ? true : false;
-                                // The field index here comes from the netmode_ constant rather
-                                // than a literal number. The same applies to every
-                                // msgParts[netmode_...] below.
-                                carOnNetTemp.ZJ = msgParts[netmode_海成大雷新疆联网] == "Y" ? true : false;
+                                carOnNetTemp.ZJ = msgParts[11] == "Y" ? true : false;
 
                             }
                             else
@@ -227,7 +224,7 @@ namespace vehicleContour
                                 carOnNetTemp.ZJ = false;
 
                             }
-                            carOnNetTemp.ZBZL = msgParts[netmode_安徽联网] == "Y" ? true : false;
+                            carOnNetTemp.ZBZL = msgParts[12] == "Y" ? true : false;
                             carOnNetTemp.HX = false;
                             // Registration is refused when the vehicle ID is empty. Nothing has
                             // been stored yet at this point, so no state changes.
@@ -320,34 +317,34 @@ namespace vehicleContour
                                     // "standard|GB1589 limit". For example, "12000|12000" gives
                                     // LENGTHBZ "12000" and a GB1589 length of "12000". Without '|'
                                     // the GB1589 part is empty.
-                                    if (msgParts[netmode_益中祥联网].Contains("|"))
+                                    if (msgParts[13].Contains("|"))
                                     {
-                                        length1589Temp = msgParts[netmode_益中祥联网].Split(new char[] { '|' })[0];
-                                        gb1589LengthTemp = msgParts[netmode_益中祥联网].Split(new char[] { '|' })[1];
+                                        length1589Temp = msgParts[13].Split(new char[] { '|' })[0];
+                                        gb1589LengthTemp = msgParts[13].Split(new char[] { '|' })[1];
                                     }
                                     else
                                     {
-                                        length1589Temp = msgParts[netmode_益中祥联网];
+                                        length1589Temp = msgParts[13];
                                         gb1589LengthTemp = "";
                                     }
-                                    if (msgParts[netmode_康士柏联网].Contains("|"))
+                                    if (msgParts[14].Contains("|"))
                                     {
-                                        width1589Temp = msgParts[netmode_康士柏联网].Split(new char[] { '|' })[0];
-                                        gb1589WidthTemp = msgParts[netmode_康士柏联网].Split(new char[] { '|' })[1];
+                                        width1589Temp = msgParts[14].Split(new char[] { '|' })[0];
+                                        gb1589WidthTemp = msgParts[14].Split(new char[] { '|' })[1];
                                     }
                                     else
                                     {
-                                        width1589Temp = msgParts[netmode_康士柏联网];
+                                        width1589Temp = msgParts[14];
                                         gb1589WidthTemp = "";
                                     }
-                                    if (msgParts[netmode_康士柏联网new].Contains("|"))
+                                    if (msgParts[15].Contains("|"))
                                     {
-                                        height1589Temp = msgParts[netmode_康士柏联网new].Split(new char[] { '|' })[0];
-                                        gb1589HeightTemp = msgParts[netmode_康士柏联网new].Split(new char[] { '|' })[1];
+                                        height1589Temp = msgParts[15].Split(new char[] { '|' })[0];
+                                        gb1589HeightTemp = msgParts[15].Split(new char[] { '|' })[1];
                                     }
                                     else
                                     {
-                                        height1589Temp = msgParts[netmode_康士柏联网new];
+                                        height1589Temp = msgParts[15];
                                         gb1589HeightTemp = "";
                                     }
 
@@ -470,7 +467,7 @@ namespace vehicleContour
                                     else
                                         carOnNetTemp.LBBZ = "";
 
-                                    carOnNetTemp.YL3 = msgParts[netmode_新力源联网];
+                                    carOnNetTemp.YL3 = msgParts[20];
                                     carOnNetTemp.zs = 1;
                                     // YL3 must have at least five '/'-separated wheelbase slots,
                                     // and only the first five are read. The UI code below also
@@ -508,17 +505,17 @@ namespace vehicleContour
                                         }
                                     }
 
-                                    if (msgParts[netmode_海成大雷成都联网] != "")
+                                    if (msgParts[17] != "")
                                     {
                                         int length1589;
-                                        if (int.TryParse(msgParts[netmode_海成大雷成都联网], out length1589))
+                                        if (int.TryParse(msgParts[17], out length1589))
                                         {
                                             if (length1589 == 0)
                                             {
                                                 carOnNetTemp.HXLENGTHBZ = "";
                                             }
                                             else
-                                                carOnNetTemp.HXLENGTHBZ = msgParts[netmode_海成大雷成都联网];
+                                                carOnNetTemp.HXLENGTHBZ = msgParts[17];
                                         }
                                         else
                                         {
@@ -528,18 +525,18 @@ namespace vehicleContour
                                         }
                                     }
                                     else
-                                        carOnNetTemp.HXLENGTHBZ = msgParts[netmode_海成大雷成都联网];
-                                    if (msgParts[netmode_海成成都联网] != "")
+                                        carOnNetTemp.HXLENGTHBZ = msgParts[17];
+                                    if (msgParts[18] != "")
                                     {
                                         int length1589;
-                                        if (int.TryParse(msgParts[netmode_海成成都联网], out length1589))
+                                        if (int.TryParse(msgParts[18], out length1589))
                                         {
                                             if (length1589 == 0)
                                             {
                                                 carOnNetTemp.HXWIDTHBZ = "";
                                             }
                                             else
-                                                carOnNetTemp.HXWIDTHBZ = msgParts[netmode_海成成都联网];
+                                                carOnNetTemp.HXWIDTHBZ = msgParts[18];
                                         }
                                         else
                                         {
@@ -549,18 +546,18 @@ namespace vehicleContour
                                         }
                                     }
                                     else
-                                        carOnNetTemp.HXWIDTHBZ = msgParts[netmode_海成成都联网];
-                                    if (msgParts[netmode_安车V60] != "")
+                                        carOnNetTemp.HXWIDTHBZ = msgParts[18];
+                                    if (msgParts[19] != "")
                                     {
                                         int height1589;
-                                        if (int.TryParse(msgParts[netmode_安车V60], out height1589))
+                                        if (int.TryParse(msgParts[19], out height1589))
                                         {
                                             if (height1589 == 0)
                                             {
                                                 carOnNetTemp.HXHEIGHTBZ = "";
                                             }
                                             else
-                                                carOnNetTemp.HXHEIGHTBZ = msgParts[netmode_安车V60];
+                                                carOnNetTemp.HXHEIGHTBZ = msgParts[19];
                                         }
                                         else
                                         {
@@ -570,7 +567,7 @@ namespace vehicleContour
                                         }
                                     }
                                     else
-                                        carOnNetTemp.HXHEIGHTBZ = msgParts[netmode_安车V60];
+                                        carOnNetTemp.HXHEIGHTBZ = msgParts[19];
 
 
                                 }
@@ -594,17 +591,17 @@ namespace vehicleContour
                                 // it is cleared.
                                 if (carOnNetTemp.ZBZL)
                                 {
-                                    if (msgParts[netmode_海成四川联网] != "")
+                                    if (msgParts[21] != "")
                                     {
                                         int length1589;
-                                        if (int.TryParse(msgParts[netmode_海成四川联网], out length1589))
+                                        if (int.TryParse(msgParts[21], out length1589))
                                         {
                                             if (length1589 == 0)
                                             {
                                                 carOnNetTemp.YL4 = "";
                                             }
                                             else
-                                                carOnNetTemp.YL4 = msgParts[netmode_海成四川联网];
+                                                carOnNetTemp.YL4 = msgParts[21];
                                         }
                                         else
                                         {
@@ -614,7 +611,7 @@ namespace vehicleContour
                                         }
                                     }
                                     else
-                                        carOnNetTemp.YL4 = msgParts[netmode_海成四川联网];
+                                        carOnNetTemp.YL4 = msgParts[21];
                                 }
                                 else
                                 {
