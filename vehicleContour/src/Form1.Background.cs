@@ -130,7 +130,7 @@ namespace vehicleContour
         private void button13_Click(object sender, EventArgs e)
         {    //标定按钮
             // Only the user names admin and netuser may reach the password prompt.
-            if (Form1.usernow.luckyname != "admin" && Form1.usernow.luckyname != "netuser")
+            if (Form1.usernow.loginName != "admin" && Form1.usernow.loginName != "netuser")
             {
                 MessageBox.Show("非管理员用户,禁止进入标定界面");
             }

@@ -891,7 +891,7 @@ namespace vehicleContour
                     if (carTested.ZJ)
                     {
                         ini.INIIO.saveLogInf(carTested.CLHP + "_外廓尺寸数据计算：计算轴距");
-                        List<int> zjresultStirng = new List<int>();
+                        List<int> zjResult = new List<int>();
                         if (chanelconfigdata.Zjtestmode == 0 || chanelconfigdata.ZjGdCount == 1) //计算模式设置为整体计算模式或者轴数设置为1时使用该模式
                         {
                             // With NetMode 2, zhzs is passed as the axle count instead of the
@@ -899,7 +899,7 @@ namespace vehicleContour
                             if (backdata.NetMode == netmode_中航联网)
                             {
 
-                                zjresultStirng = caculateZj(zjLengthProcessData, zj1ProcessData, zhzs);
+                                zjResult = caculateZj(zjLengthProcessData, zj1ProcessData, zhzs);
 
                             }
                             else
@@ -910,14 +910,14 @@ namespace vehicleContour
                                 chanelconfigdata.ZjGdCount = 1;
                                 if (isThisClysc == true && axlePc >= 15000)
                                 {
-                                    zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, true, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, true, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                 }
                                 else if (isThisClysgc == true)
                                 {
                                     if (chanelconfigdata.isCaculateXzj)
-                                        zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                        zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                     else
-                                        zjresultStirng = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, backdata.STARTLENGTH - 11000, lengthBeforeHitchVehicleSecond);
+                                        zjResult = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, backdata.STARTLENGTH - 11000, lengthBeforeHitchVehicleSecond);
                                 }
                                 else if (isThisGc == true)
                                 {
@@ -925,17 +925,17 @@ namespace vehicleContour
                                     // depends on type and mode: 11000 for a carrier trailer, 9000
                                     // for a trailer here, and 7000 for a trailer in mode 2.
                                     if (chanelconfigdata.isCaculateXzj)
-                                        zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                        zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                     else
-                                        zjresultStirng = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, backdata.STARTLENGTH - 9000, lengthBeforeHitchVehicleSecond);
+                                        zjResult = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, backdata.STARTLENGTH - 9000, lengthBeforeHitchVehicleSecond);
                                 }
                                 else if (isThisQian == true && axlePc >= 9000)
                                 {
-                                    zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                 }
                                 else
                                 {
-                                    zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                 }
 
                             }
@@ -947,57 +947,57 @@ namespace vehicleContour
                             // with no arguments.
                             if (backdata.NetMode == netmode_中航联网)
                             {
-                                zjresultStirng = caculateZj(zhzs);
+                                zjResult = caculateZj(zhzs);
                             }
                             else if (axle > 1)
                             {
-                                zjresultStirng = caculateZj(axle);
+                                zjResult = caculateZj(axle);
                             }
                             else
                             {
-                                zjresultStirng = caculateZj();
+                                zjResult = caculateZj();
                             }
                         }
                         else if (chanelconfigdata.Zjtestmode == 2) //使用多轴单独计算模式
                         {
                             if (isThisClysc == true && axlePc >= 15000)
                             {
-                                zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, true, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, true, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                             }
                             else if (isThisClysgc == true)
                             {
                                 if (chanelconfigdata.isCaculateXzj)
-                                    zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                 else
-                                    zjresultStirng = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, backdata.STARTLENGTH - 11000, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, true, false, backdata.STARTLENGTH - 11000, lengthBeforeHitchVehicleSecond);
                             }
                             else if (isThisGc == true)
                             {
                                 if (chanelconfigdata.isCaculateXzj)
-                                    zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                                 else
-                                    zjresultStirng = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, backdata.STARTLENGTH - 7000, lengthBeforeHitchVehicleSecond);
+                                    zjResult = caculateZjMultiSingleWithoutXiao(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, backdata.STARTLENGTH - 7000, lengthBeforeHitchVehicleSecond);
                             }
                             else if (isThisQian == true && axlePc >= 9000)
                             {
-                                zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, isThisGc, isThisQian, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                             }
                             else
                             {
-                                zjresultStirng = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
+                                zjResult = caculateZjMultiSingle(zjLengthProcessData, chanelconfigdata.ZjGdCount, false, false, lengthBeforeHitchVehicleEnd, lengthBeforeHitchVehicleSecond);
                             }
 
                         }
 
 
-                        if (zjresultStirng.Count >= 1)
+                        if (zjResult.Count >= 1)
                         {
 
                             // ifrdstemp ends as the number of spacings plus one. Only the first
                             // five spacings are kept in zj1 to zj5, but every spacing is added to
                             // axlenghtsumSj and to the displayed list.
                             int ifrdstemp = 1;
-                            foreach (int abc in zjresultStirng)
+                            foreach (int abc in zjResult)
                             {
                                 axlenghtsumSj += abc;
                                 vehicleprofile.zj += abc.ToString() + "/";

@@ -89,15 +89,15 @@ namespace vehicleContour
                 // range. For example, STARTLENGTH 20000 and a minimum of 8000 at index 59 give cha
                 // 12000 and perlength 12000 / 60 = 200. realFrontLength must not be empty: Min
                 // throws on an empty list, and this line is outside the per-row try.
-                int leddlength = realFrontLength.Min();
-                int ledindex = realFrontLength.IndexOf(leddlength);
+                int minFrontLength = realFrontLength.Min();
+                int minFrontIndex = realFrontLength.IndexOf(minFrontLength);
                 int cha = backdata.STARTLENGTH - realFrontLength.Min();
-                int perlength = cha / (ledindex + 1);
+                int perlength = cha / (minFrontIndex + 1);
                 int startlength = backdata.STARTLENGTH;
                 bool cc = backdata.simpleCaculate && !(realFrontLength.Count() < backdata.simpleCaculateXz);
                 // When the simple mode applies, rows after the first minimum are never processed.
                 if (cc)
-                    yxsj = ledindex+1;
+                    yxsj = minFrontIndex+1;
                 for (i = 0; i < yxsj; i++)
                 {
                     try
@@ -106,8 +106,8 @@ namespace vehicleContour
                         {
                             // Thinning before the minimum row: a row is kept only if its length is
                             // at or below the running limit, and each kept row lowers the limit by
-                            // 10. The row at ledindex itself is always processed.
-                            if(i<ledindex)
+                            // 10. The row at minFrontIndex itself is always processed.
+                            if(i<minFrontIndex)
                             {
                                 if (realFrontLength[i] > startlength)
                                     continue;

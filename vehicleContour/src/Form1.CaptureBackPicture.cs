@@ -527,13 +527,13 @@ namespace vehicleContour
                 // capture_backPicture and a back request runs capture_frontPicture.
                 if (checkBoxReverseTest.Checked)
                 {
-                    System.Threading.Thread t_pic_back = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_backPicture));
-                    t_pic_back.Start(fileName);
+                    System.Threading.Thread captureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_backPicture));
+                    captureThread.Start(fileName);
                 }
                 else
                 {
-                    System.Threading.Thread t_pic_back = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_frontPicture));
-                    t_pic_back.Start(fileName);
+                    System.Threading.Thread captureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_frontPicture));
+                    captureThread.Start(fileName);
                 }
             }
             catch (Exception ex)
@@ -551,13 +551,13 @@ namespace vehicleContour
             {
                 if (checkBoxReverseTest.Checked)
                 {
-                    System.Threading.Thread t_pic_front = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_frontPicture));
-                    t_pic_front.Start(fileName);
+                    System.Threading.Thread captureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_frontPicture));
+                    captureThread.Start(fileName);
                 }
                 else
                 {
-                    System.Threading.Thread t_pic_front = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_backPicture));
-                    t_pic_front.Start(fileName);
+                    System.Threading.Thread captureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(capture_backPicture));
+                    captureThread.Start(fileName);
                 }
             }
             catch (Exception ex)

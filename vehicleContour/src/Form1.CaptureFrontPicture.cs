@@ -408,9 +408,9 @@ namespace vehicleContour
                 {
                     try
                     {
-                        xinDunInter.xd18J11 dalei18J11Model = new xd18J11(carTested.CLID, carTested.CLHP, carTested.Hpzl, carTested.VIN, "M1", stationinfdata.Jcxdh, "1");
+                        xinDunInter.xd18J11 xd18J11Model = new xd18J11(carTested.CLID, carTested.CLHP, carTested.Hpzl, carTested.VIN, "M1", stationinfdata.Jcxdh, "1");
                         string code, message;
-                        xdinterface.write18J11(dalei18J11Model, out code, out message);
+                        xdinterface.write18J11(xd18J11Model, out code, out message);
                     }
                     catch
                     {

@@ -198,11 +198,11 @@ namespace vehicleContour
                 try
                 {
                     //配置安徽尺寸系统
-                    AhcapturePicture asd = new AhcapturePicture(carTested.CLID, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, "Z1", stationinfdata.ZbzlBackPictureBh);
+                    AhcapturePicture ahCapturePicture = new AhcapturePicture(carTested.CLID, stationinfdata.Jcxdh, carTested.Jccs, carTested.Hpzl, carTested.CLHP, carTested.VIN, "Z1", stationinfdata.ZbzlBackPictureBh);
                     diaplay_textBox(textBox1, "发送整备质量拍后照" + "\r\n");
                     string returnCode = "";
                     string returnMessage = "";
-                    ahinterface.writeCapturePicture(asd, out returnCode, out returnMessage);
+                    ahinterface.writeCapturePicture(ahCapturePicture, out returnCode, out returnMessage);
                     // Logs the code and message as returned, so a failed request is visible in
                     // textBox1.
                     diaplay_textBox(textBox1, "返回：" + "code=" + returnCode + ";message=" + returnMessage + "\r\n");
@@ -220,10 +220,10 @@ namespace vehicleContour
                 try
                 {
                     //配置益中祥尺寸系统
-                    string[] AsD = { carTested.CLID.Split('_')[0], "M1", stationinfdata.ZbzlBackPictureBh, "by1" };
+                    string[] arrayMessageText = { carTested.CLID.Split('_')[0], "M1", stationinfdata.ZbzlBackPictureBh, "by1" };
                     string returnCode = "";
                     // The "picture" request is sent once. A throw is swallowed.
-                    string returnMessage = yzxinterface.SendInfo("picture", AsD, out returnCode);
+                    string returnMessage = yzxinterface.SendInfo("picture", arrayMessageText, out returnCode);
                 }
                 catch
                 {

@@ -840,9 +840,9 @@ namespace vehicleContour
             textBox1.Invoke(la, new object[] { Color.Black, DateTime.Now.ToString("HH:mm:ss ") + text });
         }
 
-        public void setFormEnable(Panel Msgowner, bool Update_DB)
+        public void setFormEnable(Panel Msgowner, bool enabled)
         {
-            Msgowner.Enabled = Update_DB;
+            Msgowner.Enabled = enabled;
         }
 
         /// <summary>
@@ -850,11 +850,11 @@ namespace vehicleContour
         /// centering uses the width after the new text. Any exception is swallowed, for example
         /// when the form handle does not exist yet.
         /// </summary>
-        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, Color Update_DB)
+        public void Msg(Label Msgowner, Panel Msgfather, string Msgstr, Color color)
         {
             try
             {
-                this.BeginInvoke(new wtlsb(Msg_Show), new object[] { Msgowner, Msgstr, Update_DB });
+                this.BeginInvoke(new wtlsb(Msg_Show), new object[] { Msgowner, Msgstr, color });
                 this.BeginInvoke(new wtlp(Msg_Position), new object[] { Msgowner, Msgfather });
             }
             catch
@@ -862,10 +862,10 @@ namespace vehicleContour
             }
         }
 
-        public void Msg_Show(Label Msgowner, string Msgstr, Color Update_DB)
+        public void Msg_Show(Label Msgowner, string Msgstr, Color color)
         {
             Msgowner.Text = Msgstr;
-            Msgowner.ForeColor = Update_DB;
+            Msgowner.ForeColor = color;
         }
 
         /// <summary>

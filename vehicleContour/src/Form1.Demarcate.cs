@@ -686,7 +686,7 @@ namespace vehicleContour
         private void button6_Click_1(object sender, EventArgs e)
         {
             // Only the admin and netuser accounts may open axle-weight calibration.
-            if (usernow.luckyname != "admin" && usernow.luckyname != "netuser")
+            if (usernow.loginName != "admin" && usernow.loginName != "netuser")
             {
                 MessageBox.Show("非管理员用户,禁止进入轴重标定");
             }

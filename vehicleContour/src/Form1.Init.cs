@@ -64,7 +64,7 @@ namespace vehicleContour
                 // Any argument at all selects network mode and marks a fixed user as already
                 // logged in, without checking any credentials.
                 usernow.name = "netuser";
-                usernow.luckyname = "admin";
+                usernow.loginName = "admin";
                 usernow.loginsuccess = true;
                 workModeInNet = true;
                 // The logged count includes the executable path; each element is then logged as

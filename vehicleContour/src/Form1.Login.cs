@@ -273,7 +273,7 @@ namespace vehicleContour
             string success = vcmlogin.checkUserIsAlive(textBoxUserName.Text, textBoxPassword.Text);
             if (success != "-2" && !workModeInNet)
             {
-                usernow.luckyname = textBoxUserName.Text;
+                usernow.loginName = textBoxUserName.Text;
                 usernow.name = success;
                 usernow.loginsuccess = true;
                 usernow.realname = success;

@@ -382,26 +382,26 @@ namespace vehicleContour
                         }
 
                         Msg(labelts2, panelts2, "等待数据稳定", Color.LightCoral);
-                        List<double> count = new List<double>();
+                        List<double> weightSamples = new List<double>();
                         // The window length is StatbleTime / 200 samples, one every 200 ms, and
                         // never fewer than 5. For example, 3000 gives 15 samples (3 s), while 500
                         // gives 2, which is raised to 5 (1 s).
                         int loopCount = zbzlconfigdata.StatbleTime / 200;
                         int loopCount2 = 0;
                         if (loopCount < 5) loopCount = 5;
-                        while (count.Count < loopCount)
+                        while (weightSamples.Count < loopCount)
                         {
-                            count.Add(badbconfig.weight);
+                            weightSamples.Add(badbconfig.weight);
                             Thread.Sleep(200);
                         }
                         // Slides the window one sample at a time while its spread exceeds
                         // StableWeight. It stops after 25 extra samples, about 5 s, and goes on
                         // even if the weight never settled.
-                        while (count.Max() - count.Min() > zbzlconfigdata.StableWeight && loopCount2 < 25)
+                        while (weightSamples.Max() - weightSamples.Min() > zbzlconfigdata.StableWeight && loopCount2 < 25)
                         {
                             loopCount2++;
-                            count.Add(badbconfig.weight);
-                            count.RemoveAt(0);
+                            weightSamples.Add(badbconfig.weight);
+                            weightSamples.RemoveAt(0);
                             Thread.Sleep(200);
                         }
                         if (ledcontrol != null)

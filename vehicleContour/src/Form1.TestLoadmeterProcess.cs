@@ -530,7 +530,7 @@ namespace vehicleContour
         /// </summary>
         void caculate(List<int> zsinlist, List<int> zsoutlist, List<int> leftzzlist, List<int> rightzzlist)
         {
-            int button1 = 0, button2 = 0;
+            int segmentEnd = 0, segmentStart = 0;
             int lastvalue = 0;
             int currentvalue = 0;
             int axisLoadTotal = 0;
@@ -582,11 +582,11 @@ namespace vehicleContour
             // not including, that sample. It stops once lastvalue reaches the highest in-count.
             while (lastvalue < zsinlist2.Max())
             {
-                button1 = zsoutlist2.LastIndexOf(lastvalue);
-                currentvalue = zsinlist2[button1];
-                button2 = zsinlist2.IndexOf(currentvalue);
+                segmentEnd = zsoutlist2.LastIndexOf(lastvalue);
+                currentvalue = zsinlist2[segmentEnd];
+                segmentStart = zsinlist2.IndexOf(currentvalue);
                 List<int> templist = new List<int>();
-                for (int i = button2; i < button1; i++)
+                for (int i = segmentStart; i < segmentEnd; i++)
                     templist.Add(testList[i]);
                 templist = filter_getlbbighalf(templist);
                 templist = filter_getlittlehalf(templist);

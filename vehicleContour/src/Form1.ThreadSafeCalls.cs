@@ -624,7 +624,7 @@ namespace vehicleContour
         public struct thisuser//由于存储登录用户信息
         {
             public string id;           //用户ID
-            public string luckyname;           //用户真实姓名拼音
+            public string loginName;           //用户真实姓名拼音
             public string name;         //用户登录名
             public string password;         //用户登录密码
             public bool loginsuccess;       
@@ -649,7 +649,7 @@ namespace vehicleContour
 
         public delegate void wt_formVisible(Panel formname, bool isvisible);
 
-        public delegate void wt_demarcateimage(List<rod4plus.LaserPoint> databyte, int b, int c, int d, int e);
+        public delegate void wt_demarcateimage(List<rod4plus.LaserPoint> databyte, int edgeX1, int edgeX2, int edgeY1, int edgeY2);
 
         public delegate void wt_textboxtext(TextBox controlname, string text);
 
@@ -666,8 +666,8 @@ namespace vehicleContour
         /// </summary>
         /// <param name="Msgowner"></param>
         /// <param name="Msgstr"></param>
-        /// <param name="Update_DB"></param>
-        public delegate void wtlsb(Label Msgowner, string Msgstr, Color Update_DB);
+        /// <param name="color"></param>
+        public delegate void wtlsb(Label Msgowner, string Msgstr, Color color);
 
         public delegate void wtlp(Label Msgowner, Panel Msgfather);
         public  static string startup = "";

@@ -20,7 +20,7 @@ namespace vehicleContour
             string success = Form1.vcmlogin.checkUserIsAlive(this.textBoxUserName.Text, this.textBoxPassword.Text);
             if (success != "-2")
             {
-                Form1.usernow.luckyname = this.textBoxUserName.Text;
+                Form1.usernow.loginName = this.textBoxUserName.Text;
                 Form1.usernow.name = success;
                 Form1.usernow.loginsuccess = true;
                 Form1.usernow.realname = success;

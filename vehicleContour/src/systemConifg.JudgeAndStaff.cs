@@ -374,7 +374,7 @@ namespace vehicleContour
 
 		private void button1_Click(object sender, EventArgs e)
 		{
-			if (Form1.vcmlogin.updateUserInf(Form1.usernow.luckyname, this.textBoxID.Text, this.textBoxRealName.Text))
+			if (Form1.vcmlogin.updateUserInf(Form1.usernow.loginName, this.textBoxID.Text, this.textBoxRealName.Text))
 			{
 				MessageBox.Show("修改成功");
 				Form1.usernow.realname = this.textBoxRealName.Text;
@@ -457,11 +457,11 @@ namespace vehicleContour
 			{
 				MessageBox.Show("新密码两次输入不正确");
 			}
-			else if (Form1.vcmlogin.checkUserIsAlive(Form1.usernow.luckyname, this.textBoxOld_p.Text) == "-2")
+			else if (Form1.vcmlogin.checkUserIsAlive(Form1.usernow.loginName, this.textBoxOld_p.Text) == "-2")
 			{
 				MessageBox.Show("原始密码输入错误");
 			}
-			else if (Form1.vcmlogin.changeUserPassword(Form1.usernow.luckyname, this.textBoxOld_p.Text, this.textBoxNew_p.Text))
+			else if (Form1.vcmlogin.changeUserPassword(Form1.usernow.loginName, this.textBoxOld_p.Text, this.textBoxNew_p.Text))
 			{
 				MessageBox.Show("修改成功");
 			}

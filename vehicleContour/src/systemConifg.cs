@@ -231,7 +231,7 @@ namespace vehicleContour
             init_User();
             // Only the account named exactly "admin" keeps the advanced tabs and buttons. For any
             // other user, the admin-only panels below are never loaded.
-            if (Form1.usernow.luckyname != "admin")
+            if (Form1.usernow.loginName != "admin")
             {
                 // Pages are detached from the highest index down. Setting Parent to null removes a
                 // page and shifts the later ones left, so descending order keeps each index on the
@@ -376,7 +376,7 @@ namespace vehicleContour
         #region 操作员信息
         private void init_User()
         {
-            labelID.Text = "操作员" + Form1.usernow.luckyname + "信息:";
+            labelID.Text = "操作员" + Form1.usernow.loginName + "信息:";
             textBoxRealName.Text = Form1.usernow.realname;
             textBoxID.Text = Form1.usernow.sfzh;
         }
