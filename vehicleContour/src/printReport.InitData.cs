@@ -343,16 +343,16 @@ namespace vehicleContour
                     // Data line is "name:position|left bits |right bits |left height bits |right
                     // height bits ". One trailing character is removed from each bit field before
                     // it is split on spaces.
-                    string[] date = str.Split('|');
-                    string currdataStr = date[0];
+                    string[] fields = str.Split('|');
+                    string currdataStr = fields[0];
                     // Position is stored as startlength minus the reading, so a larger reading
                     // gives a smaller length coordinate.
                     float currdata = startlength - int.Parse(currdataStr.Split(':')[1]);
 
-                    string[] lefttriggerStr = date[1].Remove(date[1].Length - 1).Split(' ');
-                    string[] righttriggerStr = date[2].Remove(date[2].Length - 1).Split(' ');
-                    string[] leftheightriggerStr = date[3].Remove(date[3].Length - 1).Split(' ');
-                    string[] rightheightriggerStr = date[4].Remove(date[4].Length - 1).Split(' ');
+                    string[] lefttriggerStr = fields[1].Remove(fields[1].Length - 1).Split(' ');
+                    string[] righttriggerStr = fields[2].Remove(fields[2].Length - 1).Split(' ');
+                    string[] leftheightriggerStr = fields[3].Remove(fields[3].Length - 1).Split(' ');
+                    string[] rightheightriggerStr = fields[4].Remove(fields[4].Length - 1).Split(' ');
                     int leftcount = lefttriggerStr.Count();
                     int rightcount = righttriggerStr.Count();
                     int leftHeightcount = leftheightriggerStr.Count();
@@ -525,18 +525,18 @@ namespace vehicleContour
                 List<float> lenghtList = new List<float>(); ;
                 while (true)
                 {
-                    string[] date = str.Split(';');
-                    string currdataStr = date[0];
+                    string[] fields = str.Split(';');
+                    string currdataStr = fields[0];
                     // Unlike the bit format, the position is used as read, not subtracted from
                     // startlength.
                     float currdata = int.Parse(currdataStr.Split(':')[1]);
 
                     // Data line is "name:position;lx,...;ly,...;rx,...;ry,...". Each y list is
                     // indexed with the index of the matching x list.
-                    string[] leftxStr = date[1].Split(',');
-                    string[] leftyStr = date[2].Split(',');
-                    string[] rightxStr = date[3].Split(',');
-                    string[] rightyStr = date[4].Split(',');
+                    string[] leftxStr = fields[1].Split(',');
+                    string[] leftyStr = fields[2].Split(',');
+                    string[] rightxStr = fields[3].Split(',');
+                    string[] rightyStr = fields[4].Split(',');
 
                     float[] leftdatax = new float[leftxStr.Count()];
                     float[] leftdatay = new float[leftyStr.Count()];

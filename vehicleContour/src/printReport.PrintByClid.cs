@@ -38,14 +38,14 @@ namespace vehicleContour
         }
 
         /// <summary>
-        /// Prints the test report for the record found by lsh. Nothing is printed when the record
-        /// is missing; the client then gets a -1 status at once. An empty lsh, or a ReportStyle
+        /// Prints the test report for the record found by clid. Nothing is printed when the record
+        /// is missing; the client then gets a -1 status at once. An empty clid, or a ReportStyle
         /// other than 0, 1, 2, 3 or 4, ends the call with nothing printed and no reply sent.
         /// </summary>
-        public void autoPrintbyClid(string lsh, string respondname, string respondid)
+        public void autoPrintbyClid(string clid, string respondname, string respondid)
         {
-            // lsh is compared with "" only. A null lsh passes this test and goes on to the lookup.
-            if (lsh != "")
+            // clid is compared with "" only. A null clid passes this test and goes on to the lookup.
+            if (clid != "")
             {
                 // ReportStyle picks one of five layouts. Each branch repeats the same loading and
                 // image steps with its own record variables, so a change to a shared rule has to
@@ -54,7 +54,7 @@ namespace vehicleContour
                 {
                     // The record is fetched before anything else. Every later field comes from it,
                     // including the key for the image lookup.
-                    SYS_MODEL.recordModel detectinfdata = vcmlogin.getCarInfatDetectListByCLID(lsh);
+                    SYS_MODEL.recordModel detectinfdata = vcmlogin.getCarInfatDetectListByCLID(clid);
                     // CLLX is split on '_' and the second piece names the vehicle kind. Example:
                     // "A_B" gives "B". This runs before the CLID check below, so even a not-found
                     // record must carry a CLLX containing '_'. Otherwise IndexOutOfRangeException
@@ -63,7 +63,7 @@ namespace vehicleContour
                     // cllxdata supplies the per-kind "Y" flags that decide which overhang cells
                     // get values and which print "/".
                     SYS_MODEL.cllxModel cllxdata = vcmlogin.getCllxContentByName(carkind);
-                    // Image directories are looked up by the record's own LSH, not by the lsh
+                    // Image directories are looked up by the record's own LSH, not by the clid
                     // argument.
                     SYS_MODEL.IMAGEModel imageinfdata = vcmlogin.getImageDirByLSH(detectinfdata.LSH);
                     // A CLID of "-2" marks a lookup that found no record. Nothing is rendered in
@@ -376,7 +376,7 @@ namespace vehicleContour
                 {
                         // Same lookup as ReportStyle 0. CLLX must still contain '_' even when the
                         // record is missing, because it is split before the CLID check.
-                        SYS_MODEL.recordModel detectinfdata1 = vcmlogin.getCarInfatDetectListByCLID(lsh);
+                        SYS_MODEL.recordModel detectinfdata1 = vcmlogin.getCarInfatDetectListByCLID(clid);
                         string carkind1 = detectinfdata1.CLLX.Split('_')[1];
                         SYS_MODEL.cllxModel cllxdata1 = vcmlogin.getCllxContentByName(carkind1);
                         SYS_MODEL.IMAGEModel imageinfdata1 = vcmlogin.getImageDirByLSH(detectinfdata1.LSH);
@@ -807,7 +807,7 @@ namespace vehicleContour
                 {
                         // CLLX is split before the CLID check, so it must contain '_' even for a
                         // missing record.
-                        SYS_MODEL.recordModel detectinfdata2 = vcmlogin.getCarInfatDetectListByCLID(lsh);
+                        SYS_MODEL.recordModel detectinfdata2 = vcmlogin.getCarInfatDetectListByCLID(clid);
                         string carkind2 = detectinfdata2.CLLX.Split('_')[1];
                         SYS_MODEL.cllxModel cllxdata2 = vcmlogin.getCllxContentByName(carkind2);
                         SYS_MODEL.IMAGEModel imageinfdata2 = vcmlogin.getImageDirByLSH(detectinfdata2.LSH);
@@ -1230,7 +1230,7 @@ namespace vehicleContour
                 {
                         // CLLX must contain '_' even for a missing record, because it is split
                         // before the CLID check.
-                        SYS_MODEL.recordModel detectinfdata2 = vcmlogin.getCarInfatDetectListByCLID(lsh);
+                        SYS_MODEL.recordModel detectinfdata2 = vcmlogin.getCarInfatDetectListByCLID(clid);
                         string carkind2 = detectinfdata2.CLLX.Split('_')[1];
                         SYS_MODEL.cllxModel cllxdata2 = vcmlogin.getCllxContentByName(carkind2);
                         SYS_MODEL.IMAGEModel imageinfdata2 = vcmlogin.getImageDirByLSH(detectinfdata2.LSH);
@@ -1502,7 +1502,7 @@ namespace vehicleContour
                 {
                         // CLLX is split before the CLID check, so it needs '_' even for a missing
                         // record.
-                        SYS_MODEL.recordModel detectinfdata3 = vcmlogin.getCarInfatDetectListByCLID(lsh);
+                        SYS_MODEL.recordModel detectinfdata3 = vcmlogin.getCarInfatDetectListByCLID(clid);
                         string carkind3 = detectinfdata3.CLLX.Split('_')[1];
                         SYS_MODEL.cllxModel cllxdata3 = vcmlogin.getCllxContentByName(carkind3);
                         SYS_MODEL.IMAGEModel imageinfdata3 = vcmlogin.getImageDirByLSH(detectinfdata3.LSH);

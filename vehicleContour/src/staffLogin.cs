@@ -17,13 +17,13 @@ namespace vehicleContour
 
         private void buttonLogin_Click(object sender, EventArgs e)
         {
-            string success = Form1.vcmlogin.checkUserIsAlive(this.textBoxUserName.Text, this.textBoxPassword.Text);
-            if (success != "-2")
+            string realName = Form1.vcmlogin.checkUserIsAlive(this.textBoxUserName.Text, this.textBoxPassword.Text);
+            if (realName != "-2")
             {
                 Form1.usernow.loginName = this.textBoxUserName.Text;
-                Form1.usernow.name = success;
+                Form1.usernow.name = realName;
                 Form1.usernow.loginsuccess = true;
-                Form1.usernow.realname = success;
+                Form1.usernow.realname = realName;
                 Form1.usernow.sfzh = Form1.vcmlogin.getUserSfzh(this.textBoxUserName.Text);
                 base.Close();
             }

@@ -310,18 +310,18 @@ namespace vehicleContour
 		{
 			if (this.textBoxStaffNameAdd.Text != "" && this.textBoxStaffWeightAdd.Text != "")
 			{
-				string item = this.textBoxStaffNameAdd.Text;
-				if (Form1.staffname.Contains(item))
+				string staffName = this.textBoxStaffNameAdd.Text;
+				if (Form1.staffname.Contains(staffName))
 				{
 					MessageBox.Show("该员工已存在，不能重复添加", "提示");
 				}
 				else
 				{
-					int item2 = 0;
-					if (int.TryParse(this.textBoxStaffWeightAdd.Text, out item2))
+					int staffWeight = 0;
+					if (int.TryParse(this.textBoxStaffWeightAdd.Text, out staffWeight))
 					{
-						Form1.staffname.Add(item);
-						Form1.staffweight.Add(item2);
+						Form1.staffname.Add(staffName);
+						Form1.staffweight.Add(staffWeight);
 						this.saveStaff();
 						MessageBox.Show("添加成功", "提示");
 					}
@@ -428,15 +428,15 @@ namespace vehicleContour
 		{
 			try
 			{
-				int num = int.Parse(this.textBoxCLYSC_QIAN.Text);
-				int num2 = int.Parse(this.textBoxCLYSC_GUA.Text);
-				int num3 = int.Parse(this.textBoxCLYSC_XIAO.Text);
-				Form1.clysccs.主车补偿参数 = num;
-				Form1.clysccs.挂车补偿参数 = num2;
-				Form1.clysccs.牵引销补偿参数 = num3;
-				INIIO.WritePrivateProfileString("车辆运输车", "主车补偿参数", num.ToString(), Form1.startup + "\\appConfig.ini");
-				INIIO.WritePrivateProfileString("车辆运输车", "挂车补偿参数", num2.ToString(), Form1.startup + "\\appConfig.ini");
-				INIIO.WritePrivateProfileString("车辆运输车", "牵引销补偿参数", num3.ToString(), Form1.startup + "\\appConfig.ini");
+				int mainCarCompensation = int.Parse(this.textBoxCLYSC_QIAN.Text);
+				int trailerCompensation = int.Parse(this.textBoxCLYSC_GUA.Text);
+				int kingpinCompensation = int.Parse(this.textBoxCLYSC_XIAO.Text);
+				Form1.clysccs.主车补偿参数 = mainCarCompensation;
+				Form1.clysccs.挂车补偿参数 = trailerCompensation;
+				Form1.clysccs.牵引销补偿参数 = kingpinCompensation;
+				INIIO.WritePrivateProfileString("车辆运输车", "主车补偿参数", mainCarCompensation.ToString(), Form1.startup + "\\appConfig.ini");
+				INIIO.WritePrivateProfileString("车辆运输车", "挂车补偿参数", trailerCompensation.ToString(), Form1.startup + "\\appConfig.ini");
+				INIIO.WritePrivateProfileString("车辆运输车", "牵引销补偿参数", kingpinCompensation.ToString(), Form1.startup + "\\appConfig.ini");
 				MessageBox.Show("保存成功");
 			}
 			catch
@@ -476,16 +476,16 @@ namespace vehicleContour
 			if (e.ColumnIndex == this.dataGridViewPerson.Columns["btnsave"].Index)
 			{
 				int index = e.RowIndex;
-				string text = this.dataGridViewPerson.Rows[index].Cells[1].Value.ToString();
-				string text2 = this.dataGridViewPerson.Rows[index].Cells[2].Value.ToString();
-				string text3 = this.dataGridViewPerson.Rows[index].Cells[3].Value.ToString();
-				if (Form1.vcmlogin.updateUserInf(text, text3, text2))
+				string userName = this.dataGridViewPerson.Rows[index].Cells[1].Value.ToString();
+				string realName = this.dataGridViewPerson.Rows[index].Cells[2].Value.ToString();
+				string sfzh = this.dataGridViewPerson.Rows[index].Cells[3].Value.ToString();
+				if (Form1.vcmlogin.updateUserInf(userName, sfzh, realName))
 				{
-					MessageBox.Show("更新" + text + "成功", "系统提示");
+					MessageBox.Show("更新" + userName + "成功", "系统提示");
 				}
 				else
 				{
-					MessageBox.Show("更新" + text + "失败", "系统提示");
+					MessageBox.Show("更新" + userName + "失败", "系统提示");
 				}
 				this.ref_users();
 				return;
@@ -493,19 +493,19 @@ namespace vehicleContour
 			if (e.ColumnIndex == this.dataGridViewPerson.Columns["btndelete"].Index)
 			{
 				int index2 = e.RowIndex;
-				string text4 = this.dataGridViewPerson.Rows[index2].Cells[1].Value.ToString();
-				if (text4 == "admin")
+				string userName = this.dataGridViewPerson.Rows[index2].Cells[1].Value.ToString();
+				if (userName == "admin")
 				{
 					MessageBox.Show("禁止删除管理员用户", "系统提示");
 					return;
 				}
-				if (Form1.vcmlogin.deleteUser(text4))
+				if (Form1.vcmlogin.deleteUser(userName))
 				{
-					MessageBox.Show("删除" + text4 + "成功", "系统提示");
+					MessageBox.Show("删除" + userName + "成功", "系统提示");
 				}
 				else
 				{
-					MessageBox.Show("删除" + text4 + "失败", "系统提示");
+					MessageBox.Show("删除" + userName + "失败", "系统提示");
 				}
 				this.ref_users();
 			}
@@ -513,29 +513,29 @@ namespace vehicleContour
 
 		private void button8_Click(object sender, EventArgs e)
 		{
-			string text = this.textBoxADD_ID.Text;
-			string text2 = this.textBoxADD_USERNAME.Text;
-			string text3 = this.textBoxADD_NAME.Text;
-			string text4 = this.textBoxADD_SFZH.Text;
-			string text5 = this.textBoxADD_PWD.Text;
-			string text6 = this.textBoxADD_PWD2.Text;
-			if (text5 != text6)
+			string id = this.textBoxADD_ID.Text;
+			string userName = this.textBoxADD_USERNAME.Text;
+			string realName = this.textBoxADD_NAME.Text;
+			string sfzh = this.textBoxADD_SFZH.Text;
+			string password = this.textBoxADD_PWD.Text;
+			string passwordAgain = this.textBoxADD_PWD2.Text;
+			if (password != passwordAgain)
 			{
 				MessageBox.Show("密码两次输入不一致");
 				return;
 			}
-			if (Form1.vcmlogin.checkUserIDIsAlive(text))
+			if (Form1.vcmlogin.checkUserIDIsAlive(id))
 			{
 				MessageBox.Show("用户ID已经存在,请重新输入");
 				return;
 			}
-			if (Form1.vcmlogin.insertUser(text, text2, text5, text3, text4))
+			if (Form1.vcmlogin.insertUser(id, userName, password, realName, sfzh))
 			{
-				MessageBox.Show("添加" + text2 + "成功", "系统提示");
+				MessageBox.Show("添加" + userName + "成功", "系统提示");
 			}
 			else
 			{
-				MessageBox.Show("添加" + text2 + "失败", "系统提示");
+				MessageBox.Show("添加" + userName + "失败", "系统提示");
 			}
 			this.ref_users();
 		}

@@ -789,14 +789,14 @@ namespace vehicleContour
             int leftRectifyData = 0, rightRectifyData = 0;
 
             FileStream fs = new FileStream(filename, FileMode.Open);
-            StreamReader sw = new StreamReader(fs);
+            StreamReader reader = new StreamReader(fs);
             try
             {
-            sw.BaseStream.Seek(0, SeekOrigin.Begin);
+            reader.BaseStream.Seek(0, SeekOrigin.Begin);
             int a1xis_center_2_weld = 1;//默认为1
             // An empty file gives null here, and the Contains call below then throws
             // NullReferenceException. A first line without "background" is treated as a data line.
-            String line = sw.ReadLine();
+            String line = reader.ReadLine();
 
             //实际车长、宽、起始位置、左右轮距中心距离等参数
             // background:left_height:0;height_dif:0;rotate_centre:19780;axis_centre_2_posiBeforeW:90;axis_centre_2_posiBeforeH:90;a1xis_center_2_weld:0;max_width_position:0;max_poss_position:0;Ready4Measure:1;XDistance:200;XPosition:18102;qXPosition:15556;HXDistance:100;HXPosition:15600;CLZL:1
@@ -853,7 +853,7 @@ namespace vehicleContour
                     clzl = int.Parse(line.Split(";".ToCharArray())[17].Split(":".ToCharArray())[1]);
                   
                 }
-                line = sw.ReadLine();
+                line = reader.ReadLine();
             }
 
             //为4时不进行数据录入和车辆图像的浏览
@@ -936,7 +936,7 @@ namespace vehicleContour
                         }
                      }
 
-                line = sw.ReadLine();
+                line = reader.ReadLine();
             }
             // The foreach converts each stored float to int, truncating it. The result is the
             // largest value in the left buffer, or 0 when the buffer is empty or holds no positive
@@ -963,15 +963,15 @@ namespace vehicleContour
                 databufferRight[i + 2] = (float)(databufferRight[i + 2] - vehicleLength / 2);
             }
 
-            sw.Close();
-            sw.Dispose();
+            reader.Close();
+            reader.Dispose();
             fs.Close();
             fs.Dispose();
             return true;
             }
             finally
             {
-                sw.Close();
+                reader.Close();
                 fs.Close();
             }
         }

@@ -808,20 +808,20 @@ namespace vehicleContour
         #region "读取车轮廓数据文件"
         /// <summary>
         /// Loads one contour file into the point buffers and flag lists. It returns false only for
-        /// ss 4; other malformed input throws.
+        /// sensorXH 4; other malformed input throws.
         /// </summary>
         public Boolean readData(string filename)
         {
             int qigh = 0, ggstart = 180, xxwfront = 180;
-            FileStream op = new FileStream(filename, FileMode.Open);
-            StreamReader s = new StreamReader(op);
-            s.BaseStream.Seek(0, SeekOrigin.Begin);
-            int ss = 1;
+            FileStream fileStream = new FileStream(filename, FileMode.Open);
+            StreamReader reader = new StreamReader(fileStream);
+            reader.BaseStream.Seek(0, SeekOrigin.Begin);
+            int sensorXH = 1;
             // An empty file returns null here and Contains throws.
-            string line = s.ReadLine();
+            string line = reader.ReadLine();
 
             // The header is optional: "background;key:value;..." read by position. 1 is width, 2
-            // leftheight, 3 rightheight, 4 start length, 5 leftbeforeright, 6 ss (1 when absent or
+            // leftheight, 3 rightheight, 4 start length, 5 leftbeforeright, 6 sensorXH (1 when absent or
             // unparsable), 7 qigh (0 likewise). Without a header the first line is read as data.
             if (line.Contains("background"))
             {
@@ -835,11 +835,11 @@ namespace vehicleContour
 
                 try
                 {
-                    ss = Int32.Parse(line.Split(';')[6].Split(':')[1]);
+                    sensorXH = Int32.Parse(line.Split(';')[6].Split(':')[1]);
                 }
                 catch
                 {
-                    ss = 1;
+                    sensorXH = 1;
                 }
                 try
                 {
@@ -870,14 +870,14 @@ namespace vehicleContour
                     hxstart = Int32.Parse(line.Split(';')[16].Split(':')[1]);
                     clzl = Int32.Parse(line.Split(';')[17].Split(':')[1]);
                 }
-                line = s.ReadLine();
+                line = reader.ReadLine();
             }
             // This returns before the buffers are cleared, so the previous file's points stay in
             // memory. displayVehicle3D then turns their drawing off.
-            if (ss == 4)
+            if (sensorXH == 4)
             {
-                s.Close();
-                op.Close();
+                reader.Close();
+                fileStream.Close();
                 return false;
             }
             int i;
@@ -949,7 +949,7 @@ namespace vehicleContour
                         dataRightExcedHeight.Add(leftexcedheight);
                     }
                 }
-                line = s.ReadLine();
+                line = reader.ReadLine();
             } while (line != null && line != "");
             //获取车辆轮廓长度
             int max = 0;
@@ -979,10 +979,10 @@ namespace vehicleContour
             }
             #endregion
 
-            s.Close();
-            s.Dispose();
-            op.Close();
-            op.Dispose();
+            reader.Close();
+            reader.Dispose();
+            fileStream.Close();
+            fileStream.Dispose();
             return true;
         }
         #endregion
