@@ -168,7 +168,7 @@ namespace vehicleContour
                             }
                             // Counts the low points lying between TrackPointsHeightXz and 100
                             // above edgeY2. This count is stored per row for the right side.
-                            if (rightX[j] > rightlaserinfo.edgeX1 && rightX[j] < rightlaserinfo.edgeX2 && rightY[j] > rightlaserinfo.edgeY2 - (int)(backdata.TrackPointsHeightXz) && rightY[j] < rightlaserinfo.edgeY2 - 100)
+                            if (rightX[j] > rightlaserinfo.edgeX1 && rightX[j] < rightlaserinfo.edgeX2 && rightY[j] > rightlaserinfo.edgeY2 - backdata.TrackPointsHeightXz && rightY[j] < rightlaserinfo.edgeY2 - 100)
                             {
                                 zdCount1++;
                             }
@@ -324,7 +324,7 @@ namespace vehicleContour
                                 vehicleDataLeftX.Add(leftX[j]);
                                 vehicleDataLeftY.Add(leftY[j]);
                             }
-                            if (leftX[j] > leftlaserinfo.edgeX1 && leftX[j] < leftlaserinfo.edgeX2 && leftY[j] > leftlaserinfo.edgeY2 - (int)(backdata.TrackPointsHeightXz) && leftY[j] < leftlaserinfo.edgeY2 - 100)
+                            if (leftX[j] > leftlaserinfo.edgeX1 && leftX[j] < leftlaserinfo.edgeX2 && leftY[j] > leftlaserinfo.edgeY2 - backdata.TrackPointsHeightXz && leftY[j] < leftlaserinfo.edgeY2 - 100)
                             {
                                 zdCount3++;
                             }

@@ -827,9 +827,8 @@ namespace vehicleContour
             // image back.
             bf.Serialize(ms, img);
             img.Dispose();
-            Byte[] b = ms.GetBuffer();
-            String end = Convert.ToBase64String(b);
-            return end;
+            return Convert.ToBase64String(ms.GetBuffer());
+
         }
 
     }

@@ -69,7 +69,7 @@ namespace vehicleContour
                             if ((i - shiftX - sensorX) % xx == 0)
                             {
                                 grp.FillEllipse(Brushes.Green, i, dotY + 2, 2, 2);
-                                int lineNumx = (int)((i - shiftX - sensorX) / xx);
+                                int lineNumx = (i - shiftX - sensorX) / xx;
                                 grp.DrawString(lineNumx + "", sfont, Brushes.Green, new Point(i + 2, dotY + 2));
                             }
 
@@ -86,7 +86,7 @@ namespace vehicleContour
                             if ((i - shiftY - sensorY) % yy == 0)
                             {
                                 grp.FillEllipse(Brushes.Green, dotX + 2, i, 2, 2);
-                                int lineNumy = (int)((i - shiftY - sensorY) / yy);
+                                int lineNumy = (i - shiftY - sensorY) / yy;
                                 grp.DrawString(lineNumy + "", sfont, Brushes.Green, new Point(dotX + 2, i + 2));
                             }
 
@@ -232,7 +232,7 @@ namespace vehicleContour
                                 if ((i - shiftX - sensorX) % xx == 0)
                                 {
                                     grp.FillEllipse(Brushes.Green, i, dotY + 2, 2, 2);
-                                    int lineNumx = (int)((i - shiftX - sensorX) / xx);
+                                    int lineNumx = (i - shiftX - sensorX) / xx;
                                     grp.DrawString(lineNumx + "", sfont, Brushes.Green, new Point(i + 2, dotY + 2));
                                 }
 
@@ -250,7 +250,7 @@ namespace vehicleContour
                                 if ((i - shiftY - sensorY) % yy == 0)
                                 {
                                     grp.FillEllipse(Brushes.Green, dotX + 2, i, 2, 2);
-                                    int lineNumy = (int)((i - shiftY - sensorY) / yy);
+                                    int lineNumy = (i - shiftY - sensorY) / yy;
                                     grp.DrawString(lineNumy + "", sfont, Brushes.Green, new Point(dotX + 2, i + 2));
                                 }
 

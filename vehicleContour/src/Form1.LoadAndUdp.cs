@@ -508,8 +508,7 @@ namespace vehicleContour
             xmlreader.XmlResolver = null;
             ds.ReadXml(xmlreader);
             DataTable dt = ds.Tables[1];
-            string retrunvalue = dt.Rows[0]["Name"].ToString();
-            return retrunvalue;
+            return dt.Rows[0]["Name"].ToString();
         }
         private void ReceiveHandle()
         {
@@ -646,14 +645,13 @@ namespace vehicleContour
             string xmlString = sr.ReadToEnd();
             sr.Close();
             stream.Close();
-            string str = xmlString;
-            INIIO.saveLogInf(str);
-            return str;
+            INIIO.saveLogInf(xmlString);
+            return xmlString;
+
         }
         private void sendMessageToClient(IPEndPoint deviceid, string msgSend)
         {
-            string myFormatString = msgSend;
-            Byte[] sendBytes = System.Text.Encoding.UTF8.GetBytes(myFormatString);
+            Byte[] sendBytes = System.Text.Encoding.UTF8.GetBytes(msgSend);
             this.mySocket.SendTo(sendBytes, sendBytes.Length, System.Net.Sockets.SocketFlags.None, deviceid);
         }
         /// <summary>

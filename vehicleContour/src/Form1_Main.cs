@@ -43,10 +43,9 @@ namespace vehicleContour
         /// </summary>
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
-            int iMSG = m.Msg;
             // Only WM_COPYDATA carries a command. Any other message falls through to the base
             // handler.
-            if (iMSG != WM_COPYDATA)
+            if (m.Msg != WM_COPYDATA)
             {
               
             }
@@ -54,10 +53,10 @@ namespace vehicleContour
             {
                 //用来接受其他进程发送过来的数据
                 COPYDATASTRUCT cds = new COPYDATASTRUCT();
-                Type type = cds.GetType();
                 // Copies the COPYDATASTRUCT from lParam. lpData holds the whole command as one
                 // string.
-                cds = (COPYDATASTRUCT)m.GetLParam(type);
+                cds = (COPYDATASTRUCT)m.GetLParam(cds.GetType());
+
                 string rMsg = cds.lpData;
                 // The message is a ';'-separated list. Field 0 is the command name and field 1 is
                 // an id that is echoed back as the first two fields of every reply, in the form

@@ -162,7 +162,7 @@ namespace vehicleContour
                             int x = width / 2 - (lenLXSJ - 1 - i) * jianjuX;
                             databufferLeft.Add(x);
                             databufferLeft.Add(0);
-                            databufferLeft.Add((float)lengthInt);
+                            databufferLeft.Add(lengthInt);
                             // L and R end as the largest set x in the row, since later flags have
                             // larger x.
                             L = x;
@@ -173,13 +173,13 @@ namespace vehicleContour
                             int x = width / 2 - (lenLXSJ - 1 - i) * jianjuX;
                             databufferRight.Add(x);
                             databufferRight.Add(0);
-                            databufferRight.Add((float)lengthInt);
+                            databufferRight.Add(lengthInt);
                             R = x;
                         }
                     }
                     if (isFoundX)
                     {
-                        lengthList.Add((float)lengthInt);
+                        lengthList.Add(lengthInt);
                         // Fills the row from 0 up to the outermost hit in steps of 20, so a row
                         // shows as a solid band. A row whose hits are all at 0 or below gets no
                         // fill.
@@ -189,7 +189,7 @@ namespace vehicleContour
                             {
                                 databufferLeft.Add(i);
                                 databufferLeft.Add(0);
-                                databufferLeft.Add((float)lengthInt);
+                                databufferLeft.Add(lengthInt);
                             }
                         }
                         if (R > 0)
@@ -198,7 +198,7 @@ namespace vehicleContour
                             {
                                 databufferRight.Add(i);
                                 databufferRight.Add(0);
-                                databufferRight.Add((float)lengthInt);
+                                databufferRight.Add(lengthInt);
                             }
                         }
                     }
@@ -214,7 +214,7 @@ namespace vehicleContour
                             int y = leftheight + (i) * jianjuY;
                             databufferLeftHeight.Add(0);
                             databufferLeftHeight.Add(y);
-                            databufferLeftHeight.Add((float)lengthInt);
+                            databufferLeftHeight.Add(lengthInt);
                         }
                         if (boolRYSJ[i])
                         {
@@ -222,10 +222,10 @@ namespace vehicleContour
                             int y = rightheight + (i) * jianjuY;
                             databufferLeftHeight.Add(0);
                             databufferLeftHeight.Add(y);
-                            databufferLeftHeight.Add((float)lengthInt);
+                            databufferLeftHeight.Add(lengthInt);
                         }
                     }
-                    if (isFoundY) heightList.Add((float)lengthInt);
+                    if (isFoundY) heightList.Add(lengthInt);
                     sLine = sr.ReadLine();
                 } while (sLine != null && sLine != "");
                 // Max and Min throw InvalidOperationException on an empty list. A type 4 file

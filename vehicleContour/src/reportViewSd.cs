@@ -441,10 +441,10 @@ namespace vehicleContour
             {
                 readDataFileStream(filename);
                 // The buffers only ever grow by whole triples, so dividing by 3 loses nothing.
-                vertexarraycountLeft = (int)(databufferLeft.Count() / 3);
-                vertexarraycountRight = (int)(databufferRight.Count() / 3);
-                vertexarraycountLeftTop = (int)(databufferLeftTop.Count() / 3);
-                vertexarraycountRightTop = (int)(databufferRightTop.Count() / 3);
+                vertexarraycountLeft = databufferLeft.Count() / 3;
+                vertexarraycountRight = databufferRight.Count() / 3;
+                vertexarraycountLeftTop = databufferLeftTop.Count() / 3;
+                vertexarraycountRightTop = databufferRightTop.Count() / 3;
                 arrayleft = new float[vertexarraycountLeft, 3];
                 arrayright = new float[vertexarraycountRight, 3];
                 arrayleftTop = new float[vertexarraycountLeftTop, 3];

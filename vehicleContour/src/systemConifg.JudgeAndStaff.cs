@@ -388,8 +388,8 @@ namespace vehicleContour
 
 		private void systemConifg_KeyDown(object sender, KeyEventArgs e)
 		{
-			Keys keyCode = e.KeyCode;
-			if (keyCode == Keys.F12)
+			if (e.KeyCode == Keys.F12)
+
 			{
 				this.panelXZ.Visible = !this.panelXZ.Visible;
 				this.panelClysc.Visible = !this.panelClysc.Visible;

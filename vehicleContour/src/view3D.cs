@@ -322,9 +322,8 @@ namespace vehicleContour
         // 根据名字初始化数据
         public bool displayVehicle3D(String nameoffile) 
         {     
-            String file_name;
-            file_name = nameoffile;
-            if (init_data(file_name))
+            if (init_data(nameoffile))
+
             {
                 enableRender = true;
                 //地面坐标位置

@@ -365,8 +365,8 @@ namespace vehicleContour
         /// </summary>
         public Boolean displayVehicle3D(string nameoffile)
         {            
-            string filename = nameoffile;
-            if (init_data(filename))
+            if (init_data(nameoffile))
+
             {
                 enableRender = true;
                 // Backs the camera off in proportion to length: 13000 / 0.7 = 18571.4, truncated
@@ -569,7 +569,7 @@ namespace vehicleContour
             Matrix view = device.Transform.View;
 
             cameraPosition.Z = (-(Int32)(vehicleLength / 0.7));
-            cameraPosition.Y = (int)5000;
+            cameraPosition.Y = 5000;
             cameraPosition.X = 0;
 
 
@@ -614,7 +614,7 @@ namespace vehicleContour
             Matrix view = device.Transform.View;
 
             cameraPosition.X = (-(Int32)(vehicleLength / 0.7));
-            cameraPosition.Y = (int)5000;
+            cameraPosition.Y = 5000;
             cameraPosition.Z = 0;
 
             Matrix newView = Matrix.LookAtLH(cameraPosition, cameraTarget, new Vector3(0, 1, 0));
@@ -629,7 +629,7 @@ namespace vehicleContour
             Matrix view = device.Transform.View;
 
             cameraPosition.Z = (-(Int32)(vehicleLength / 0.7));
-            cameraPosition.Y = (int)5000;
+            cameraPosition.Y = 5000;
             cameraPosition.X = 0;
 
             // Only this preset resets the target, undoing any panning.
