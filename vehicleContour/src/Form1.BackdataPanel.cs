@@ -424,31 +424,31 @@ namespace vehicleContour
             {
                 // Screen coordinates are used so that moving panel5 under the cursor does not
                 // change the measured offset.
-                BD_FM = Control.MousePosition;//获取当前鼠标的绝对位置
-                BD_FL = panel5.Location;//面板的位置
-                BD_flag1 = true;
-                BD_flag2 = true;
+                panelDragStartMouse = Control.MousePosition;//获取当前鼠标的绝对位置
+                panelDragStartLocation = panel5.Location;//面板的位置
+                isPanelMouseDown = true;
+                isPanelInDragArea = true;
             }
         }
 
         private void panel15_MouseMove(object sender, MouseEventArgs e)
         {
-            if (BD_flag1 && BD_flag2)
+            if (isPanelMouseDown && isPanelInDragArea)
             {
-                System.Drawing.Point BD_FM2;
-                BD_FM2 = Control.MousePosition;
-                int x = BD_FM.X - BD_FM2.X;
-                int y = BD_FM.Y - BD_FM2.Y;
+                System.Drawing.Point nowPoint;
+                nowPoint = Control.MousePosition;
+                int x = panelDragStartMouse.X - nowPoint.X;
+                int y = panelDragStartMouse.Y - nowPoint.Y;
                 // Dragging panel15 moves panel5 by the total mouse offset since the button was
                 // pressed.
-                panel5.Location = new Point(BD_FL.X - x, BD_FL.Y - y);
+                panel5.Location = new Point(panelDragStartLocation.X - x, panelDragStartLocation.Y - y);
             }
         }
 
         private void panel15_MouseUp(object sender, MouseEventArgs e)
         {
-            BD_flag1 = false;
-            BD_flag2 = false;
+            isPanelMouseDown = false;
+            isPanelInDragArea = false;
         }
 
 

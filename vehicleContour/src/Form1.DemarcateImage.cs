@@ -23,11 +23,12 @@ namespace vehicleContour
         {
             grp.Clear(pictureBoxDem.BackColor);
 
-            // A scan value of 1000 maps to xx pixels, the one-centimetre tick spacing; with a=600
-            // and K=1, xx is 60. If a*K is below 10, xx is 0 and the modulo in the scale loops
-            // throws, ending the redraw.
-            Int32 xx = (int)(a * K / 10);//1cm对应的像素点长度
-            Int32 yy = (int)(b * K / 10);
+            // A scan value of 1000 maps to xx pixels, the one-centimetre tick spacing; with
+            // canvasWidth=600 and K=1, xx is 60. If canvasWidth*K is below 10, xx is 0 and the modulo
+            // in the scale loops throws, ending the redraw.
+
+            Int32 xx = (int)(canvasWidth * K / 10);//1cm对应的像素点长度
+            Int32 yy = (int)(canvasHeight * K / 10);
 
             int count = databyte.Count();
             try
@@ -43,25 +44,25 @@ namespace vehicleContour
                 }
                 // Index 264 needs at least 265 points. With fewer, this throws and the outer catch
                 // ends the redraw after the clear, so no points are drawn.
-                int drowpointX = (int)(sensorX + dataintX[264] * a * K / 10000 + shiftX);
-                int drowpointY = (int)(sensorY + dataintY[264] * b * K / 10000 + shiftY);
+                int drowpointX = (int)(sensorX + dataintX[264] * canvasWidth * K / 10000 + shiftX);
+                int drowpointY = (int)(sensorY + dataintY[264] * canvasHeight * K / 10000 + shiftY);
 
                 // Edge values go through the same mapping as scan points, so the reference
                 // rectangle lines up with them.
-                int edgeX11 = (int)(sensorX + edgeX1 * a * K / 10000 + shiftX);
-                int edgeX22 = (int)(sensorX + edgeX2 * a * K / 10000 + shiftX);
-                int edgeY11 = (int)(sensorY + edgeY1 * b * K / 10000 + shiftY);
-                int edgeY22 = (int)(sensorY + edgeY2 * b * K / 10000 + shiftY);
+                int edgeX11 = (int)(sensorX + edgeX1 * canvasWidth * K / 10000 + shiftX);
+                int edgeX22 = (int)(sensorX + edgeX2 * canvasWidth * K / 10000 + shiftX);
+                int edgeY11 = (int)(sensorY + edgeY1 * canvasHeight * K / 10000 + shiftY);
+                int edgeY22 = (int)(sensorY + edgeY2 * canvasHeight * K / 10000 + shiftY);
 
                 // Only the scale and rectangle depend on this flag; scan points are drawn either
                 // way.
                 if (isDisplayDemarcateLine)
                 {
                     //布1cm横线
-                    for (int i = 10; i <= a - 10; i++)
+                    for (int i = 10; i <= canvasWidth - 10; i++)
                     {
                         int dotY = sensorY + shiftY;
-                        if (dotY > 0 && dotY < b && i > 0 && i < a)
+                        if (dotY > 0 && dotY < canvasHeight && i > 0 && i < canvasWidth)
                         {
                             // Ticks fall every xx pixels measured from the origin sensorX+shiftX.
                             // The C# remainder keeps the sign of the dividend, so multiples left
@@ -78,10 +79,10 @@ namespace vehicleContour
                     }
 
                     //布1cm列线
-                    for (int i = 10; i <= b - 10; i++)
+                    for (int i = 10; i <= canvasHeight - 10; i++)
                     {
                         int dotX = sensorX + shiftX;
-                        if (dotX > 0 && dotX < a && i > 0 && i < b)
+                        if (dotX > 0 && dotX < canvasWidth && i > 0 && i < canvasHeight)
                         {
                             if ((i - shiftY - sensorY) % yy == 0)
                             {
@@ -99,7 +100,7 @@ namespace vehicleContour
                     for (int i = edgeX11; i <= edgeX22; i++)
                     {
                         int dotY = edgeY11;
-                        if (dotY > 0 && dotY < b && i > 0 && i < a)
+                        if (dotY > 0 && dotY < canvasHeight && i > 0 && i < canvasWidth)
                         {
                             // i is an absolute pixel position, so the dash phase is fixed to the
                             // bitmap, not to the rectangle's corner.
@@ -114,7 +115,7 @@ namespace vehicleContour
                     for (int i = edgeX11; i <= edgeX22; i++)
                     {
                         int dotY = edgeY22;
-                        if (dotY > 0 && dotY < b && i > 0 && i < a)
+                        if (dotY > 0 && dotY < canvasHeight && i > 0 && i < canvasWidth)
                         {
                             if (i % 6 < 4)//4-1-4-1-4-1虚线
                             {
@@ -127,7 +128,7 @@ namespace vehicleContour
                     for (int i = edgeY11; i <= edgeY22; i++)
                     {
                         int dotX = edgeX11;
-                        if (dotX > 0 && dotX < a && i > 0 && i < b)
+                        if (dotX > 0 && dotX < canvasWidth && i > 0 && i < canvasHeight)
                         {
                             if (i % 6 < 4)//4-1-4-1-4-1虚线
                             {
@@ -140,7 +141,7 @@ namespace vehicleContour
                     for (int i = edgeY11; i <= edgeY22; i++)
                     {
                         int dotX = edgeX22;
-                        if (dotX > 0 && dotX < a && i > 0 && i < b)
+                        if (dotX > 0 && dotX < canvasWidth && i > 0 && i < canvasHeight)
                         {
                             if (i % 6 < 4)//4-1-4-1-4-1虚线
                             {
@@ -159,9 +160,9 @@ namespace vehicleContour
                 {
                     try
                     {
-                        pointX = (int)(sensorX + dataintX[i] * a * K / 10000 + shiftX);
-                        pointY = (int)(sensorY + dataintY[i] * b * K / 10000 + shiftY);
-                        if (pointX > 0 && pointX < a && pointY > 0 && pointY < b)
+                        pointX = (int)(sensorX + dataintX[i] * canvasWidth * K / 10000 + shiftX);
+                        pointY = (int)(sensorY + dataintY[i] * canvasHeight * K / 10000 + shiftY);
+                        if (pointX > 0 && pointX < canvasWidth && pointY > 0 && pointY < canvasHeight)
                         {
                             grp.FillEllipse(Brushes.Red, pointX, pointY, 2, 2);
                         }
@@ -218,16 +219,16 @@ namespace vehicleContour
             {
                 grp.Clear(pictureBoxDem.BackColor);
 
-                Int32 xx = (int)(a * K / 10);//1cm对应的像素点长度
-                Int32 yy = (int)(b * K / 10);
+                Int32 xx = (int)(canvasWidth * K / 10);//1cm对应的像素点长度
+                Int32 yy = (int)(canvasHeight * K / 10);
                 try
                 {
                     if (isDisplayDemarcateLine)
                     {
-                        for (int i = 10; i <= a - 10; i++)
+                        for (int i = 10; i <= canvasWidth - 10; i++)
                         {
                             int dotY = sensorY + shiftY;
-                            if (dotY > 0 && dotY < b && i > 0 && i < a)
+                            if (dotY > 0 && dotY < canvasHeight && i > 0 && i < canvasWidth)
                             {
                                 if ((i - shiftX - sensorX) % xx == 0)
                                 {
@@ -241,10 +242,10 @@ namespace vehicleContour
                             }
                         }
 
-                        for (int i = 10; i <= b - 10; i++)
+                        for (int i = 10; i <= canvasHeight - 10; i++)
                         {
                             int dotX = sensorX + shiftX;
-                            if (dotX > 0 && dotX < a && i > 0 && i < b)
+                            if (dotX > 0 && dotX < canvasWidth && i > 0 && i < canvasHeight)
                             {
 
                                 if ((i - shiftY - sensorY) % yy == 0)
@@ -260,24 +261,24 @@ namespace vehicleContour
                         }
 
                         //左激光器平面边缘部分
-                        for (int i = 10; i <= a - 10; i++)
+                        for (int i = 10; i <= canvasWidth - 10; i++)
                         {
                             // Offset by the left scanner's edgeY1 minus edgeY2, on the same scale
                             // as the points.
-                            int dotY = (int)(sensorY + shiftY + (leftlaserinfo.edgeY1 - leftlaserinfo.edgeY2) * b * K / 10000);
-                            if (dotY > 0 && dotY < b && i > 0 && i < a)
+                            int dotY = (int)(sensorY + shiftY + (leftlaserinfo.edgeY1 - leftlaserinfo.edgeY2) * canvasHeight * K / 10000);
+                            if (dotY > 0 && dotY < canvasHeight && i > 0 && i < canvasWidth)
                             {
                                 grp.FillEllipse(Brushes.Green, i, dotY, 2, 2);
                             }
                         }
 
                         //右激光器边缘部分
-                        for (int i = 10; i <= b - 10; i++)
+                        for (int i = 10; i <= canvasHeight - 10; i++)
                         {
                             // A mapped X of WIDTH is where a right-scanner point with X 0 lands
                             // after mirroring.
-                            int dotX = (int)(sensorX + shiftX + backdata.WIDTH * a * K / 10000);
-                            if (dotX > 0 && dotX < a && i > 0 && i < b)
+                            int dotX = (int)(sensorX + shiftX + backdata.WIDTH * canvasWidth * K / 10000);
+                            if (dotX > 0 && dotX < canvasWidth && i > 0 && i < canvasHeight)
                             {
                                 grp.FillEllipse(Brushes.Green, dotX, i, 2, 2);
                             }
@@ -295,16 +296,16 @@ namespace vehicleContour
                         // the right point at that index.
                         try
                         {
-                            pointX = (int)(sensorX + dataintXleft[i] * a * K / 10000 + shiftX);
-                            pointY = (int)(sensorY + dataintYleft[i] * b * K / 10000 + shiftY);
-                            if (pointX > 0 && pointX < a && pointY > 0 && pointY < b)
+                            pointX = (int)(sensorX + dataintXleft[i] * canvasWidth * K / 10000 + shiftX);
+                            pointY = (int)(sensorY + dataintYleft[i] * canvasHeight * K / 10000 + shiftY);
+                            if (pointX > 0 && pointX < canvasWidth && pointY > 0 && pointY < canvasHeight)
                             {
                                 grp.FillEllipse(Brushes.Red, pointX, pointY, 2, 2);
                             }
 
-                            pointX = (int)(sensorX + dataintXright[i] * a * K / 10000 + shiftX);
-                            pointY = (int)(sensorY + dataintYright[i] * b * K / 10000 + shiftY);
-                            if (pointX > 0 && pointX < a && pointY > 0 && pointY < b)
+                            pointX = (int)(sensorX + dataintXright[i] * canvasWidth * K / 10000 + shiftX);
+                            pointY = (int)(sensorY + dataintYright[i] * canvasHeight * K / 10000 + shiftY);
+                            if (pointX > 0 && pointX < canvasWidth && pointY > 0 && pointY < canvasHeight)
                             {
                                 grp.FillEllipse(Brushes.Blue, pointX, pointY, 2, 2);
                             }

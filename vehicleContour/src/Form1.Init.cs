@@ -154,11 +154,11 @@ namespace vehicleContour
         /// </summary>
         private void init_imageBoxData()
         {
-            a = pictureBoxDem.Width;
-            b = pictureBoxDem.Height;
+            canvasWidth = pictureBoxDem.Width;
+            canvasHeight = pictureBoxDem.Height;
 
             //设定传感器原点的坐标值
-            sensorX = a / 2;
+            sensorX = canvasWidth / 2;
             sensorY = 30;
 
             K = 1;                                                         //比例系数初始化
@@ -315,11 +315,11 @@ namespace vehicleContour
         public System.Drawing.Point panelNetLocation = new System.Drawing.Point(14, 31);
         public System.Drawing.Point panelZhLocation = new System.Drawing.Point(14, 31);
 
-        private bool flag1 = false;
-        private bool flag2 = false;
+        private bool isMouseDown = false;
+        private bool isInDragArea = false;
 
-        private bool BD_flag1 = false;
-        private bool BD_flag2 = false;
+        private bool isPanelMouseDown = false;
+        private bool isPanelInDragArea = false;
 
         int leftwidthbylzr = 0;
         int rightwidthbylzr = 0;

@@ -94,30 +94,30 @@ namespace vehicleContour
         {
             if (e.Button == MouseButtons.Left)
             {
-                FM = Control.MousePosition;
-                FL = this.Location;
-                flag1 = true;
-                if (FM.X - FL.X <= 300 && FM.Y - FL.Y <= 30)
+                dragStartMouse = Control.MousePosition;
+                dragStartLocation = this.Location;
+                isMouseDown = true;
+                if (dragStartMouse.X - dragStartLocation.X <= 300 && dragStartMouse.Y - dragStartLocation.Y <= 30)
                 {
-                    flag2 = true;
+                    isInDragArea = true;
                 }
             }
         }
 
         private void Form1_MouseUp(object sender, MouseEventArgs e)
         {
-            flag1 = false;
-            flag2 = false;
+            isMouseDown = false;
+            isInDragArea = false;
         }
 
         private void Form1_MouseMove(object sender, MouseEventArgs e)
         {
-            if (this.flag1 && this.flag2)
+            if (this.isMouseDown && this.isInDragArea)
             {
                 Point nowPoint = Control.MousePosition;
-                int w = this.FM.X - nowPoint.X;
-                int h = this.FM.Y - nowPoint.Y;
-                this.Location = new Point(this.FL.X - w, this.FL.Y - h);
+                int w = this.dragStartMouse.X - nowPoint.X;
+                int h = this.dragStartMouse.Y - nowPoint.Y;
+                this.Location = new Point(this.dragStartLocation.X - w, this.dragStartLocation.Y - h);
             }
         }
 
@@ -125,31 +125,31 @@ namespace vehicleContour
         {
             if (e.Button == MouseButtons.Left)               
             {
-                FM = Control.MousePosition;
-                FL = this.Location;
-                flag1 = true;
-                if (FM.X - FL.X <= 100 && FM.Y - FL.Y <= 100 && FM.X - FL.X >= 0 && FM.Y - FL.Y >= 0)
+                dragStartMouse = Control.MousePosition;
+                dragStartLocation = this.Location;
+                isMouseDown = true;
+                if (dragStartMouse.X - dragStartLocation.X <= 100 && dragStartMouse.Y - dragStartLocation.Y <= 100 && dragStartMouse.X - dragStartLocation.X >= 0 && dragStartMouse.Y - dragStartLocation.Y >= 0)
                 {
-                    flag2 = true;
+                    isInDragArea = true;
                 }
             }
         }
 
         private void panel2_MouseMove(object sender, MouseEventArgs e)
         {
-            if (this.flag1 && this.flag2)
+            if (this.isMouseDown && this.isInDragArea)
             {
                 Point nowPoint = Control.MousePosition;
-                int w = this.FM.X - nowPoint.X;
-                int h = this.FM.Y - nowPoint.Y;
-                this.Location = new Point(this.FL.X - w, this.FL.Y - h);
+                int w = this.dragStartMouse.X - nowPoint.X;
+                int h = this.dragStartMouse.Y - nowPoint.Y;
+                this.Location = new Point(this.dragStartLocation.X - w, this.dragStartLocation.Y - h);
             }
         }
 
         private void panel2_MouseUp(object sender, MouseEventArgs e)
         {
-            flag1 = false;
-            flag2 = false;
+            isMouseDown = false;
+            isInDragArea = false;
         }
 
         private void button18_Click(object sender, EventArgs e)

@@ -39,10 +39,10 @@ namespace vehicleContour
 
         //激光器数据获取，每次发送的数据量
         public const int datapointsRODCount = 2000;
-        Point FM;
-        Point FL;
-        Point BD_FM;
-        Point BD_FL;
+        Point dragStartMouse;
+        Point dragStartLocation;
+        Point panelDragStartMouse;
+        Point panelDragStartLocation;
 
         //rod4plus.rod 的常数
         public const int rodplus = 0;       //=遥测
@@ -215,8 +215,8 @@ namespace vehicleContour
         String str;
         String strBack;
 
-        int a;
-        int b;
+        int canvasWidth;
+        int canvasHeight;
 
         int sensorX;
         int sensorY;
