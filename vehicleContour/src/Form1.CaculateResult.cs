@@ -2578,21 +2578,21 @@ namespace vehicleContour
 
                 // The fields are passed to addLength with widths 5, 4, 4 and 5. Without ZBZL, the
                 // mass field is five spaces.
-                string dd = vehicleprofile.length.ToString();
-                string de = vehicleprofile.width.ToString();
-                string df = vehicleprofile.height.ToString();
+                string lengthText = vehicleprofile.length.ToString();
+                string widthText = vehicleprofile.width.ToString();
+                string heightText = vehicleprofile.height.ToString();
 
-                string dg = vehicleprofile.zbzl.ToString();
-
-
+                string massText = vehicleprofile.zbzl.ToString();
 
 
 
-                dd = addLength(dd, 5);
-                de = addLength(de, 4);
-                df = addLength(df, 4);
-                if (carTested.ZBZL) dg = addLength(dg, 5);
-                else dg = "     ";
+
+
+                lengthText = addLength(lengthText, 5);
+                widthText = addLength(widthText, 4);
+                heightText = addLength(heightText, 4);
+                if (carTested.ZBZL) massText = addLength(massText, 5);
+                else massText = "     ";
 
                 // With IsShowAfterUpload false, results go to the signboard here, before saving.
                 // Every Sleep blocks the thread running this method.
@@ -2620,9 +2620,9 @@ namespace vehicleContour
                                     ledcontrol.led_display("测量完毕，请过车", 0, 0, 32, 32, 0, 0, 0, 0, 1, 4, 10);
                                 }
                                 Thread.Sleep(200);
-                                if (carTested.LWH && !carTested.ZBZL) ledcontrol.led_display("长度:" + dd + "mm宽度:" + de + "mm 高度:" + df + "mm", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
-                                else if (carTested.LWH && carTested.ZBZL) ledcontrol.led_display("长度:" + dd + "mm宽度:" + de + "mm 高度:" + df + "mm 整备:" + dg + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
-                                else if (carTested.ZBZL ) ledcontrol.led_display("质量:" + dg + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
+                                if (carTested.LWH && !carTested.ZBZL) ledcontrol.led_display("长度:" + lengthText + "mm宽度:" + widthText + "mm 高度:" + heightText + "mm", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
+                                else if (carTested.LWH && carTested.ZBZL) ledcontrol.led_display("长度:" + lengthText + "mm宽度:" + widthText + "mm 高度:" + heightText + "mm 整备:" + massText + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
+                                else if (carTested.ZBZL ) ledcontrol.led_display("质量:" + massText + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
 
                                 else
                                 {
@@ -2644,8 +2644,8 @@ namespace vehicleContour
                             if (backdata.IsDisplayResult == 1)
                             {
                                 Thread.Sleep(200);
-                                if (carTested.LWH) ledcontrol.led_displayOfWk(dd + "x" + de + "x" + df, 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
-                                else ledcontrol.led_displayOfWk("质量:" + dg + "kg", 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
+                                if (carTested.LWH) ledcontrol.led_displayOfWk(lengthText + "x" + widthText + "x" + heightText, 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
+                                else ledcontrol.led_displayOfWk("质量:" + massText + "kg", 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
                                 // Board types other than Ledxh 1 keep the dimensions up for 5
                                 // seconds before returning to the title, which blocks this thread
                                 // for that time.
@@ -2667,8 +2667,8 @@ namespace vehicleContour
                             Thread.Sleep(200);
                             ledOfTongji.writeLed("测量完毕，请过车", 2);
                             Thread.Sleep(200);
-                            if (carTested.LWH) ledOfTongji.writeLed("长度:" + dd + "mm宽度:" + de + "mm 高度:" + df + "mm", 5);
-                            else ledOfTongji.writeLed("质量:" + dg + "kg", 5);
+                            if (carTested.LWH) ledOfTongji.writeLed("长度:" + lengthText + "mm宽度:" + widthText + "mm 高度:" + heightText + "mm", 5);
+                            else ledOfTongji.writeLed("质量:" + massText + "kg", 5);
                         }
                         else
                         {
@@ -2682,8 +2682,8 @@ namespace vehicleContour
                         if (backdata.IsDisplayResult == 1)
                         {
                             Thread.Sleep(200);
-                            if (carTested.ZBZL) ledoffst.writeLed("L:" + dd, "W:" + de + "H:" + df);
-                            else ledoffst.writeLed("L:" + dd, "W:" + de + "H:" + df);
+                            if (carTested.ZBZL) ledoffst.writeLed("L:" + lengthText, "W:" + widthText + "H:" + heightText);
+                            else ledoffst.writeLed("L:" + lengthText, "W:" + widthText + "H:" + heightText);
                             Thread.Sleep(200);
                         }
                         else
@@ -2697,8 +2697,8 @@ namespace vehicleContour
                         if (backdata.IsDisplayResult == 1)
                         {
                             Thread.Sleep(200);
-                            if (carTested.ZBZL) ledyw.writeLed("L:" + dd + "W:" + de + "H:" + df, 2);
-                            else ledyw.writeLed("L:" + dd + "W:" + de + "H:" + df, 2);
+                            if (carTested.ZBZL) ledyw.writeLed("L:" + lengthText + "W:" + widthText + "H:" + heightText, 2);
+                            else ledyw.writeLed("L:" + lengthText + "W:" + widthText + "H:" + heightText, 2);
                             Thread.Sleep(200);
                         }
                         else

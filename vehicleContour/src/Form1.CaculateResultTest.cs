@@ -2548,16 +2548,16 @@ namespace vehicleContour
                 #endregion
 
                 #region 整车信息显示
-                string dd = vehicleprofile.length.ToString();
-                string de = vehicleprofile.width.ToString();
-                string df = vehicleprofile.height.ToString();
-                string dg = vehicleprofile.zbzl.ToString();
+                string lengthText = vehicleprofile.length.ToString();
+                string widthText = vehicleprofile.width.ToString();
+                string heightText = vehicleprofile.height.ToString();
+                string massText = vehicleprofile.zbzl.ToString();
                 // Pads the values to widths 5, 4, 4 and 5 for the LED text. With no weighing, five
                 // spaces keep the weight field the same width.
-                dd = addLength(dd, 5);
-                de = addLength(de, 4);
-                df = addLength(df, 4);
-                if (carTested.ZBZL) dg = addLength(dg, 5); else dg = "     ";
+                lengthText = addLength(lengthText, 5);
+                widthText = addLength(widthText, 4);
+                heightText = addLength(heightText, 4);
+                if (carTested.ZBZL) massText = addLength(massText, 5); else massText = "     ";
                 // When results are shown only after upload, nothing is written to the LED here.
                 if (!ledconfigdata.IsShowAfterUpload)
                 {
@@ -2585,12 +2585,12 @@ namespace vehicleContour
                                 }
                                 Thread.Sleep(200);
                                 if (carTested.LWH && !carTested.ZBZL)
-                                    ledcontrol.led_display("长度:" + dd + "mm宽度:" + de + "mm 高度:" + df + "mm", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
+                                    ledcontrol.led_display("长度:" + lengthText + "mm宽度:" + widthText + "mm 高度:" + heightText + "mm", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
                                 else if (carTested.LWH && carTested.ZBZL)
-                                    ledcontrol.led_display("长度:" + dd + "mm宽度:" + de + "mm 高度:" + df + "mm 整备:" + dg + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
+                                    ledcontrol.led_display("长度:" + lengthText + "mm宽度:" + widthText + "mm 高度:" + heightText + "mm 整备:" + massText + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
                                 else if (carTested.ZBZL)
                                 {
-                                    ledcontrol.led_display("质量:" + dg + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
+                                    ledcontrol.led_display("质量:" + massText + "kg", 0, 32, 32, 32, 0, 0, 0, 0, 3, 0, 4);
                                 }
                                 else
                                 {
@@ -2613,10 +2613,10 @@ namespace vehicleContour
                             {
                                 Thread.Sleep(200);
                                 if (carTested.LWH)
-                                    ledcontrol.led_displayOfWk(dd + "x" + de + "x" + df, 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
+                                    ledcontrol.led_displayOfWk(lengthText + "x" + widthText + "x" + heightText, 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
                                 else
                                 {
-                                    ledcontrol.led_displayOfWk("质量:" + dg + "kg", 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
+                                    ledcontrol.led_displayOfWk("质量:" + massText + "kg", 0, 0, 16, 16, 0, 0, 0, 0, 1, 0, 0);
                                 }
                                 // The calling thread sleeps 5 s so the result stays on the board
                                 // before the idle text returns.
@@ -2637,9 +2637,9 @@ namespace vehicleContour
                             ledOfTongji.writeLed("测量完毕，请过车", 2);
                             Thread.Sleep(200);
                             if (carTested.LWH)
-                                ledOfTongji.writeLed("长度:" + dd + "mm宽度:" + de + "mm 高度:" + df + "mm", 5);
+                                ledOfTongji.writeLed("长度:" + lengthText + "mm宽度:" + widthText + "mm 高度:" + heightText + "mm", 5);
                             else
-                                ledOfTongji.writeLed("质量:" + dg + "kg", 5);
+                                ledOfTongji.writeLed("质量:" + massText + "kg", 5);
                         }
                         else
                         {
@@ -2656,9 +2656,9 @@ namespace vehicleContour
                             Thread.Sleep(200);
 
                             if (carTested.ZBZL)
-                                ledoffst.writeLed("L:" + dd, "W:" + de + "H:" + df);
+                                ledoffst.writeLed("L:" + lengthText, "W:" + widthText + "H:" + heightText);
                             else
-                                ledoffst.writeLed("L:" + dd, "W:" + de + "H:" + df);
+                                ledoffst.writeLed("L:" + lengthText, "W:" + widthText + "H:" + heightText);
                             Thread.Sleep(200);
                         }
                         else
@@ -2673,9 +2673,9 @@ namespace vehicleContour
                         {
                             Thread.Sleep(200);
                             if (carTested.ZBZL)
-                                ledyw.writeLed("L:" + dd + "W:" + de + "H:" + df, 2);
+                                ledyw.writeLed("L:" + lengthText + "W:" + widthText + "H:" + heightText, 2);
                             else
-                                ledyw.writeLed("L:" + dd + "W:" + de + "H:" + df, 2);
+                                ledyw.writeLed("L:" + lengthText + "W:" + widthText + "H:" + heightText, 2);
                             Thread.Sleep(200);
                         }
                         else

@@ -280,10 +280,10 @@ namespace vehicleContour
                  string zj3bz ;
                  string zj4bz;
 
-                 string zj1weight2;
-                 string zj2weight2;
-                 string zj3weight2;
-                 string zj4weight2;
+                 string zj1Measured;
+                 string zj2Measured;
+                 string zj3Measured;
+                 string zj4Measured;
 
                  string zj1WC;
                  string zj2WC ;
@@ -404,8 +404,8 @@ namespace vehicleContour
                      {
                          zj1bz = textBoxZJ1BZ.Text;
 
-                         zj1weight2 = textBoxManualZj1.Text;
-                         a_abserrorvalueZj1 = (Convert.ToInt32(zj1weight2)) - Convert.ToInt32(zj1bz);
+                         zj1Measured = textBoxManualZj1.Text;
+                         a_abserrorvalueZj1 = (Convert.ToInt32(zj1Measured)) - Convert.ToInt32(zj1bz);
                          a_relativeerrorvalueZj1 = Math.Round(a_abserrorvalueZj1 * 100 / (Convert.ToInt32(zj1bz) * 1.0), 1);
                          zj1WC = a_abserrorvalueZj1.ToString() + "(" + a_relativeerrorvalueZj1.ToString() + "%)";
 
@@ -414,7 +414,7 @@ namespace vehicleContour
                      else
                      {
                          zj1bz = "";
-                         zj1weight2 = "";
+                         zj1Measured = "";
                          zj1WC = "";
 
                          judge_zj1 = "";
@@ -424,8 +424,8 @@ namespace vehicleContour
                      {
                          zj2bz = textBoxZJ2BZ.Text;
 
-                         zj2weight2 = textBoxManualZj2.Text;
-                         a_abserrorvalueZj2 = (Convert.ToInt32(zj2weight2)) - Convert.ToInt32(zj2bz);
+                         zj2Measured = textBoxManualZj2.Text;
+                         a_abserrorvalueZj2 = (Convert.ToInt32(zj2Measured)) - Convert.ToInt32(zj2bz);
                          a_relativeerrorvalueZj2 = Math.Round(a_abserrorvalueZj2 * 100 / (Convert.ToInt32(zj2bz) * 1.0), 1);
                          zj2WC = a_abserrorvalueZj2.ToString() + "(" + a_relativeerrorvalueZj2.ToString() + "%)";
 
@@ -434,7 +434,7 @@ namespace vehicleContour
                      else
                      {
                          zj2bz = "";
-                         zj2weight2 = "";
+                         zj2Measured = "";
                          zj2WC = "";
 
                          judge_zj2 = "";
@@ -445,8 +445,8 @@ namespace vehicleContour
                      {
                          zj3bz = textBoxZJ3BZ.Text;
 
-                         zj3weight2 = textBoxManualZj3.Text;
-                         a_abserrorvalueZj3 = (Convert.ToInt32(zj3weight2)) - Convert.ToInt32(zj3bz);
+                         zj3Measured = textBoxManualZj3.Text;
+                         a_abserrorvalueZj3 = (Convert.ToInt32(zj3Measured)) - Convert.ToInt32(zj3bz);
                          a_relativeerrorvalueZj3 = Math.Round(a_abserrorvalueZj3 * 100 / (Convert.ToInt32(zj3bz) * 1.0), 1);
                          zj3WC = a_abserrorvalueZj3.ToString() + "(" + a_relativeerrorvalueZj3.ToString() + "%)";
 
@@ -455,7 +455,7 @@ namespace vehicleContour
                      else
                      {
                          zj3bz = "";
-                         zj3weight2 = "";
+                         zj3Measured = "";
                          zj3WC = "";
 
                          judge_zj3 = "";
@@ -465,8 +465,8 @@ namespace vehicleContour
                      {
                          zj4bz = textBoxZJ4BZ.Text;
 
-                         zj4weight2 = textBoxManualZj4.Text;
-                         a_abserrorvalueZj4 = (Convert.ToInt32(zj4weight2)) - Convert.ToInt32(zj4bz);
+                         zj4Measured = textBoxManualZj4.Text;
+                         a_abserrorvalueZj4 = (Convert.ToInt32(zj4Measured)) - Convert.ToInt32(zj4bz);
                          a_relativeerrorvalueZj4 = Math.Round(a_abserrorvalueZj4 * 100 / (Convert.ToInt32(zj4bz) * 1.0), 1);
                          zj4WC = a_abserrorvalueZj4.ToString() + "(" + a_relativeerrorvalueZj4.ToString() + "%)";
 
@@ -475,9 +475,9 @@ namespace vehicleContour
                      else
                      {
                          zj4bz = "";
-                         zj4weight2 = "";
+                         zj4Measured = "";
                          zj4WC = "";
-                         zj4weight2 = "";
+                         zj4Measured = "";
 
                          judge_zj4 = "";
                      }
@@ -498,7 +498,7 @@ namespace vehicleContour
                      // '/'-separated slots in each of the first three sections. Example with two
                      // axles: "3810/1350//;3800/1350//;10(0.3%)/0(0%)//;合格". After this rewrite
                      // the measured section always has exactly four parts.
-                     model.YL4 = zj1weight2 + "/" + zj2weight2 + "/" + zj3weight2 + "/" + zj4weight2 + ";" + zj1bz + "/" + zj2bz + "/" + zj3bz + "/" + zj4bz + ";" + zj1WC + "/" + zj2WC + "/" + zj3WC + "/" + zj4WC + ";" + judge_zj_all;
+                     model.YL4 = zj1Measured + "/" + zj2Measured + "/" + zj3Measured + "/" + zj4Measured + ";" + zj1bz + "/" + zj2bz + "/" + zj3bz + "/" + zj4bz + ";" + zj1WC + "/" + zj2WC + "/" + zj3WC + "/" + zj4WC + ";" + judge_zj_all;
                  }
 
                  model.ZCZBZL = textBoxManulZbzl.Text;
