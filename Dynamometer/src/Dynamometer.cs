@@ -998,7 +998,6 @@ namespace Dynamometer
             foreach (byte Temp in DataToCheck) iCheckSum += Temp;
             iCheckSum %= 256;  //低8位
             return Convert.ToByte(iCheckSum);
-
         }
 
         /// <summary>

@@ -497,7 +497,6 @@ namespace rod4plus
             // Only the low byte of the step is sent.
             command[gtk_index_resolve ] = (byte)(segmentangle);
             return SendData(socket, command);
-
         }
         /// <summary>
         /// 开始测量--连续测量并接受返回的数据包

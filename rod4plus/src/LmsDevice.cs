@@ -212,7 +212,6 @@ namespace rod4plus
             // Decodes as UTF-8. For replies made only of ASCII bytes this gives the same text as
             // ASCII decoding.
             return System.Text.Encoding.UTF8.GetString(buffer, 0, buffer.Length);
-
         }
         
         //发送给定的数据

@@ -574,7 +574,6 @@ namespace vehicleContour
                     {
                         // Same pattern as the trailer scan but with the thresholds swapped. More
                         // than 50 gap samples start the search, and more than 20
-
                         // covered samples in a row stop it.
                         processCount2++;
                         if (processCount2 > 50)//超出50次就认为找到了起始点

@@ -828,7 +828,6 @@ namespace vehicleContour
             bf.Serialize(ms, img);
             img.Dispose();
             return Convert.ToBase64String(ms.GetBuffer());
-
         }
 
     }

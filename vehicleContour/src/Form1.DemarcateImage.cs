@@ -26,7 +26,6 @@ namespace vehicleContour
             // A scan value of 1000 maps to xx pixels, the one-centimetre tick spacing; with
             // canvasWidth=600 and K=1, xx is 60. If canvasWidth*K is below 10, xx is 0 and the modulo
             // in the scale loops throws, ending the redraw.
-
             Int32 xx = (int)(canvasWidth * K / 10);//1cm对应的像素点长度
             Int32 yy = (int)(canvasHeight * K / 10);
 

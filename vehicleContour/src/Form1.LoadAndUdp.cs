@@ -647,7 +647,6 @@ namespace vehicleContour
             stream.Close();
             INIIO.saveLogInf(xmlString);
             return xmlString;
-
         }
         private void sendMessageToClient(IPEndPoint deviceid, string msgSend)
         {

@@ -56,7 +56,6 @@ namespace vehicleContour
                 // Copies the COPYDATASTRUCT from lParam. lpData holds the whole command as one
                 // string.
                 cds = (COPYDATASTRUCT)m.GetLParam(cds.GetType());
-
                 string rMsg = cds.lpData;
                 // The message is a ';'-separated list. Field 0 is the command name and field 1 is
                 // an id that is echoed back as the first two fields of every reply, in the form

@@ -761,7 +761,6 @@ namespace vehicleContour
                             vehicleLength = int.Parse(model.LENGTH);
                             vehicleheight = int.Parse(model.HEIGHT);
                             if (Form1.printcontrol.init_data(strLWHFile))
-
                             {
                                 Emgu.CV.CvInvoke.cvSaveImage(System.Windows.Forms.Application.StartupPath + @"\picture\laserFront.jpg", Form1.printcontrol.img1, IntPtr.Zero);
                                 Emgu.CV.CvInvoke.cvSaveImage(System.Windows.Forms.Application.StartupPath + @"\picture\laserTop.jpg", Form1.printcontrol.img2, IntPtr.Zero);

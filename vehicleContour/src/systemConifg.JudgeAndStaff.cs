@@ -389,7 +389,6 @@ namespace vehicleContour
 		private void systemConifg_KeyDown(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.F12)
-
 			{
 				this.panelXZ.Visible = !this.panelXZ.Visible;
 				this.panelClysc.Visible = !this.panelClysc.Visible;

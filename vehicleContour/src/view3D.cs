@@ -323,7 +323,6 @@ namespace vehicleContour
         public bool displayVehicle3D(String nameoffile) 
         {     
             if (init_data(nameoffile))
-
             {
                 enableRender = true;
                 //地面坐标位置

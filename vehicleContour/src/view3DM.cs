@@ -366,7 +366,6 @@ namespace vehicleContour
         public Boolean displayVehicle3D(string nameoffile)
         {            
             if (init_data(nameoffile))
-
             {
                 enableRender = true;
                 // Backs the camera off in proportion to length: 13000 / 0.7 = 18571.4, truncated

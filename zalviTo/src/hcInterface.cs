@@ -1036,7 +1036,6 @@ namespace zalviTo
             // the end of the first "</body>". Example: for "<head/><body>x</body>", startnum is 7
             // and endnum is 14, so the length is 14 - 7 + 7 = 14, which yields "<body>x</body>".
             return sbxmlstring.ToString().Substring(startnum, endnum - startnum + 7);
-
         }
 
         /// <summary>
