@@ -103,16 +103,15 @@ namespace vehicleContour
                 }
 
                 // Pairing listDown1[i] with listup1[i] assumes the two edge kinds alternate. An up
-                // edge is kept only after a down edge, so if the reading ends true, listDown1 is one longer.
-                // When listup1 is the shorter, listup1[i + 1] throws ArgumentOutOfRangeException,
-                // and the catch at the end returns the result built so far.
-                if (listDown1.Count >= 2)
+                // edge is kept only after a down edge, so listDown1 is one longer when the last
+                // down edge's up edge was not kept; only whole pulses, counted by listup1, are paired.
+                if (listup1.Count >= 2)
                 {
                    
                     // The array repeats the listZj values only for the log line below.
-                    int[] wheelbase = new int[(listDown1.Count - 1)];
+                    int[] wheelbase = new int[(listup1.Count - 1)];
                     string s = "";
-                    for (int i = 0; i < listDown1.Count - 1; i++)
+                    for (int i = 0; i < listup1.Count - 1; i++)
                     {
                         // Each spacing is the gap between the midpoints of two successive wheel
                         // passes, (down[i]+up[i])/2 minus (down[i+1]+up[i+1])/2, summed first and
@@ -178,15 +177,15 @@ namespace vehicleContour
                         }
                     }
 
-                    // At least two down edges are needed for one spacing. With fewer edges this
+                    // At least two whole pulses are needed for one spacing. With fewer this
                     // sensor's list stays empty and is later judged invalid unless every sensor is
                     // empty.
-                    if (listDown1.Count >= 2)
+                    if (listup1.Count >= 2)
                     {
                        
-                        int[] wheelbase = new int[(listDown1.Count - 1)];
+                        int[] wheelbase = new int[(listup1.Count - 1)];
                         string s = "";
-                        for (int i = 0; i < listDown1.Count - 1; i++)
+                        for (int i = 0; i < listup1.Count - 1; i++)
                         {
                             listZj2.Add((listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2);
                             wheelbase[i] = (listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2;
@@ -241,12 +240,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if( listDown1.Count >= 2)
+                    if( listup1.Count >= 2)
                     {
                        
-                        int[] wheelbase = new int[(listDown1.Count - 1)];
+                        int[] wheelbase = new int[(listup1.Count - 1)];
                         string s = "";
-                        for (int i = 0; i < listDown1.Count - 1; i++)
+                        for (int i = 0; i < listup1.Count - 1; i++)
                         {
                             listZj3.Add((listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2);
                             wheelbase[i] = (listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2;
@@ -300,12 +299,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if (listDown1.Count >= 2)
+                    if (listup1.Count >= 2)
                     {
                         
-                        int[] wheelbase = new int[(listDown1.Count - 1)];
+                        int[] wheelbase = new int[(listup1.Count - 1)];
                         string s = "";
-                        for (int i = 0; i < listDown1.Count - 1; i++)
+                        for (int i = 0; i < listup1.Count - 1; i++)
                         {
                             listZj4.Add((listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2);
                             wheelbase[i] = (listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2;
@@ -359,12 +358,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if (listDown1.Count >= 2)
+                    if (listup1.Count >= 2)
                     {
                         
-                        int[] wheelbase = new int[(listDown1.Count - 1)];
+                        int[] wheelbase = new int[(listup1.Count - 1)];
                         string s = "";
-                        for (int i = 0; i < listDown1.Count - 1; i++)
+                        for (int i = 0; i < listup1.Count - 1; i++)
                         {
                             listZj5.Add((listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2);
                             wheelbase[i] = (listDown1[i] + listup1[i] - listDown1[i + 1] - listup1[i + 1]) / 2;

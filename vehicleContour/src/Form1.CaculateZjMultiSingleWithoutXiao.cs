@@ -69,7 +69,9 @@ namespace vehicleContour
                 {
                     {
                         // A rising edge is recorded at the first true sample (i + 1) and a falling
-                        // edge at the last true sample (i), so both ends lie inside the pulse.
+                        // edge at the last true sample (i), so both ends lie inside the pulse. A
+                        // falling edge is kept only after a kept rising edge, so l1d[j] closes the
+                        // pulse opened by l1u[j].
                         if (!jzzj1ProcessData[i] && jzzj1ProcessData[i + 1])    //边沿上升沿时
                         {
                                     // This is the position gate for sensor 1. With gc, only edges
@@ -85,7 +87,7 @@ namespace vehicleContour
                                     else if (!gc && !qian)
                                         l1u.Add(lengthlist[i + 1]);
                         }
-                        if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1])    //边沿下降沿时
+                        if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1] && l1d.Count < l1u.Count)    //边沿下降沿时
                         {
                                 if (gc && lengthlist[i] < (qianx - xzjdata.DistanceBetweenGmAndGd))
                                     l1d.Add(lengthlist[i]);
@@ -97,22 +99,21 @@ namespace vehicleContour
                         }
                     }
                 }
-                // Fewer than two rising edges give no wheelbase and leave this sensor's list
+                // Fewer than two whole pulses give no wheelbase and leave this sensor's list
                 // empty.
-                if (l1u.Count >= 2)
+                if (l1d.Count >= 2)
                 {
                     
-                    int qqq = l1u.Count - 1;
+                    int qqq = l1d.Count - 1;
                     Int32[] ss1 = new Int32[qqq];
                     string s1 = "";
-                    for (int j = 0; j < l1u.Count - 1; j++) //计算光电1的轴距
+                    for (int j = 0; j < l1d.Count - 1; j++) //计算光电1的轴距
                     {
                         // Each wheelbase is the distance between the midpoints of two consecutive
                         // wheel pulses: (u[j]+d[j])/2 minus (u[j+1]+d[j+1])/2, truncated toward
                         // zero. For u0=5000, d0=4400, u1=2000, d1=1400 this gives (9400-3400)/2 =
-                        // 3000. Rising and falling edges are paired by index, so l1d needs at
-                        // least as many entries as l1u. If it has fewer, the indexing throws and
-                        // the catch below returns l6, which is still empty at that point.
+                        // 3000. Only whole pulses are paired: a last rising edge whose falling
+                        // edge was not kept is left out.
                         l1zj.Add((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
                         ss1[j] = ((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
                     }
@@ -150,7 +151,7 @@ namespace vehicleContour
                                     l1u.Add(lengthlist[i + 1]);
                             }
 
-                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1])    //边沿下降沿时
+                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1] && l1d.Count < l1u.Count)    //边沿下降沿时
                             {
                                 if (gc && lengthlist[i] < (qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1))
                                     l1d.Add(lengthlist[i]);
@@ -162,12 +163,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if (l1u.Count >= 2)
+                    if (l1d.Count >= 2)
                     {
-                        System.Int32 qqq = l1u.Count - 1;
+                        System.Int32 qqq = l1d.Count - 1;
                         Int32[] ss1 = new Int32[qqq];
                         string s1 = "";
-                        for (int j = 0; j < l1u.Count - 1; j++) //计算光电2的轴距
+                        for (int j = 0; j < l1d.Count - 1; j++) //计算光电2的轴距
                         {
                             l2zj.Add((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
                             ss1[j] = ((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
@@ -199,7 +200,7 @@ namespace vehicleContour
                                     l1u.Add(lengthlist[i + 1]);
                             }
 
-                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1])    //边沿下降沿时
+                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1] && l1d.Count < l1u.Count)    //边沿下降沿时
                             {
                                 if (gc && lengthlist[i] < (qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1 - chanelconfigdata.Zjdistance2))
                                     l1d.Add(lengthlist[i]);
@@ -211,12 +212,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if (l1u.Count >= 2)
+                    if (l1d.Count >= 2)
                     {
-                        System.Int32 qqq = l1u.Count - 1;
+                        System.Int32 qqq = l1d.Count - 1;
                         Int32[] ss1 = new Int32[qqq];
                         string s1 = "";
-                        for (int j = 0; j < l1u.Count - 1; j++) //计算光电3的轴距
+                        for (int j = 0; j < l1d.Count - 1; j++) //计算光电3的轴距
                         {
                             l3zj.Add((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
                             ss1[j] = ((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
@@ -249,7 +250,7 @@ namespace vehicleContour
                                     l1u.Add(lengthlist[i + 1]);
                             }
 
-                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1])    //边沿下降沿时
+                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1] && l1d.Count < l1u.Count)    //边沿下降沿时
                             {
                                 if (gc && lengthlist[i] < (qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1 - chanelconfigdata.Zjdistance2 - chanelconfigdata.Zjdistance3))
                                     l1d.Add(lengthlist[i]);
@@ -261,12 +262,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if (l1u.Count >= 2)
+                    if (l1d.Count >= 2)
                     {
-                        System.Int32 qqq = l1u.Count - 1;
+                        System.Int32 qqq = l1d.Count - 1;
                         Int32[] ss1 = new Int32[qqq];
                         string s1 = "";
-                        for (int j = 0; j < l1u.Count - 1; j++) //计算光电4的轴距
+                        for (int j = 0; j < l1d.Count - 1; j++) //计算光电4的轴距
                         {
                             l4zj.Add((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
                             ss1[j] = ((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
@@ -297,7 +298,7 @@ namespace vehicleContour
                                     l1u.Add(lengthlist[i + 1]);
                             }
 
-                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1])    //边沿下降沿时
+                            if (jzzj1ProcessData[i] && !jzzj1ProcessData[i + 1] && l1d.Count < l1u.Count)    //边沿下降沿时
                             {
                                 if (gc && lengthlist[i] < (qianx - xzjdata.DistanceBetweenGmAndGd - chanelconfigdata.Zjdistance1 - chanelconfigdata.Zjdistance2 - chanelconfigdata.Zjdistance3 - chanelconfigdata.Zjdistance4))
                                     l1d.Add(lengthlist[i]);
@@ -309,12 +310,12 @@ namespace vehicleContour
                         }
                     }
 
-                    if (l1u.Count >= 2)
+                    if (l1d.Count >= 2)
                     {
-                        System.Int32 qqq = l1u.Count - 1;
+                        System.Int32 qqq = l1d.Count - 1;
                         Int32[] ss1 = new Int32[qqq];
                         string s1 = "";
-                        for (int j = 0; j < l1u.Count - 1; j++) //计算光电5的轴距
+                        for (int j = 0; j < l1d.Count - 1; j++) //计算光电5的轴距
                         {
                             l5zj.Add((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);
                             ss1[j] = ((l1u[j] + l1d[j] - l1u[j + 1] - l1d[j + 1]) / 2);

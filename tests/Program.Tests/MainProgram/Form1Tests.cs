@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ini;
@@ -198,6 +199,27 @@ namespace Program.Tests.MainProgram
         }
 
         /// <summary>
+        /// A wheel whose photocell pulse straddles the position cut has only one edge kept; both
+        /// wheelbase methods pair the edges of whole pulses only.
+        /// </summary>
+        [Fact]
+        public void WheelbasesPairTheEdgesOfWholeWheelPulsesWhenAPulseStraddlesTheCut()
+        {
+            OpenLoggedIn();
+            // 200 samples 100 mm apart from 20000 mm down; four wheels block the photocell from
+            // 18000, 14000, 10000 and 5000 mm for 2000 mm each: spacings 4000, 4000 and 5000.
+            List<int> lengths = Enumerable.Range(0, 200).Select(i => 20000 - 100 * i).ToList();
+            Field("carTested").SetValue(form, new carWaitModel { CLHP = "京T00004" });
+            Field("zj1ProcessData").SetValue(form, lengths.Select(l => new[] { 18000, 14000, 10000, 5000 }.Any(w => l <= w && l > w - 2000)).ToList());
+            Func<string, bool, int, List<int>> wheelbases = (method, trailer, at) => (List<int>)typeof(Form1).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { lengths, 1, trailer, !trailer, at + Form1.xzjdata.DistanceBetweenGmAndGd, 0 });
+            // The tractor's wheels lie beyond the cut, here inside the third wheel.
+            Assert.Equal(new[] { 4000 }, wheelbases("caculateZjMultiSingle", false, 9000));
+            // The trailer's lie before it, here inside the second wheel.
+            Assert.Equal(new[] { 5000 }, wheelbases("caculateZjMultiSingleWithoutXiao", true, 13000));
+        }
+
+        /// <summary>
         /// Program.Main starts Form1 with no arguments. The test runner's own command line would
         /// make it start as the station program's (network mode, logged in by itself), so that
         /// start is put back to the local one before the window is shown.
@@ -239,6 +261,11 @@ namespace Program.Tests.MainProgram
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        static FieldInfo Field(string name)
+        {
+            return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
         }
 
         T Find<T>(string name) where T : Control
