@@ -490,7 +490,7 @@ namespace vehicleContour
                             // Points inside the measuring window, with its far 100 units excluded,
                             // are counted as objects. A non-zero count is only logged and does not
                             // block measuring.
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXleft[i] > leftlaserinfo.edgeX1 && dataintXleft[i] < leftlaserinfo.edgeX2 && dataintYleft[i] > leftlaserinfo.edgeY1 && dataintYleft[i] < leftlaserinfo.edgeY2 - 100)
                                 {
@@ -510,7 +510,7 @@ namespace vehicleContour
 
                             vehicleDataLeftX.Clear();
                             vehicleDataLeftY.Clear();
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 // Points with both X and Y between 0 and 50 (exclusive) are
                                 // counted as lens obstructions, and again only logged.
@@ -543,7 +543,7 @@ namespace vehicleContour
                         {
                             vehicleDataLeftX.Clear();
                             vehicleDataLeftY.Clear();
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXleft[i] > leftlaserinfo.edgeX1 && dataintXleft[i] < leftlaserinfo.edgeX2 && dataintYleft[i] > leftlaserinfo.edgeY1 && dataintYleft[i] < leftlaserinfo.edgeY2 - 100)
                                 {
@@ -621,7 +621,7 @@ namespace vehicleContour
                             vehicleDataRightX.Clear();
                             vehicleDataRightY.Clear();
 
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXright[i] > rightlaserinfo.edgeX1 && dataintXright[i] < rightlaserinfo.edgeX2 && dataintYright[i] > rightlaserinfo.edgeY1 && dataintYright[i] < rightlaserinfo.edgeY2 - 100)
                                 {
@@ -641,7 +641,7 @@ namespace vehicleContour
 
                             vehicleDataRightX.Clear();
                             vehicleDataRightY.Clear();
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXright[i] > 0 && dataintXright[i] < 50 && dataintYright[i] > 0 && dataintYright[i] < 50)
                                 {
@@ -670,7 +670,7 @@ namespace vehicleContour
                         {
                             vehicleDataRightX.Clear();
                             vehicleDataRightY.Clear();
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXright[i] > rightlaserinfo.edgeX1 && dataintXright[i] < rightlaserinfo.edgeX2 && dataintYright[i] > rightlaserinfo.edgeY1 && dataintYright[i] < rightlaserinfo.edgeY2 - 100)
                                 {
@@ -720,7 +720,7 @@ namespace vehicleContour
                             vehicleDataFrontX.Clear();
                             vehicleDataFrontY.Clear();
 
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXfront[i] > frontlaserinfo.edgeX1 && dataintXfront[i] < frontlaserinfo.edgeX2 && dataintYfront[i] > frontlaserinfo.edgeY1 && dataintYfront[i] < frontlaserinfo.edgeY2 - 100)
                                 {
@@ -740,7 +740,7 @@ namespace vehicleContour
                             vehicleDataFrontX.Clear();
                             vehicleDataFrontY.Clear();
 
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 if (dataintXfront[i] > 0 && dataintXfront[i] < 50 && dataintYfront[i] > 0 && dataintYfront[i] < 50)
                                 {
@@ -768,7 +768,7 @@ namespace vehicleContour
                             vehicleDataFrontX.Clear();
                             vehicleDataFrontY.Clear();
 
-                            for (int i = 0; i <= cout; i++)
+                            for (int i = 0; i < cout; i++)
                             {
                                 // Unlike the side scanners, the front window uses the full edgeY2
                                 // with no 100-unit margin.
