@@ -393,8 +393,7 @@ namespace rod4plus
                             }
                             // Published as a copy, so mdiLengthList can be refilled on the next
                             // frame.
-                            MDILengthList.Clear();
-                            MDILengthList.AddRange(mdiLengthList);
+                            MDILengthList = mdiLengthList.ToList();
                             frecount++;
                             mt.WaitOne();
                             All_Content_byte.RemoveRange(0, index + framelength);

@@ -285,8 +285,7 @@ namespace rod4plus
                                     int tempY = (int)(data * Math.Cos((-2.8132 + leanindex * resolution + tempcount * resolution) * 3.1415926 / (180)));
                                     mdiLengthList.Add(new LaserPoint(tempX, tempY));
                                 }
-                                MDILengthList.Clear();
-                                MDILengthList.AddRange(mdiLengthList);
+                                MDILengthList = mdiLengthList.ToList();
                                 frecount++;
                                 All_Content_byte.RemoveRange(0, frameStart + 8 + sizelength);
                             }

@@ -488,8 +488,7 @@ namespace rod4plus
                                     }
                                     #endregion
 
-                                    MDILengthList.Clear();
-                                    MDILengthList.AddRange(mdiLengthList);
+                                    MDILengthList = mdiLengthList.ToList();
 
                                     frecount++;
                                 }
@@ -804,6 +803,10 @@ namespace rod4plus
             return true;
         }
 
+        /// <summary>
+        /// The last frame's points. Each frame puts a new list here, so a list a reader holds is
+        /// never changed under it.
+        /// </summary>
         public List<LaserPoint> MDILengthList = new List<LaserPoint>();
 
         public bool outofprocess = false;

@@ -521,8 +521,7 @@ namespace rod4plus
                                             }
                                             // The public list is replaced as a whole, one scan at
                                             // a time.
-                                            MDILengthList.Clear();
-                                            MDILengthList.AddRange(mdiLengthList);
+                                            MDILengthList = mdiLengthList.ToList();
                                             frecount++;
                                         }
                                     }

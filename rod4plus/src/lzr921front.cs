@@ -399,8 +399,7 @@ namespace rod4plus
                                         }
                                         // The public list is replaced only after a checksum match,
                                         // so it holds the values of the last frame that passed.
-                                        MDILengthList.Clear();
-                                        MDILengthList.AddRange(mdiLengthList);
+                                        MDILengthList = mdiLengthList.ToList();
                                         frecount++;
                                         // Removing from index 0 also drops any junk before the
                                         // header, without counting it as a bad frame.

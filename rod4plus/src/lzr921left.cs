@@ -419,8 +419,7 @@ namespace rod4plus
                                                     // The public list is replaced only from a frame
                                                     // whose checksum matched; a rejected frame leaves
                                                     // the previous values in place.
-                                                    MDILengthList.Clear();
-                                                    MDILengthList.AddRange(mdiLengthList);
+                                                    MDILengthList = mdiLengthList.ToList();
                                                     frecount++;
                                                     // Removes everything up to the end of this frame,
                                                     // including any bytes that came before its header.

@@ -507,11 +507,10 @@ namespace rod4plus
                                             mdiLengthList.Add(All_Content_byte[j + 1] * 256 + All_Content_byte[j]);
                                         }
 
-                                        // The public list is refilled only after a frame passes
+                                        // The public list is replaced only after a frame passes
                                         // the checksum, so it always holds the last good frame's
                                         // values.
-                                        MDILengthList.Clear();
-                                        MDILengthList.AddRange(mdiLengthList);
+                                        MDILengthList = mdiLengthList.ToList();
                                         frecount++;
                                         // Removes the frame together with any bytes that came
                                         // before its header.

@@ -385,8 +385,7 @@ namespace rod4plus
                                         {
                                             mdiLengthList.Add(All_Content_byte[i + 1] * 256 + All_Content_byte[i]);
                                         }
-                                        MDILengthList.Clear();
-                                        MDILengthList.AddRange(mdiLengthList);
+                                        MDILengthList = mdiLengthList.ToList();
                                         frecount++;
 
                                         //删除当前的数据

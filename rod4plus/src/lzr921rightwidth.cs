@@ -383,11 +383,10 @@ namespace rod4plus
                                             // give 0x27 * 256 + 0x10 = 10000.
                                             mdiLengthList.Add((All_Content_byte[i + 1]) * 256 + All_Content_byte[i]);
                                         }
-                                        // MDILengthList is refilled only from a frame that passed
+                                        // MDILengthList is replaced only from a frame that passed
                                         // the checksum, so it holds the last good frame until the
                                         // next one.
-                                        MDILengthList.Clear();
-                                        MDILengthList.AddRange(mdiLengthList.ToList());
+                                        MDILengthList = mdiLengthList.ToList();
                                         frecount++;
                                         // Removes everything up to the end of this frame,
                                         // including any bytes before the header.
