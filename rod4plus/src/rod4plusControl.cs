@@ -466,9 +466,6 @@ namespace rod4plus
             {
                 sentmessage[i + 1] = sentbyte[i];
             }
-            // The stop frame goes out twice, once through Socket.Send and once through SendData.
-            // Only the second result is returned.
-            socket.Send(sentmessage);
             result = SendData(socket, sentmessage);
             // The receive thread stops reading here, so later replies stay in the socket until the
             // next RecvData.

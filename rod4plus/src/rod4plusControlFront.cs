@@ -437,9 +437,6 @@ namespace rod4plus
             {
                 sendbytes2[i + 1] = sendbytes[i];
             }
-            // Unlike SendData, this throws on a socket error. Both calls send the frame, and only
-            // the SendData code is returned.
-            socket.Send(sendbytes2);
             flag = SendData(socket, sendbytes2);
             string receivedMessage = "";
             isTestContinous = false;

@@ -521,9 +521,6 @@ namespace rod4plus
             {
                 sendbytes2[i + 1] = sendbytes[i];
             }
-            // Socket.Send throws SocketException rather than mapping it to -3. The frame is sent
-            // by both calls, and only the SendData code is returned.
-            socket.Send(sendbytes2);
             flag = SendData(socket, sendbytes2);
             string receivedMessage = "";
             // Proccess stops reading once its current RecvData call returns.
