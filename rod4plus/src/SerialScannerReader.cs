@@ -167,9 +167,9 @@ namespace rod4plus
                         Port_Com.Read(serialbuf, 0, querynum);
                         All_Content_Byte.AddRange(serialbuf.ToList());
                     }
-                    // At most one frame is decoded per 10 ms pass. Input arriving faster than that
-                    // accumulates in All_Content_Byte.
-                    if(All_Content_Byte.Count >= frame_long)
+                    // Every whole frame waiting is decoded in each 10 ms pass, so real_time_data
+                    // holds the latest one.
+                    while(All_Content_Byte.Count >= frame_long)
                     {
                         int start_last = All_Content_Byte.IndexOf(0x95);//find the first start byte
                         if(start_last <0 )
