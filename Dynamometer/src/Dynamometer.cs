@@ -442,26 +442,30 @@ namespace Dynamometer
                                         Temp_W.Add(((All_Content_Byte[i + 9] & 0x80) == 0x80) ? true : false);
                                     }
                                     // Each valid frame appends one row to the width and height
-                                    // lists and one AD value. In this class only Close_TCP and
-                                    // Close_485 empty them.
-                                    Msg_received_W.Add(Temp_W);  //一行匹配内容
-
-                                    for (int i = Width_BT; i < Width_BT + High_BT; i++)
+                                    // lists and one AD value, under the lock on Msg_received_W
+                                    // that a reader takes to see whole rows. In this class only
+                                    // Close_TCP and Close_485 empty them.
+                                    lock (Msg_received_W)
                                     {
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x01) == 0x01) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x02) == 0x02) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x04) == 0x04) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x08) == 0x08) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x10) == 0x10) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x20) == 0x20) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x40) == 0x40) ? true : false);
-                                        Temp_H.Add(((All_Content_Byte[i + 9] & 0x80) == 0x80) ? true : false);
-                                    }
-                                    Msg_received_H.Add(Temp_H);  //一行匹配内容
+                                        Msg_received_W.Add(Temp_W);  //一行匹配内容
 
-                                    // The two bytes after the beam data are read as a signed
-                                    // 16-bit value, so raw readings above 32767 come out negative.
-                                    Msg_received_AD.Add(BitConverter.ToInt16(new byte[] { All_Content_Byte[Width_BT + High_BT + 9], All_Content_Byte[Width_BT + High_BT + 10] }, 0));  //一个AD信息
+                                        for (int i = Width_BT; i < Width_BT + High_BT; i++)
+                                        {
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x01) == 0x01) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x02) == 0x02) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x04) == 0x04) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x08) == 0x08) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x10) == 0x10) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x20) == 0x20) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x40) == 0x40) ? true : false);
+                                            Temp_H.Add(((All_Content_Byte[i + 9] & 0x80) == 0x80) ? true : false);
+                                        }
+                                        Msg_received_H.Add(Temp_H);  //一行匹配内容
+
+                                        // The two bytes after the beam data are read as a signed
+                                        // 16-bit value, so raw readings above 32767 come out negative.
+                                        Msg_received_AD.Add(BitConverter.ToInt16(new byte[] { All_Content_Byte[Width_BT + High_BT + 9], All_Content_Byte[Width_BT + High_BT + 10] }, 0));  //一个AD信息
+                                    }
                                     All_Content_Byte.RemoveRange(0, Frame_Long);//获取了一帧数据后，移除这些内容，防止以下情况出现：如果处理遇故障，产生死循环！
 
                                     // Counts decoded frames from 0 to 200, then wraps to 0.
