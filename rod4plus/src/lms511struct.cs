@@ -6,10 +6,10 @@ namespace rod4plus
     public struct tagBeamDescription
     {
         /// <summary>
-        /// Four ushorts then an int make a 12-byte struct with Count at offset 8.
+        /// Two ints, two ushorts then an int make a 16-byte struct with Count at offset 12.
         /// </summary>
-        public ushort Start;                    ///< angle of the first beam; unit: 1/10000 degree; int range -1800000 to 1850000
-        public ushort Stop;                     ///< angle of the last beam; unit: 1/10000 degree; int range -1800000 to 1850000
+        public int Start;                       ///< angle of the first beam; unit: 1/10000 degree; int range -1800000 to 1850000
+        public int Stop;                        ///< angle of the last beam; unit: 1/10000 degree; int range -1800000 to 1850000
         public ushort Resolution;               ///< angular resolution between the beams; unit: 1/10000 degree; values: 10000, 2500, 5000, 2500
         public ushort Res;                     ///< reserved
         public int Count;                      ///< number of beams; values:  1141, or 2281, or 1141
